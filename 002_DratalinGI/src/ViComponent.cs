@@ -1,0 +1,26 @@
+using Microsoft.WindowsCE.Forms;
+using Microsoft.CompactFramework.Design;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace Dratalin.GI
+{
+	/// <summary>
+	/// Base for the chart parts that appear as expandable properties in the designer.
+	/// </summary>
+	public class ViComponent
+	{
+		/// <summary>
+		/// Hidden from the property grid and never written into designer code, so a control
+		/// reference is never persisted with the form.
+		/// </summary>
+		[	DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden),
+			Browsable(false)]
+		public Control ControlRef {set{}}
+
+		/// <summary>
+		/// Lets a part tell its owning control that something changed.
+		/// </summary>
+		public void NotifyControl(){}
+	}
+}

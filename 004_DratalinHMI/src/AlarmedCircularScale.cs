@@ -1,0 +1,265 @@
+namespace Dratalin.HMI {
+   using System;
+   using System.Drawing;
+   using System.ComponentModel;
+   using Microsoft.CompactFramework.Design;
+
+
+   /// <summary>
+   /// The type converter is named by an assembly-qualified string, so the editor assembly is loaded
+   /// only by the designer, not at run time.
+   /// </summary>
+   [DesktopCompatible(true)]
+   [TypeConverter("\r\n\t\t\tDratalin.HMI.AlarmedCircularScaleTypeConverter, ObteVoEditor, Version=5.0.0.0, Culture=neutral, PublicKeyToken=9F7959BCAA86B17A\r\n\t\t")]
+   [DesignTimeVisible(true)]
+   public class AlarmedCircularScale : CircularScale {
+      /// <summary>
+      /// This is the parameterless constructor that the designer and serializer use.
+      /// </summary>
+      public AlarmedCircularScale()
+      {
+      }
+
+      /// <summary>
+      /// The alarm limits are doubles while minimum and maximum are decimals. Callers pass them in
+      /// different numeric types.
+      /// </summary>
+      public AlarmedCircularScale(
+         decimal minimum,
+         decimal maximum,
+         int majorTicks,
+         int minorTicks,
+         Font labelFont,
+         int startAngle,
+         int sweepAngle,
+         int fontRotation,
+         Color labelColor,
+         Color arrowColor,
+         bool circleEnable,
+         bool arrowEnable,
+         double lowAlarmValue,
+         double highAlarmValue,
+         Color lowAlarmColor,
+         Color highAlarmColor
+      )
+      {
+      }
+
+      //
+      // MinorTickCount
+      //
+      /// <summary>
+      /// Sets the number of minor ticks between each major tick. Note
+      /// that the property is browsable.
+      /// </summary>
+      [Browsable(true)]      
+      [Description("The number of minor ticks between each major tick")]
+      public override int MinorTickCount {
+         // This override exists to make the inherited member browsable with its own description.
+         set {
+         }
+      }
+
+      //
+      // LowAlarmEnable
+      //
+      /// <summary>
+      /// Enables or disables the displaying of the low alarm.
+      /// </summary>
+      [Browsable(true)]      
+      [Description("Enables or disables the low alarm display")]
+      public bool LowAlarmEnable {
+         // This flag enables the low alarm display independently of HighAlarmEnable; the two are
+         // not linked.
+         set {
+         }
+      }
+   
+      //
+      // HighAlarmEnable
+      //
+      /// <summary>
+      /// Enables or disables the displaying of the high alarm.
+      /// </summary>
+      [Browsable(true)]      
+      [Description("Enables or disables the high alarm display")]
+      public bool HighAlarmEnable {
+         // This flag enables the high alarm display independently of LowAlarmEnable.
+         set {
+         }
+      }
+
+      //
+      // LowAlarmValue
+      //
+      /// <summary>
+      /// The value to be used for the low alarm.
+      /// </summary>
+      [Browsable(true)]      
+      [Description("The value used for the low alarm")]
+      public double LowAlarmValue {
+         // Nothing in the shown code requires this value to be below HighAlarmValue or inside the
+         // scale range.
+         set {
+         }
+      }
+
+      //
+      // HighAlarmValue
+      //
+      /// <summary>
+      /// The value to be used for the high alarm.
+      /// </summary>
+      [Browsable(true)]      
+      [Description("The value used for the high alarm")]
+      public double HighAlarmValue {
+         // The high limit is a double, compared against a scale whose range is decimal.
+         set {
+         }
+      }
+
+      //
+      // LowAlarmColor
+      //
+      /// <summary>
+      /// Sets the color to be used for the low alarm indicator.
+      /// </summary>
+      [Browsable(true)]      
+      [Description("The color used for the low alarm")]
+      public Color LowAlarmColor {
+         set {
+         }
+      }
+   
+      //
+      // HighAlarmColor
+      //
+      /// <summary>
+      /// Sets the color to be used for the high alarm.
+      /// </summary>
+      [Browsable(true)]      
+      [Description("The color used for the high alarm")]
+      public Color HighAlarmColor {
+         set {
+         }
+      }
+
+      //
+      // MinorTickColor
+      //
+      /// <summary>
+      /// Sets the color to be used for the minor ticks along the
+      /// control's outside circumference.
+      /// </summary>
+      [Browsable(true)]      
+      [Description("The color used for the minor ticks")]
+      public Color MinorTickColor {
+         set {
+         }
+      }
+
+      //
+      // MajorTickColor
+      //
+      /// <summary>
+      /// Sets the color to be used for the major ticks along the
+      /// control's outside circumference.
+      /// </summary>
+      [Browsable(true)]      
+      [Description("The color used for the major ticks")]
+      public Color MajorTickColor {
+         set {
+         }
+      }
+      
+      //
+      // TickLabelColor
+      //
+      /// <summary>
+      /// The color of the tick labels printed along the outside
+      /// circumference of the control.
+      /// </summary>
+      public Color TickLabelColor {
+         // Unlike the tick colours, this property has no designer attributes.
+         set {
+         }
+      }
+
+      /// <summary>
+      /// Draws the meter image in digital mode. The user will see a digitized indication
+      /// of the gauge's value.
+      /// </summary>
+      /// <param name="g">
+      /// Graphics context in which the meter will be drawn.
+      /// </param>
+      /// <param name="center"></param>
+      protected void DrawMeterImage(Graphics g,Point center)
+      {
+      }
+
+      /// <summary>
+      /// Draws the minor tick marks along the edge of the gauge.
+      /// </summary>
+      /// <param name="g">
+      /// Graphics context into which the gauge will be drawn.
+      /// </param>
+      /// <param name="r">Ray angle in radians to draw</param>
+      /// <param name="rect">Rectangle in which gauge is to be drawn.</param>
+      /// <param name="center">Center point of gauge.</param>
+      /// <param name="i">Index of tick being drawn.</param>
+      protected void DrawMinorTicks(
+         Graphics g,int r,Rectangle rect,Point center,int i)
+      {
+      }
+
+      /// <summary>
+      /// Draws the major tick marks along the edge of the gauge.
+      /// </summary>
+      /// <param name="g">
+      /// Graphics context into which the gauge will be drawn.
+      /// </param>
+      /// <param name="r">Ray angle in radians to draw</param>
+      /// <param name="rect">Rectangle in which gauge is to be drawn.</param>
+      /// <param name="center">Center point of gauge.</param>
+      /// <param name="i">Index of tick being drawn.</param>
+      protected void DrawMajorTicks(
+         Graphics g,int r,Rectangle rect,Point center,int i)
+      {
+      }
+
+      /// <summary>
+      /// Draws all of the labels.
+      /// </summary>
+      /// <param name="g">
+      /// Graphics context into which the gauge will be drawn.
+      /// </param>
+      /// <param name="offset">
+      /// Amount by which to skip between drawing each individual label.
+      /// For example, if the labels are set to 0,1,2,3,4,5 and 5 of them
+      /// are to be displayed, the offset would be 1. If the labels are
+      /// again set to 0,1,2,3,4,5 but only four of them are to be displayed,
+      /// the offset would be 1.25.
+      /// </param>
+      /// <param name="center"></param>
+      /// <param name="rect"></param>
+      protected override void DrawLabels(
+         Graphics g,int offset,Point center, Rectangle rect)
+      {
+      }
+
+      /// <summary>
+      /// Draws alarm indicators, if the current value of the control
+      /// is in alarmed condition.
+      /// </summary>
+      /// <param name="g">Graphics context for drawing.</param>
+      /// <param name="r">Radius of the gauge.</param>
+      /// <param name="rect">Client area of the gauge.</param>
+      /// <param name="center">Center point of the gauge.</param>
+      /// <param name="i">Index of the gauge needle to color.</param>
+      protected virtual void DrawAlarms(
+         Graphics g,double r,Rectangle rect,Point center,int i)
+      {
+      }
+   } // AlarmedCircularScale
+
+} // Dratalin.HMI

@@ -1,0 +1,338 @@
+namespace Dratalin.HMI {
+   using System;
+   using System.Drawing;
+   using System.ComponentModel;
+   using System.Windows.Forms;
+   using Microsoft.CompactFramework.Design;
+
+   /// <summary>
+   /// A simple keypad, which allows
+   /// its constituent buttons to be laid out in a grid.
+   /// </summary>
+   [DefaultProperty("Buttons")]
+   [DefaultEvent("Click")]
+   [DesktopCompatible(true)]
+   [DesignTimeVisible(true)]
+   public class Keypad : Control {
+      /// <summary>
+      /// Constructs a default instance of class Keypad.
+      /// </summary>
+      public Keypad()
+      {
+      }
+
+      //
+      // Value
+      //
+      /// <summary>
+      /// Gets the Text of the last button clicked.
+      /// </summary>
+      [Category("Value")]
+      [Browsable(false)]
+      [Description("Gets the Text of the button clicked.")]
+      public string Value {
+         // This is the only getter shown in the file. Browsable(false) keeps this run-time value
+         // out of the property grid.
+         get {
+            // Callers get null here, so they should not rely on this property for a non-null
+            // string.
+            return null;
+         }
+      }
+
+      //
+      // Font
+      //
+      /// <summary>
+      /// Sets the font for the Keypad's buttons. This property is NOT
+      /// browsable.
+      /// </summary>
+      [Browsable(false)]      
+      public override Font Font {
+         // The inherited Font is hidden from the grid. It is described as applying to the buttons
+         // rather than to the keypad itself.
+         set {
+         }
+      }
+
+      //
+      // Buttons
+      //
+      /// <summary>
+      /// Sets the buttons to be displayed by the Keypad. Note that this property
+      /// is browsable, but will display as *empty*. In order to edit the
+      /// buttons in the collection, you must use the in-place Keypad editor.
+      /// </summary>
+      [Category("Appearance")]    
+      [Browsable(true)]      
+      [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+      [TypeConverter("\r\n\t\t\t\tSystem.ComponentModel.CollectionConverter, System,\r\n\t\t\t\tVersion=2.0.0.0, Culture=neutral,\r\n\t\t\t\tPublicKeyToken=b77a5c561934e089\r\n\t\t\t")]
+      [Description("The Keypad's collection of buttons.")]
+      public KeypadButtonCollection Buttons {
+         // DesignerSerializationVisibility.Content makes the designer write the collection's items
+         // rather than assign a new collection. The TypeConverter named by string is why the grid
+         // shows the property without editable contents.
+         set {
+         }
+      }
+
+      //
+      // Columns
+      //
+      /// <summary>
+      /// The number of columns to arrange the buttons in.
+      /// </summary>
+      [Category("Appearance")]    
+      [Browsable(true)]      
+      [DefaultValue(typeof(int),"3")]
+      [Description("The number of columns to arrange the buttons in")]
+      public int Columns
+      {
+         // A DefaultValue of 3 columns lets the designer omit the default. Per the SizeButtons
+         // summary, 0 columns means a single vertical arrangement.
+         set {
+         }
+      }
+      
+      //
+      // Spacing
+      //
+      /// <summary>
+      /// The amount of space, in pixels, to be placed between buttons.
+      /// </summary>
+      [Category("Appearance")]    
+      [Browsable(true)]      
+      [DefaultValue(typeof(int),"2")]
+      [Description("The distance, in pixels, between buttons")]
+      public int Spacing
+      {
+         // Spacing is measured in pixels between adjacent buttons. The designer omits it when it
+         // equals 2.
+         set {
+         }
+      }
+
+      //
+      // BackColor
+      //
+      /// <summary>
+      /// The color used for the control's background.
+      /// </summary>
+      [Category("Appearance")]    
+      [Browsable(true)]      
+      [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+      [Description("The color used for the control's background")]
+      public override Color BackColor {
+         // Visible serialization makes the designer write the colour value directly rather than
+         // its members.
+         set {
+         }
+      }
+
+      //
+      // BorderStyle
+      //
+      /// <summary>
+      /// The control's border style.
+      /// </summary>
+      [Category("Appearance")]    
+      [Browsable(true)]      
+      [Description("The control's border style")]
+      public BorderStyle BorderStyle {
+         // Border settings here apply to the keypad as a whole. The Button* properties below style
+         // each button separately.
+         set {
+         }
+      }
+
+      //
+      // BorderColor
+      //
+      /// <summary>
+      /// The color of the control's border, if any.
+      /// The default is Black.
+      /// </summary>
+      [Category("Appearance")]    
+      [Browsable(true)]      
+      [Description("The color of the control's border, if any. The default is Black")]
+      public Color BorderColor {
+         // The default is Black, unlike LedDisplay's White border; it is stated only in text.
+         set {
+         }
+      }
+
+      //
+      // BorderShadowColor
+      //
+      /// <summary>
+      /// The color of the control's border shadow, if border style is Fixed3D.
+      /// The default is LightGray.
+      /// </summary>
+      [Category("Appearance")]    
+      [Browsable(true)]      
+      [Description("The color of the control's border shadow, if border style is Fixed3D. The default is LightGray")]
+      public Color BorderShadowColor {
+         // The LightGray shadow default is the reverse of the DarkGray used for the button
+         // shadows.
+         set {
+         }
+      }
+
+      //
+      // BorderSize
+      //
+      /// <summary>
+      /// The control's border width.
+      /// </summary>
+      [Category("Appearance")]    
+      [Browsable(true)]      
+      [Description("The control's border width")]
+      [DefaultValue(typeof(short),"1")]  
+      public short BorderSize {
+         // The DefaultValue of 1 is typed as short so it compares equal to the property's type;
+         // LedDisplay uses 2.
+         set {
+         }
+      }
+
+      //
+      // ButtonBorderStyle
+      //
+      /// <summary>
+      /// Each button's border style.
+      /// </summary>
+      [Category("Appearance")]    
+      [Browsable(true)]      
+      [Description("Each button's border style")]
+      public BorderStyle ButtonBorderStyle {
+         // This border style governs each button; ButtonBorderShadowColor applies only when it is
+         // Fixed3D.
+         set {
+         }
+      }
+
+      //
+      // ButtonBorderColor
+      //
+      /// <summary>
+      /// The color of each button's border, if any.
+      /// The default is White.
+      /// </summary>
+      [Category("Appearance")]    
+      [Browsable(true)]      
+      [Description("The color of each button's border, if any. The default is White.")]
+      public Color ButtonBorderColor {
+         // White is the stated default for button borders.
+         set {
+         }
+      }
+
+      //
+      // ButtonBorderShadowColor
+      //
+      /// <summary>
+      /// The color of each button's border shadow, if border style is Fixed3D.
+      /// The default is DarkGray.
+      /// </summary>
+      [Category("Appearance")]    
+      [Browsable(true)]      
+      [Description("The color of each button's border shadow, if border style is Fixed3D. The default is DarkGray")]
+      public Color ButtonBorderShadowColor {
+         // This colour is used only when ButtonBorderStyle is Fixed3D.
+         set {
+         }
+      }
+
+      //
+      // ButtonBorderSize
+      //
+      /// <summary>
+      /// Each button's border size.
+      /// </summary>
+      [Category("Appearance")]    
+      [Browsable(true)]      
+      [Description("The control's border width")]
+      [DefaultValue(typeof(short),"2")]  
+      public short ButtonBorderSize {
+         // The description repeats the text of BorderSize even though this property sizes each
+         // button's border. Its short-typed default of 2 differs from BorderSize's 1.
+         set {
+         }
+      }
+
+      /// <summary>
+      /// Called when Keypad needs to clean up.
+      /// </summary>
+      /// <param name="disposing">Whether or not to dispose of managed resources.</param>
+      protected override void Dispose(bool disposing)
+      {
+      }
+
+      /// <summary>
+      /// Called every time that Keypad is resized.
+      /// </summary>
+      /// <param name="e">Passed event arguments.</param>
+      protected override void OnResize(EventArgs e) 
+      {
+      }
+
+      /// <summary>
+      /// Called when Keypad must repaint its background.
+      /// </summary>
+      /// <param name="e">Passed event arguments.</param>
+      protected override void OnPaintBackground(PaintEventArgs e) 
+      {
+      }
+
+      /// <summary>
+      /// Called when Keypad is painted.
+      /// </summary>
+      /// <param name="e">Passed event arguments.</param>
+      protected override void OnPaint(PaintEventArgs e) 
+      {
+      }
+
+      /// <summary>
+      /// Called when a mouse is down over the Keypad control.
+      /// </summary>
+      /// <param name="e">Passed event arguments.</param>
+      protected override void OnMouseDown(MouseEventArgs e)
+      {
+      }
+
+      /// <summary>
+      /// Called when a mouse is up.
+      /// </summary>
+      /// <param name="e">Passed event arguments.</param>
+      protected override void OnMouseUp(MouseEventArgs e)
+      {
+      }
+    
+      /// <summary>
+      /// Sizes the buttons so they fit in client area of the control. If Columns
+      /// is set to &quot;0&quot;, they'll just be arranged vertically; otherwise,
+      /// the arrangement will present the buttons in a grid of size 
+      /// (Buttons.Length / Columns) x Columns, where each cell is potentially
+      /// a different size.
+      /// </summary>
+      /// <param name="r">
+      /// Client area assigned to the control. Buttons will be sized to fit
+      /// based on this rectangle's height and width.
+      /// </param>
+      protected void SizeButtons(Rectangle r)
+      {
+      }
+
+      /// <summary>
+      /// Draws the keypad's buttons, relative to its background. A call to the
+      /// buttons' Draw method is made for each button.
+      /// </summary>
+      /// <param name="g">
+      /// Graphics context into which the buttons will be drawn.
+      /// </param>
+      protected void DrawButtons(Graphics g)
+      {
+      }
+
+   }
+}

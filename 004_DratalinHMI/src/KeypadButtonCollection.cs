@@ -1,0 +1,133 @@
+using System;
+using System.ComponentModel;
+
+namespace Dratalin.HMI
+{
+	/// <summary>
+	/// This strongly typed collection holds various object to be drawn on the keypad control.
+	/// </summary>
+	[TypeConverter("\r\n\t\t\tSystem.ComponentModel.CollectionConverter, System,\r\n\t\t\tVersion=2.0.0.0, Culture=neutral,\r\n\t\t\tPublicKeyToken=b77a5c561934e089\r\n\t\t")]
+	public partial class KeypadButtonCollection
+	{
+
+		/// <summary>
+		/// Gets the number of items contained in the collection.
+		/// </summary>
+		public int Count
+		{
+			get
+			{
+				// Count returns the stored count field; the members shown here do not change it.
+				return count;
+			}
+		}
+
+		/// <summary>
+		/// Gets a value indicating whether the object is synchronized.
+		/// </summary>
+		public bool IsSynchronized
+		{
+			get
+			{
+				return isSynchronized;
+			}
+		}
+
+		/// <summary>
+		/// Gets an object that can be used to synchronize the collection.
+		/// </summary>
+		public object SyncRoot
+		{
+			get
+			{
+				// SyncRoot is null, so callers cannot lock on it.
+				return null;
+			}
+		}
+
+		/// <summary>
+		/// Gets the reference to the strongly typed Keypad item at the specified index
+		/// </summary>
+		public virtual KeypadButton this[int index]
+		{
+			set
+			{
+				// The indexer writes straight to data with no bounds check of its own and raises
+				// no Changed event.
+				data[index] = value;
+			}
+		}
+
+		/// <summary>
+		/// Gets a value indicating whether this instance is of fixed size.
+		/// </summary>
+		public bool IsFixedSize
+		{
+			get
+			{
+				// This reports a growable, writable list; Insert, Remove and Clear must match
+				// that.
+				return false;
+			}
+		}
+
+		/// <summary>
+		/// Gets a value indicating whether this instance is read only.
+		/// </summary>
+		public bool IsReadOnly
+		{
+			get
+			{
+				return false;
+			}
+		}
+
+
+		/// <summary>
+		/// The Changed event can be attached to by users of the KeypadCollection object to 
+		/// perform actions (such as invalidate) every time the collection changes on itself.
+		/// </summary>
+		public event EventHandler Changed;
+
+		/// <summary>
+		/// Copy the collection of objects to another array object
+		/// </summary>
+		/// <param name="array">Destination array object</param>
+		/// <param name="arrayIndex">Index within array to start copying objects to</param>
+		public void CopyTo(Array array, int arrayIndex)
+		{
+		}
+
+		/// <summary>
+		/// Removes the specified object from the list.
+		/// </summary>
+		/// <param name="value"></param>
+		public void Remove(object value)
+		{
+		}
+		
+		/// <summary>
+		/// Inserts the specified element at a specified position
+		/// </summary>
+		/// <param name="index">The index to position the value at</param>
+		/// <param name="value">The object whose value is to be inserted</param>
+		public void Insert(int index, object value)
+		{
+		}
+
+		/// <summary>
+		/// Clear's the collection of all added Keypad objects
+		/// </summary>
+		public void Clear()
+		{
+		}
+		
+		/// <summary>
+		/// Remove's the item at the specified index in the KeypadButton list
+		/// </summary>
+		/// <param name="index">Index of Keypad button to remove</param>
+		public void RemoveAt(int index)
+		{
+		}
+	}
+}
