@@ -15,8 +15,16 @@ namespace Dratalin.GI
 		/// Backing value for MinValue. The setter stores it as given, with no check against
 		/// MaxValue.
 		/// </summary>
-		double  _MaxValue;
+		double  _MaxValue = 100;
 		double  _MinValue;
+		ScrollMode m_ScrollMode;
+
+		/// <summary>
+		/// Set by the graph while the scrolled axis holds date/time values; XAxis is the axis's
+		/// visible window that the scrollbar moves.
+		/// </summary>
+		internal bool TimeAbsisMode;
+		internal AxisRuler XAxis = new AxisRuler();
 
 		public AxisScrollbar()
 		{
@@ -38,6 +46,7 @@ namespace Dratalin.GI
 		[Browsable(true)]
 		public virtual double MinValue
 		{
+			get { return _MinValue; }
 			set
 			{
 				_MinValue = value;
@@ -47,6 +56,7 @@ namespace Dratalin.GI
 				if(TimeAbsisMode) {
 					XAxis.Value = value - XAxis.RulerRange;
 				}
+				NotifyControl();
 			}
 		}
 
@@ -67,12 +77,14 @@ namespace Dratalin.GI
 		[NotifyParentProperty(true)]
 		public virtual double MaxValue
 		{
+			get { return _MaxValue; }
 			set
 			{
 				// Assigning the same value again leaves the field untouched.
 				if(value != _MaxValue)
 				{
 					_MaxValue = value;
+					NotifyControl();
 				}
 			}
 		}
@@ -92,10 +104,12 @@ namespace Dratalin.GI
 		[NotifyParentProperty(true)]
 		public ScrollMode ScrollMode
 		{
+			get { return m_ScrollMode; }
 			set
 			{
 				if (m_ScrollMode != value) {
 					m_ScrollMode = value;
+					NotifyControl();
 				}
 			}
 		}

@@ -2,6 +2,11 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing.Drawing2D;
+using System.IO;
+using System.Text;
 
 namespace Dratalin.GI
 {
@@ -15,6 +20,82 @@ namespace Dratalin.GI
 	[Microsoft.CompactFramework.Design.DesktopCompatibleAttribute(true)]
 	public class Graph : System.Windows.Forms.UserControl
 	{
+	#region Fields
+		private Border m_Border;
+		private Title m_Title;
+		private Legend m_Legend;
+		private Grid m_MajorGrid;
+		private Grid m_MinorGrid;
+		private XAxis m_XAxis;
+		private YAxis m_YLeftAxis;
+		private YAxis m_YRightAxis;
+		private AxisScrollbar m_XAxisScrollbar;
+		private AxisScrollbar m_YLeftAxisScrollbar;
+		private AxisScrollbar m_YRightAxisScrollbar;
+		private Plot[] m_Plots;
+		private Marker[] m_Markers;
+		private double[] m_MarkerValues;	// the X value at each marker
+		private int[] m_MarkerPositions;	// the pixel where each marker was drawn last
+		private int m_MarkerSize = 8;
+		private Color m_BackgroundGradientColor = Color.White;
+		private Gradient m_BackgroundGradient;
+		private Color m_PlotBackgroundColor = Color.White;
+		private Color m_PlotBackgroundGradientColor = Color.White;
+		private Gradient m_PlotBackgroundGradient;
+		private Image m_BackgroundImage;
+		private Image m_PlotBackgroundImage;
+		private bool m_XAxisAutoScale = true;
+		private bool m_YLeftAxisAutoScale = true;
+		private bool m_YRightAxisAutoScale = true;
+		private bool m_AllowZoom = true;
+		private bool m_AllowZoomMenu;
+		private string m_ZoomNormalMenu = "Zoom Normal";
+		private string m_ZoomOutMenu = "Zoom Out";
+		// The data, one record per X: its X value (one for all plots, or one per plot) and one Y value per plot.
+		private List<double[]> m_X = new List<double[]>();
+		private List<double[]> m_Y = new List<double[]>();
+		private bool m_Suspended;
+		private Rectangle m_PlotRect, m_TitleRect, m_LegendRect, m_XAxisRect, m_LeftYAxisRect, m_RightYAxisRect;
+		private Rectangle m_AxesArea;	// the plot and axes area inside the scrollbars
+		private Stack<double[]> m_ZoomStack = new Stack<double[]>();	// the axis ranges before each zoom in
+		private bool m_Zooming;
+		private Point m_ZoomStart;
+		private Rectangle m_ZoomRect;
+		private int m_DragMarker = -1;
+		private int m_CursorIndex = -1;
+		private ScrollBar m_XScroll = new HScrollBar();
+		private ScrollBar m_LeftYScroll = new VScrollBar();
+		private ScrollBar m_RightYScroll = new VScrollBar();
+		private const int ScrollResolution = 1000;	// thumb positions over the room a scrollbar gives
+		private EventHandler m_CursorChanged, m_ZoomedIn, m_ZoomedOut, m_ZoomedNormal;
+		private PaintEventHandler m_BeforePlotPaint;
+
+		public Graph()
+		{
+			SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.DoubleBuffer, true);
+			foreach (ScrollBar bar in new ScrollBar[] { m_XScroll, m_LeftYScroll, m_RightYScroll })
+			{
+				bar.Visible = false;
+				bar.Scroll += new ScrollEventHandler(OnScrollBarScroll);
+				Controls.Add(bar);
+			}
+			Plots = new Plot[] { new Plot() };
+			Markers = new Marker[0];
+			XAxis = new XAxis();
+			YLeftAxis = new YAxis(AxisPlacement.Left);
+			YRightAxis = new YAxis(AxisPlacement.Right);
+			m_YRightAxis.Visible = false;
+			Border = new Border();
+			Title = new Title();
+			Legend = new Legend();
+			MajorGrid = new Grid();
+			MinorGrid = new Grid();
+			XAxisScrollbar = new AxisScrollbar();
+			YLeftAxisScrollbar = new AxisScrollbar();
+			YRightAxisScrollbar = new AxisScrollbar();
+		}
+	#endregion Fields
+
 	#region Properties
 
 		/// <summary>
@@ -29,11 +110,14 @@ namespace Dratalin.GI
 		] 
 		public Dratalin.GI.Border Border
 		{
-			// Set-only, so designer code can assign a border but no caller can read one back. The
+			// Designer code assigns a border and the property dialog reads it back. The
 			// TypeConverter named above is resolved by its assembly-qualified name, so that
 			// assembly must be present where the designer loads this control.
+			get { return m_Border; }
 			set
 			{
+				m_Border = value;
+				Own(value);
 			}
 		}//Border
         
@@ -49,6 +133,7 @@ namespace Dratalin.GI
 			// instead, for example through Title.Font and Legend.Font.
 			set
 			{
+				base.Font = value;
 			}
 		}//Font
 
@@ -64,10 +149,13 @@ namespace Dratalin.GI
 		] 
 		public Dratalin.GI.Title Title
 		{
-			// Set-only like the other appearance properties. The designer writes a Title instance
+			// Like the other appearance properties, the property dialog reads it. The designer writes a Title instance
 			// here through the converter named above.
+			get { return m_Title; }
 			set
 			{
+				m_Title = value;
+				Own(value);
 			}
 		}//Title
 
@@ -84,8 +172,11 @@ namespace Dratalin.GI
 		{
 			// This color is paired with BackgroundGradient. The paired enum decides whether and
 			// how this second color takes part in the background.
+			get { return m_BackgroundGradientColor; }
 			set
 			{
+				m_BackgroundGradientColor = value;
+				Invalidate();
 			}
 		}//BackgroundGradientColor
 
@@ -101,8 +192,11 @@ namespace Dratalin.GI
 		public Dratalin.GI.Gradient BackgroundGradient
 		{
 			// Typed as Gradient. Only the values that enum declares can be chosen in the designer.
+			get { return m_BackgroundGradient; }
 			set
 			{
+				m_BackgroundGradient = value;
+				Invalidate();
 			}
 		}//BackgroundGradient
         
@@ -119,8 +213,11 @@ namespace Dratalin.GI
 		{
 			// Applies to the plot area only. The control's own background is set by
 			// BackgroundGradientColor, BackgroundGradient and BackgroundImage.
+			get { return m_PlotBackgroundColor; }
 			set
 			{
+				m_PlotBackgroundColor = value;
+				Invalidate();
 			}
 		}//PlotBackgroundColor
 
@@ -137,8 +234,11 @@ namespace Dratalin.GI
 		{
 			// Plot-area counterpart of BackgroundGradientColor. It is paired with
 			// PlotBackgroundGradient.
+			get { return m_PlotBackgroundGradientColor; }
 			set
 			{
+				m_PlotBackgroundGradientColor = value;
+				Invalidate();
 			}
 		}//PlotBackgroundGradientColor
 
@@ -155,8 +255,11 @@ namespace Dratalin.GI
 		{
 			// Chooses the gradient for the plot area, separately from the control's own
 			// BackgroundGradient.
+			get { return m_PlotBackgroundGradient; }
 			set
 			{
+				m_PlotBackgroundGradient = value;
+				Invalidate();
 			}
 		}//PlotBackgroundGradient
 
@@ -174,8 +277,11 @@ namespace Dratalin.GI
 		{
 			// DefaultValue(true) means the designer writes no code for this property while it
 			// stays true. Only an explicit false is serialized.
+			get { return m_XAxisAutoScale; }
 			set
 			{
+				m_XAxisAutoScale = value;
+				Rescale();
 			}
 		}//Graph_XAxisAutoScale
 
@@ -193,8 +299,11 @@ namespace Dratalin.GI
 		{
 			// The default of true is not serialized, so generated code only ever sets this to
 			// false.
+			get { return m_YLeftAxisAutoScale; }
 			set
 			{
+				m_YLeftAxisAutoScale = value;
+				Rescale();
 			}
 		}//Graph_YLeftAxisAutoScale
         
@@ -212,8 +321,11 @@ namespace Dratalin.GI
 		{
 			// Same serialization rule as the other auto-scale flags: only a value of false reaches
 			// the generated code.
+			get { return m_YRightAxisAutoScale; }
 			set
 			{
+				m_YRightAxisAutoScale = value;
+				Rescale();
 			}
 		}//Graph_YRightAxisAutoScale
 
@@ -231,8 +343,11 @@ namespace Dratalin.GI
 		{
 			// MajorGrid and MinorGrid share one type and one converter. Each is still its own
 			// property and is serialized separately.
+			get { return m_MajorGrid; }
 			set
 			{
+				m_MajorGrid = value;
+				Own(value);
 			}
 		}//MajorGrid
 
@@ -250,8 +365,11 @@ namespace Dratalin.GI
 		{
 			// Typed as a separate Grid from MajorGrid, so it can differ in color, visibility and
 			// line thickness.
+			get { return m_MinorGrid; }
 			set
 			{
+				m_MinorGrid = value;
+				Own(value);
 			}
 		}//MinorGrid
 
@@ -268,8 +386,11 @@ namespace Dratalin.GI
 		public Dratalin.GI.Legend Legend
 		{
 			// Legend placement, font, colors and symbol all travel in this one object.
+			get { return m_Legend; }
 			set
 			{
+				m_Legend = value;
+				Own(value);
 			}
 		}//Legend
 
@@ -286,10 +407,13 @@ namespace Dratalin.GI
 		] 
 		public Dratalin.GI.AxisScrollbar XAxisScrollbar
 		{
-			// Set-only. The designer assigns a whole AxisScrollbar object here rather than editing
+			// The designer assigns a whole AxisScrollbar object here rather than editing
 			// single fields.
+			get { return m_XAxisScrollbar; }
 			set
 			{
+				m_XAxisScrollbar = value;
+				Own(value);
 			}
 		}//XAxisScrollbar
 
@@ -305,9 +429,12 @@ namespace Dratalin.GI
 		] 
 		public Dratalin.GI.AxisScrollbar YLeftAxisScrollbar
 		{
-			// Set-only, like the other scrollbar properties.
+			// Like the other scrollbar properties.
+			get { return m_YLeftAxisScrollbar; }
 			set
 			{
+				m_YLeftAxisScrollbar = value;
+				Own(value);
 			}
 		}//YLeftAxisScrollbar
 
@@ -324,9 +451,12 @@ namespace Dratalin.GI
 		] 
 		public Dratalin.GI.AxisScrollbar YRightAxisScrollbar
 		{
-			// Set-only, like the other scrollbar properties.
+			// Like the other scrollbar properties.
+			get { return m_YRightAxisScrollbar; }
 			set
 			{
+				m_YRightAxisScrollbar = value;
+				Own(value);
 			}
 		}//YRightAxisScrollbar
 
@@ -346,6 +476,15 @@ namespace Dratalin.GI
 			// label.
 			set
 			{
+				// Label i belongs to record i; the X axis shows them as its custom labels.
+				ArrayList labels = new ArrayList();
+				for (int i = 0; value != null && i < value.Length; i++)
+					labels.Add(new TickLabel(i, value[i]));
+				m_XAxis.Labels = labels;
+				if (value != null)
+					m_XAxis.LabelFormat = LabelFormat.Custom;
+				else if (m_XAxis.LabelFormat == LabelFormat.Custom)
+					m_XAxis.LabelFormat = LabelFormat.Default;
 			}
 		}//XLabels
 
@@ -363,6 +502,10 @@ namespace Dratalin.GI
 			// of the designer.
 			set
 			{
+				m_X = new List<double[]>();
+				foreach (double x in value)
+					m_X.Add(new double[] { x });
+				Rescale();
 			}
 		}//XValues
 
@@ -379,6 +522,11 @@ namespace Dratalin.GI
 			// Date-based counterpart of XValues. It is also kept out of the designer.
 			set
 			{
+				double[] x = new double[value.Length];
+				for (int i = 0; i < value.Length; i++)
+					x[i] = value[i].ToOADate();
+				XValues = x;
+				SetDateAxis();
 			}
 		}//XDateValues
 
@@ -395,6 +543,9 @@ namespace Dratalin.GI
 			// A two-dimensional array, holding more than one X series in a single assignment.
 			set
 			{
+				// One row per plot.
+				m_X = Records(value, 0, value.GetLength(0));
+				Rescale();
 			}
 		}//XSeriesValues
 
@@ -411,6 +562,12 @@ namespace Dratalin.GI
 			// Set-only. The whole array is replaced on each assignment.
 			set
 			{
+				double[,] x = new double[value.GetLength(0), value.GetLength(1)];
+				for (int p = 0; p < value.GetLength(0); p++)
+					for (int i = 0; i < value.GetLength(1); i++)
+						x[p, i] = value[p, i].ToOADate();
+				XSeriesValues = x;
+				SetDateAxis();
 			}
 		}//XSeriesDateValues
 
@@ -428,6 +585,11 @@ namespace Dratalin.GI
 			// Set-only. The whole array is replaced on each assignment.
 			set
 			{
+				// One row per plot; without X values of the same length the X values are generated.
+				m_Y = Records(value, 0, value.GetLength(0));
+				if (m_X.Count != m_Y.Count)
+					GenerateXValues();
+				Rescale();
 			}
 		}//YValues
         
@@ -444,6 +606,10 @@ namespace Dratalin.GI
 			// Set-only. The whole array is replaced on each assignment.
 			set
 			{
+				// Row 0 holds the X values, each further row the Y values of one plot.
+				m_X = Records(value, 0, 1);
+				m_Y = Records(value, 1, value.GetLength(0) - 1);
+				Rescale();
 			}
 		}//XYValues
 
@@ -459,9 +625,12 @@ namespace Dratalin.GI
 		] 
 		public Dratalin.GI.XAxis XAxis
 		{
-			// Set-only, like the other axis properties.
+			// Like the other axis properties.
+			get { return m_XAxis; }
 			set
 			{
+				m_XAxis = value;
+				Own(value);
 			}
 		}//XAxis
 
@@ -478,9 +647,12 @@ namespace Dratalin.GI
 		] 
 		public Dratalin.GI.YAxis YLeftAxis
 		{
-			// Set-only, like the other axis properties.
+			// Like the other axis properties.
+			get { return m_YLeftAxis; }
 			set
 			{
+				m_YLeftAxis = value;
+				Own(value);
 			}
 		}//YLeftAxis
 
@@ -496,9 +668,12 @@ namespace Dratalin.GI
 		] 
 		public Dratalin.GI.YAxis YRightAxis
 		{
-			// Set-only, like the other axis properties.
+			// Like the other axis properties.
+			get { return m_YRightAxis; }
 			set
 			{
+				m_YRightAxis = value;
+				Own(value);
 			}
 		}//YRightAxis
 
@@ -516,8 +691,11 @@ namespace Dratalin.GI
 		{
 			// Typed as an array, so the designer's CollectionConverter replaces the whole set of
 			// plots on each assignment.
+			get { return m_Plots; }
 			set
 			{
+				m_Plots = value;
+				Rescale();
 			}
 		}//Plots
 
@@ -535,8 +713,10 @@ namespace Dratalin.GI
 		public bool AllowZoom
 		{
 			// With DefaultValue(true), only a value of false is written to generated code.
+			get { return m_AllowZoom; }
 			set
 			{
+				m_AllowZoom = value;
 			}
 		}//AllowZoom
 
@@ -546,9 +726,11 @@ namespace Dratalin.GI
 		/// </summary>
 		public bool AllowZoomMenu
 		{
-			// Set-only. No caller can read the current setting back.
+			// Read back by the property dialog.
+			get { return m_AllowZoomMenu; }
 			set
 			{
+				m_AllowZoomMenu = value;
 			}
 		}//AllowZoomMenu
 
@@ -566,8 +748,10 @@ namespace Dratalin.GI
 		{
 			// The default text "Zoom Normal" is not serialized. Only changed text appears in
 			// generated code.
+			get { return m_ZoomNormalMenu; }
 			set
 			{
+				m_ZoomNormalMenu = value;
 			}
 		}//ZoomNormalMenu
 
@@ -585,8 +769,10 @@ namespace Dratalin.GI
 		{
 			// The default text "Zoom Out" is not serialized. Only changed text appears in
 			// generated code.
+			get { return m_ZoomOutMenu; }
 			set
 			{
+				m_ZoomOutMenu = value;
 			}
 		}//ZoomOutMenu
 
@@ -602,9 +788,12 @@ namespace Dratalin.GI
 		] 
 		public System.Drawing.Image BackgroundImage
 		{
-			// Set-only. The image is assigned here as an Image reference.
+			// The image is assigned here as an Image reference.
+			get { return m_BackgroundImage; }
 			set
 			{
+				m_BackgroundImage = value;
+				Invalidate();
 			}
 		}//BackgroundImage
 
@@ -619,9 +808,12 @@ namespace Dratalin.GI
 		] 
 		public System.Drawing.Image PlotBackgroundImage
 		{
-			// Set-only. The image is assigned here as an Image reference.
+			// The image is assigned here as an Image reference.
+			get { return m_PlotBackgroundImage; }
 			set
 			{
+				m_PlotBackgroundImage = value;
+				Invalidate();
 			}
 		}//PlotBackgroundImage
 
@@ -640,8 +832,15 @@ namespace Dratalin.GI
 		public Dratalin.GI.Marker[] Markers
 		{
 			// The whole marker array is replaced when the designer edits the collection.
+			get { return m_Markers; }
 			set
 			{
+				m_Markers = value;
+				m_MarkerValues = new double[value.Length];
+				m_MarkerPositions = new int[value.Length];
+				foreach (Marker marker in value)
+					Own(marker);
+				Invalidate();
 			}
 		}//Markers
 
@@ -652,8 +851,11 @@ namespace Dratalin.GI
 		{
 			// Carries no designer attributes. Per its summary, it gives every marker the same size
 			// in one assignment.
+			get { return m_MarkerSize; }
 			set
 			{
+				m_MarkerSize = value;
+				Invalidate();
 			}
 		}//MarkerSize
 
@@ -669,7 +871,7 @@ namespace Dratalin.GI
 		{
 			// Read-only, hidden and not serialized, so it reports layout at run time and is never
 			// set from the designer.
-			get;
+			get { return m_PlotRect; }
 		}//PlotRectangle
 
 		/// <summary>
@@ -683,7 +885,7 @@ namespace Dratalin.GI
 		public Rectangle TitleRectangle
 		{
 			// Read-only layout value, like PlotRectangle.
-			get;
+			get { return m_TitleRect; }
 		}//TitleRectangle
 
 		/// <summary>
@@ -697,7 +899,7 @@ namespace Dratalin.GI
 		public Rectangle LegendRectangle
 		{
 			// Read-only layout value, like PlotRectangle.
-			get;
+			get { return m_LegendRect; }
 		}//LegendRectangle
         
 		/// <summary>
@@ -711,7 +913,7 @@ namespace Dratalin.GI
 		public Rectangle XAxisRectangle
 		{
 			// Read-only layout value, like PlotRectangle.
-			get;
+			get { return m_XAxisRect; }
 		}//XAxisRectangle
 
 		/// <summary>
@@ -725,7 +927,7 @@ namespace Dratalin.GI
 		public Rectangle LeftYAxisRectangle
 		{
 			// Read-only layout value, like PlotRectangle.
-			get;
+			get { return m_LeftYAxisRect; }
 		}//LeftYAxisRectangle
 
 		/// <summary>
@@ -739,7 +941,7 @@ namespace Dratalin.GI
 		public Rectangle RightYAxisRectangle
 		{
 			// Read-only layout value, like PlotRectangle.
-			get;
+			get { return m_RightYAxisRect; }
 		}//RightYAxisRectangle
         
 		#endregion Properties
@@ -755,10 +957,12 @@ namespace Dratalin.GI
 			// compiler-generated field.
 			add
 			{
+				m_CursorChanged += value;
 			}
 			// This should mirror add, so that a handler added there can be removed again.
 			remove
 			{
+				m_CursorChanged -= value;
 			}
 		}
 	
@@ -769,9 +973,11 @@ namespace Dratalin.GI
 		{
 			add
 			{
+				m_ZoomedIn += value;
 			}
 			remove
 			{
+				m_ZoomedIn -= value;
 			}
 		}
 
@@ -782,9 +988,11 @@ namespace Dratalin.GI
 		{
 			add
 			{
+				m_ZoomedOut += value;
 			}
 			remove
 			{
+				m_ZoomedOut -= value;
 			}
 		}
 
@@ -795,9 +1003,11 @@ namespace Dratalin.GI
 		{
 			add
 			{
+				m_ZoomedNormal += value;
 			}
 			remove
 			{
+				m_ZoomedNormal -= value;
 			}
 		}
 
@@ -809,9 +1019,11 @@ namespace Dratalin.GI
 		{
 			add
 			{
+				m_BeforePlotPaint += value;
 			}
 			remove
 			{
+				m_BeforePlotPaint -= value;
 			}
 		}
 		#endregion Events
@@ -823,6 +1035,15 @@ namespace Dratalin.GI
 		/// </summary>
 		public void Operate()
 		{
+			// Raises MarkerChanged of each visible marker and CursorChanged, each with the Y values where it stands.
+			int cursor = m_CursorIndex;
+			for (int i = 0; i < m_Markers.Length; i++)
+				if (m_Markers[i].Visible)
+					m_Markers[i].RaiseMarkerChanged(ValuesAt(m_MarkerValues[i]));
+			CalculateCursorValues(cursor);
+			object[] values = null;
+			GetYValues(ref values);
+			RaiseEvent(m_CursorChanged, values);
 		}//Operate
 
 		/// <summary>
@@ -832,6 +1053,7 @@ namespace Dratalin.GI
 		/// <param name="YValues">Y value to add</param>
 		public void AddPoint(double XValue, double[] YValues)
 		{
+			AddPoint(new double[] { XValue }, YValues);
 		}//AddPoint
 		
 		/// <summary>
@@ -841,6 +1063,9 @@ namespace Dratalin.GI
 		/// <param name="YValues">Y values to add</param>
 		public void AddPoint(double[] XValues, double[] YValues)
 		{
+			m_X.Add((double[])XValues.Clone());
+			m_Y.Add((double[])YValues.Clone());
+			Rescale();
 		}//AddPoint
 
 		/// <summary>
@@ -850,6 +1075,7 @@ namespace Dratalin.GI
 		/// <param name="YValues">Y value to add</param>
 		public void AddPoint(System.DateTime XValue, double[] YValues)
 		{
+			AddPoint(new System.DateTime[] { XValue }, YValues);
 		}//AddPoint
 		
 		/// <summary>
@@ -859,6 +1085,11 @@ namespace Dratalin.GI
 		/// <param name="YValues">Y values to add</param>
 		public void AddPoint(System.DateTime[] XValues, double[] YValues)
 		{
+			double[] x = new double[XValues.Length];
+			for (int i = 0; i < XValues.Length; i++)
+				x[i] = XValues[i].ToOADate();
+			AddPoint(x, YValues);
+			SetDateAxis();
 		}//AddPoint
 
 		/// <summary>
@@ -866,6 +1097,8 @@ namespace Dratalin.GI
 		/// </summary>
 		public void SuspendLayout()
 		{
+			m_Suspended = true;
+			base.SuspendLayout();
 		}//SuspendLayout
 
 		/// <summary>
@@ -874,22 +1107,61 @@ namespace Dratalin.GI
 		/// </summary>
 		public void ResumeLayout()
 		{
+			m_Suspended = false;
+			base.ResumeLayout();
+			Rescale();
 		}//ResumeLayout
         
 		/// <summary>
 		/// Saves the records displayed in the graph to a text file.
 		/// </summary>
 		/// <param name="FileName">The output file name including path.</param>
+		/// <param name="Brief">If true, a line holds only the Y values; else the record's X value (one per plot
+		/// for XSeriesValues; dates in the X axis's DateTimeFormat) comes first.</param>
+		/// <param name="DecPlaces">Number of decimals of each number.</param>
+		/// <param name="DelimStart">Written before each value.</param>
+		/// <param name="DelimEnd">Written after each value.</param>
+		/// <remarks>A record is displayed when one of its X values lies in the X axis's range; the Y values
+		/// are those of the visible plots.</remarks>
 		public void SaveToTextFile(string FileName, bool Brief, int DecPlaces, string DelimStart, string DelimEnd)
 		{
+			string format = "F" + DecPlaces;
+			using (StreamWriter writer = new StreamWriter(FileName))
+				for (int i = 0; i < Count; i++)
+				{
+					bool displayed = false;
+					StringBuilder line = new StringBuilder();
+					foreach (double x in m_X[i])
+					{
+						displayed |= x >= m_XAxis.Min && x <= m_XAxis.Max;
+						if (!Brief)
+							line.Append(DelimStart + (m_XAxis.LabelFormat == LabelFormat.DateTime ? m_XAxis.FormatValue(x) : x.ToString(format)) + DelimEnd);
+					}
+					for (int p = 0; p < m_Plots.Length && p < m_Y[i].Length; p++)
+						if (m_Plots[p].Visible)
+							line.Append(DelimStart + m_Y[i][p].ToString(format) + DelimEnd);
+					if (displayed)
+						writer.WriteLine(line);
+				}
 		}//SaveToTextFile
         
 		/// <summary>
 		/// Saves the graph as an image.
 		/// </summary>
 		/// <param name="FileName">The output file name including path.</param>
+		/// <param name="ImageFormat">The System.Drawing.Imaging.ImageFormat, counted in this order: 0 Bmp,
+		/// 1 Emf, 2 Exif, 3 Gif, 4 Icon, 5 Jpeg, 6 MemoryBmp, 7 Png, 8 Tiff, 9 Wmf.</param>
 		public void SaveToImageFile(string FileName, short ImageFormat)
 		{
+			System.Drawing.Imaging.ImageFormat[] formats = { System.Drawing.Imaging.ImageFormat.Bmp, System.Drawing.Imaging.ImageFormat.Emf,
+				System.Drawing.Imaging.ImageFormat.Exif, System.Drawing.Imaging.ImageFormat.Gif, System.Drawing.Imaging.ImageFormat.Icon,
+				System.Drawing.Imaging.ImageFormat.Jpeg, System.Drawing.Imaging.ImageFormat.MemoryBmp, System.Drawing.Imaging.ImageFormat.Png,
+				System.Drawing.Imaging.ImageFormat.Tiff, System.Drawing.Imaging.ImageFormat.Wmf };
+			using (Bitmap bitmap = new Bitmap(Width, Height))
+			{
+				DrawToBitmap(bitmap, new Rectangle(0, 0, Width, Height));
+				bitmap.Save(FileName, formats[ImageFormat]);
+			}
 		}//SaveToImageFile
 
 		/// <summary>
@@ -898,6 +1170,11 @@ namespace Dratalin.GI
 		/// </summary>
 		public void ZoomOut()
 		{
+			if (m_ZoomStack.Count == 0)
+				return;
+			SetRanges(m_ZoomStack.Pop());
+			RaiseZoomEvent(m_ZoomedOut);
+			Rescale();
 		}//ZoomOut
 
 		/// <summary>
@@ -905,6 +1182,13 @@ namespace Dratalin.GI
 		/// </summary>
 		public void ZoomNormal()
 		{
+			if (m_ZoomStack.Count == 0)
+				return;
+			while (m_ZoomStack.Count > 1)
+				m_ZoomStack.Pop();
+			SetRanges(m_ZoomStack.Pop());
+			RaiseZoomEvent(m_ZoomedNormal);
+			Rescale();
 		}//ZoomNormal
 
 		/// <summary>
@@ -912,6 +1196,9 @@ namespace Dratalin.GI
 		/// </summary>
 		public void Clear()
 		{
+			m_X.Clear();
+			m_Y.Clear();
+			Rescale();
 		}//Clear
 
 		/// <summary>
@@ -920,6 +1207,10 @@ namespace Dratalin.GI
 		/// </summary>
 		public void SetMarkerPosition(int MarkerIndex, double NewPosition)
 		{
+			if (MarkerIndex < 0 || MarkerIndex >= m_Markers.Length)
+				return;
+			m_MarkerValues[MarkerIndex] = NewPosition;
+			Invalidate();
 		}//SetMarkerPosition
 		
 		/// <summary>
@@ -927,6 +1218,7 @@ namespace Dratalin.GI
 		/// </summary>
 		public void SetMarkerPosition(int MarkerIndex, System.DateTime NewPosition)
 		{
+			SetMarkerPosition(MarkerIndex, NewPosition.ToOADate());
 		}//SetMarkerPosition
 
 		/// <summary>
@@ -935,6 +1227,7 @@ namespace Dratalin.GI
 		/// </summary>
 		public void SubComponentChanged(System.Type ComponentType)
 		{
+			Rescale();
 		}//SubComponentChanged
 		#endregion Public Methods
 
@@ -944,6 +1237,20 @@ namespace Dratalin.GI
 		/// </summary>
 		protected void ApplyAutoScaling()
 		{
+			// A zoomed graph keeps its ranges until ZoomNormal or the last ZoomOut.
+			if (Count == 0 || m_ZoomStack.Count > 0)
+				return;
+			if (m_XAxisAutoScale)
+				ApplyXAxisAutoScaling();
+			for (int a = 0; a < 2; a++)
+			{
+				double min = double.MaxValue, max = double.MinValue;
+				for (int p = 0; p < m_Plots.Length; p++)
+					if (m_Plots[p].Visible && (m_Plots[p].YAxisIndex == 1) == (a == 1))
+						GetYMinMax(p, ref min, ref max);
+				if (min <= max && (a == 0 ? m_YLeftAxisAutoScale : m_YRightAxisAutoScale))
+					ApplyYAxisAutoScaling(a == 0 ? m_YLeftAxis : m_YRightAxis, min, max);
+			}
 		}//ApplyAutoScaling
 		
 		/// <summary>
@@ -954,6 +1261,13 @@ namespace Dratalin.GI
 		/// <param name="YMax">Maximum value</param>
 		protected void GetYMinMax(int YIndex, ref double YMin, ref double YMax)
 		{
+			// Widens YMin..YMax to the values of series YIndex.
+			for (int i = 0; i < Count; i++)
+				if (YIndex < m_Y[i].Length)
+				{
+					YMin = Math.Min(YMin, m_Y[i][YIndex]);
+					YMax = Math.Max(YMax, m_Y[i][YIndex]);
+				}
 		}//GetYMinMax
 		
 		/// <summary>
@@ -964,6 +1278,26 @@ namespace Dratalin.GI
 		/// <param name="MaxY">Maximum Y value to consider in scaling</param>
 		protected void ApplyYAxisAutoScaling(Axis YAxis, double MinY, double MaxY)
 		{
+			if (YAxis.AxisType == AxisType.Logarithmic)
+			{
+				// whole decades
+				double low = Math.Floor(Math.Log10(MinY)), high = Math.Ceiling(Math.Log10(MaxY));
+				YAxis.SetRange(Math.Pow(10, low), Math.Pow(10, Math.Max(high, low + 1)));
+				return;
+			}
+			if (MinY == MaxY)
+			{
+				MinY -= 1;
+				MaxY += 1;
+			}
+			// MajorTickCount intervals of a step of 1, 2 or 5 times a power of ten that hold the data
+			double step = NiceStep((MaxY - MinY) / YAxis.MajorTickCount), min = Math.Floor(MinY / step) * step;
+			while (min + step * YAxis.MajorTickCount < MaxY)
+			{
+				step = NiceStep(step * 1.5);
+				min = Math.Floor(MinY / step) * step;
+			}
+			YAxis.SetRange(min, min + step * YAxis.MajorTickCount);
 		}//ApplyYAxisAutoScaling
 		
 		/// <summary>
@@ -971,6 +1305,19 @@ namespace Dratalin.GI
 		/// </summary> 
 		protected void ApplyXAxisAutoScaling()
 		{
+			double min = double.MaxValue, max = double.MinValue;
+			for (int i = 0; i < Count; i++)
+				foreach (double x in m_X[i])
+				{
+					min = Math.Min(min, x);
+					max = Math.Max(max, x);
+				}
+			bool bars = false;
+			foreach (Plot plot in m_Plots)
+				bars |= plot.Visible && plot.PlotType == PlotType.Bar;
+			// bars get half the space between two records beyond the first and the last record
+			double pad = min == max ? 1 : bars && Count > 1 ? (max - min) / (Count - 1) / 2 : 0;
+			m_XAxis.SetRange(min - pad, max + pad);
 		}//ApplyXAxisAutoScaling
 
 		/// <summary>
@@ -978,6 +1325,16 @@ namespace Dratalin.GI
 		/// </summary>
 		protected void SetScrollBars()
 		{
+			// The X scrollbar lies under the X axis, the Y scrollbars outside their axes, each as long as
+			// the side of the plot area it scrolls; ScrollMode.Hide hides a scrollbar.
+			int width = SystemInformation.VerticalScrollBarWidth;
+			m_XScroll.Visible = m_XAxisScrollbar.ScrollMode == ScrollMode.Show;
+			m_XScroll.Bounds = new Rectangle(m_PlotRect.Left, m_AxesArea.Bottom, m_PlotRect.Width, SystemInformation.HorizontalScrollBarHeight);
+			m_LeftYScroll.Visible = m_YLeftAxisScrollbar.ScrollMode == ScrollMode.Show;
+			m_LeftYScroll.Bounds = new Rectangle(m_AxesArea.Left - width, m_PlotRect.Top, width, m_PlotRect.Height);
+			m_RightYScroll.Visible = m_YRightAxisScrollbar.ScrollMode == ScrollMode.Show;
+			m_RightYScroll.Bounds = new Rectangle(m_AxesArea.Right, m_PlotRect.Top, width, m_PlotRect.Height);
+			SetScrollLimits();
 		}//SetScrollBars
 
 		/// <summary>
@@ -986,6 +1343,18 @@ namespace Dratalin.GI
 		/// <param name="ScrollBarRect">Scrollbar rectangle to set</param>
 		protected void SetScrollRect(ref System.Drawing.Rectangle ScrollBarRect)
 		{
+			// The shown scrollbars take their strips off the bottom, left and right of the area left for the
+			// axes and the plot; the rest is that area.
+			if (m_XAxisScrollbar.ScrollMode == ScrollMode.Show)
+				ScrollBarRect.Height -= SystemInformation.HorizontalScrollBarHeight;
+			if (m_YLeftAxisScrollbar.ScrollMode == ScrollMode.Show)
+			{
+				ScrollBarRect.X += SystemInformation.VerticalScrollBarWidth;
+				ScrollBarRect.Width -= SystemInformation.VerticalScrollBarWidth;
+			}
+			if (m_YRightAxisScrollbar.ScrollMode == ScrollMode.Show)
+				ScrollBarRect.Width -= SystemInformation.VerticalScrollBarWidth;
+			m_AxesArea = ScrollBarRect;
 		}//Graph_SetScrollRect
 		
 		/// <summary>
@@ -993,6 +1362,12 @@ namespace Dratalin.GI
 		/// </summary>
 		protected void SetScrollLimits()
 		{
+			SetScrollLimit(m_XScroll, m_XAxisScrollbar, m_XAxis);
+			SetScrollLimit(m_LeftYScroll, m_YLeftAxisScrollbar, m_YLeftAxis);
+			SetScrollLimit(m_RightYScroll, m_YRightAxisScrollbar, m_YRightAxis);
+			InitXScrollValue();
+			InitLeftYScrollValue();
+			InitRightYScrollValue();
 		}//SetScrollLimits
 
 		/// <summary>
@@ -1001,6 +1376,7 @@ namespace Dratalin.GI
 		/// </summary>
 		protected void InitXScrollValue()
 		{
+			InitScrollValue(m_XScroll, m_XAxisScrollbar, m_XAxis, false);
 		}//InitXScrollValue
 
 		/// <summary>
@@ -1008,6 +1384,7 @@ namespace Dratalin.GI
 		/// </summary>
 		protected void InitLeftYScrollValue()
 		{
+			InitScrollValue(m_LeftYScroll, m_YLeftAxisScrollbar, m_YLeftAxis, true);
 		}//InitLeftYScrollValue
 
 		/// <summary>
@@ -1015,6 +1392,7 @@ namespace Dratalin.GI
 		/// </summary>
 		protected void InitRightYScrollValue()
 		{
+			InitScrollValue(m_RightYScroll, m_YRightAxisScrollbar, m_YRightAxis, true);
 		}//InitRightYScrollValue
 
 		/// <summary>
@@ -1023,6 +1401,8 @@ namespace Dratalin.GI
 		/// <param name="pPaintGraphics">Graphics object to draw on</param>
 		protected virtual void DrawYAxis(System.Drawing.Graphics pPaintGraphics)
 		{
+			m_YLeftAxis.DrawLeft(pPaintGraphics, m_LeftYAxisRect);
+			m_YRightAxis.DrawRight(pPaintGraphics, m_RightYAxisRect);
 		}//DrawYAxis
 		
 		/// <summary>
@@ -1031,6 +1411,7 @@ namespace Dratalin.GI
 		/// <param name="pPaintGraphics">Graphics object to draw x axis</param>
 		protected virtual void DrawXAxis(System.Drawing.Graphics pPaintGraphics)
 		{
+			m_XAxis.DrawBottom(pPaintGraphics, m_XAxisRect, Count);
 		}//DrawXAxis
 
 		/// <summary>
@@ -1039,6 +1420,8 @@ namespace Dratalin.GI
 		/// <param name="pPaintGraphics">Graphics object to draw on</param>
 		protected virtual void DrawGrids(System.Drawing.Graphics pPaintGraphics)
 		{
+			m_MinorGrid.Draw(pPaintGraphics, m_PlotRect, m_XAxis, m_YLeftAxis, true);
+			m_MajorGrid.Draw(pPaintGraphics, m_PlotRect, m_XAxis, m_YLeftAxis, false);
 		}//DrawGrids
 
 		
@@ -1047,6 +1430,12 @@ namespace Dratalin.GI
 		/// </summary>
 		protected virtual void SetLegendLabels()
 		{
+			// one entry per visible plot, labelled with the plot's Name
+			List<Plot> plots = new List<Plot>();
+			foreach (Plot plot in m_Plots)
+				if (plot.Visible)
+					plots.Add(plot);
+			m_Legend.Plots = plots.ToArray();
 		}//SetLegendLabels
 
 		
@@ -1056,6 +1445,20 @@ namespace Dratalin.GI
 		/// </summary>
 		protected void DrawPlots(System.Drawing.Graphics pPaintGraphics)
 		{
+			// Extents: the first and the last record drawn. Areas go first, lines and symbols on top.
+			float[] extents = new float[] { 0, Count - 1 };
+			if (CustomX)
+			{
+				DrawCustomAreaPlots(pPaintGraphics, m_PlotRect, 1f, extents, true);
+				DrawCustomBarPlots(pPaintGraphics, m_PlotRect, 1f, extents);
+				DrawCustomLinePlots(pPaintGraphics, m_PlotRect, 1f, extents, true);
+			}
+			else
+			{
+				DrawAreaPlots(pPaintGraphics, m_PlotRect, 1f, extents, true);
+				DrawBarPlots(pPaintGraphics, m_PlotRect, 1f, extents);
+				DrawLinePlots(pPaintGraphics, m_PlotRect, 1f, extents, true);
+			}
 		}//DrawPlots
 
 		/// <summary>
@@ -1066,6 +1469,7 @@ namespace Dratalin.GI
 		/// <param name="Magnification">Current magnification of the image</param>
 		protected void DrawLinePlots(System.Drawing.Graphics pPaintGraphics, System.Drawing.Rectangle GraphDrawingRect, float Magnification, float[] Extents, bool Clipped)
 		{
+			DrawPlotSet(pPaintGraphics, GraphDrawingRect, Magnification, Extents, Clipped, false, PlotType.Line);
 		}//DrawLinePlots
 
 		/// <summary>
@@ -1073,6 +1477,7 @@ namespace Dratalin.GI
 		/// </summary>
 		protected void DrawCustomLinePlots(System.Drawing.Graphics pPaintGraphics, System.Drawing.Rectangle GraphDrawingRect, float Magnification, float[] Extents, bool Clipped)
 		{
+			DrawPlotSet(pPaintGraphics, GraphDrawingRect, Magnification, Extents, Clipped, true, PlotType.Line);
 		}//DrawCustomLinePlots
 
 		/// <summary>
@@ -1083,6 +1488,7 @@ namespace Dratalin.GI
 		/// <param name="Magnification">Current magnification of the image</param>
 		protected void DrawAreaPlots(System.Drawing.Graphics pPaintGraphics, System.Drawing.Rectangle GraphDrawingRect, float Magnification, float[] Extents, bool Clipped)
 		{
+			DrawPlotSet(pPaintGraphics, GraphDrawingRect, Magnification, Extents, Clipped, false, PlotType.Area);
 		}//DrawAreaPlots
 
 		/// <summary>
@@ -1090,6 +1496,7 @@ namespace Dratalin.GI
 		/// </summary>
 		protected void DrawCustomAreaPlots(System.Drawing.Graphics pPaintGraphics, System.Drawing.Rectangle GraphDrawingRect, float Magnification, float[] Extents, bool Clipped)
 		{
+			DrawPlotSet(pPaintGraphics, GraphDrawingRect, Magnification, Extents, Clipped, true, PlotType.Area);
 		}//DrawCustomAreaPlots
 
 		/// <summary>
@@ -1097,6 +1504,8 @@ namespace Dratalin.GI
 		/// </summary>
 		protected void DrawBarPlots(System.Drawing.Graphics pPaintGraphics, System.Drawing.Rectangle GraphDrawingRect, float Magnification, float[] Extents)
 		{
+			// bars are always clipped to GraphDrawingRect
+			DrawPlotSet(pPaintGraphics, GraphDrawingRect, Magnification, Extents, true, false, PlotType.Bar);
 		}//DrawBarPlots
 
 		/// <summary>
@@ -1104,6 +1513,7 @@ namespace Dratalin.GI
 		/// </summary>
 		protected void DrawCustomBarPlots(System.Drawing.Graphics pPaintGraphics, System.Drawing.Rectangle GraphDrawingRect, float Magnification, float[] Extents)
 		{
+			DrawPlotSet(pPaintGraphics, GraphDrawingRect, Magnification, Extents, true, true, PlotType.Bar);
 		}//DrawCustomBarPlots
 
 		/// <summary>
@@ -1112,6 +1522,22 @@ namespace Dratalin.GI
 		/// </summary>
 		protected void DrawAlarmLine(System.Drawing.Graphics pPaintGraphics, System.Drawing.Pen AlarmPen, System.Drawing.Pen UpperPen, System.Drawing.Pen LowerPen, System.Drawing.Point StartPoint, System.Drawing.Point EndPoint, int Width, int Height, Dratalin.GI.AxisType AxisSide)
 		{
+			// Width and Height carry the pixel rows of the high and the low alarm level. The line is cut where
+			// it crosses them: a piece beyond the high level (above it, below it on an inverted axis) is drawn
+			// with UpperPen, a piece beyond the low level with LowerPen, the rest with AlarmPen; a null pen is an
+			// alarm that is off.
+			float dy = EndPoint.Y - StartPoint.Y, dx = EndPoint.X - StartPoint.X;
+			float[] cuts = { 0, dy == 0 ? 0 : (Width - StartPoint.Y) / dy, dy == 0 ? 0 : (Height - StartPoint.Y) / dy, 1 };
+			Array.Sort(cuts);
+			int sign = AxisSide == AxisType.Inverted ? -1 : 1;
+			for (int c = 0; c < 3; c++)
+			{
+				float t0 = Math.Max(0, cuts[c]), t1 = Math.Min(1, cuts[c + 1]), y = StartPoint.Y + (t0 + t1) / 2 * dy;
+				if (t1 <= t0)
+					continue;
+				Pen pen = UpperPen != null && sign * (y - Width) < 0 ? UpperPen : LowerPen != null && sign * (y - Height) > 0 ? LowerPen : AlarmPen;
+				pPaintGraphics.DrawLine(pen, StartPoint.X + t0 * dx, StartPoint.Y + t0 * dy, StartPoint.X + t1 * dx, StartPoint.Y + t1 * dy);
+			}
 		}//DrawAlarmLine
 		
 		/// <summary>
@@ -1119,6 +1545,14 @@ namespace Dratalin.GI
 		/// </summary>
 		protected void DrawMarker(System.Drawing.Graphics pPaintGraphics, System.Drawing.Rectangle GraphDrawingRect, ref int Position, int MarkerIndex, System.Drawing.Color MarkerColor)
 		{
+			// Position is kept inside the plot area and remembered, so the mouse grabs the marker there;
+			// the handle at the top is MarkerSize wide.
+			Position = Math.Max(GraphDrawingRect.Left, Math.Min(GraphDrawingRect.Right, Position));
+			m_MarkerPositions[MarkerIndex] = Position;
+			using (Pen pen = new Pen(MarkerColor))
+				pPaintGraphics.DrawLine(pen, Position, GraphDrawingRect.Top, Position, GraphDrawingRect.Bottom);
+			using (SolidBrush brush = new SolidBrush(MarkerColor))
+				pPaintGraphics.FillPolygon(brush, new Point[] { new Point(Position - m_MarkerSize / 2, GraphDrawingRect.Top), new Point(Position + m_MarkerSize / 2, GraphDrawingRect.Top), new Point(Position, GraphDrawingRect.Top + m_MarkerSize) });
 		}//DrawMarker
 
 		/// <summary>
@@ -1126,6 +1560,8 @@ namespace Dratalin.GI
 		/// </summary>
 		protected void DrawMarker(System.Drawing.Rectangle GraphDrawingRect, ref int Position, int MarkerIndex, System.Drawing.Color MarkerColor)
 		{
+			using (Graphics graphics = CreateGraphics())
+				DrawMarker(graphics, GraphDrawingRect, ref Position, MarkerIndex, MarkerColor);
 		}//DrawMarker
 
 
@@ -1134,6 +1570,10 @@ namespace Dratalin.GI
 		/// </summary>
 		protected void GenerateXValues()
 		{
+			// X = the record's index
+			m_X = new List<double[]>();
+			for (int i = 0; i < m_Y.Count; i++)
+				m_X.Add(new double[] { i });
 		}//GenerateXValues
 
 		/// <summary>
@@ -1142,6 +1582,8 @@ namespace Dratalin.GI
 		/// <param name="Index">index of the current data value in the x and y arrays</param>
 		protected virtual void CalculateCursorValues(int Index)
 		{
+			// GetYValues returns the values of this record
+			m_CursorIndex = Index;
 		}//CalculateCursorValues
 
 		/// <summary>
@@ -1150,6 +1592,9 @@ namespace Dratalin.GI
 		/// <param name="YValues">Array of length number of lines containing Y values for current record</param>
 		protected void GetYValues(ref object[] YValues)
 		{
+			YValues = new object[m_Plots.Length];
+			for (int p = 0; m_CursorIndex >= 0 && m_CursorIndex < Count && p < YValues.Length && p < m_Y[m_CursorIndex].Length; p++)
+				YValues[p] = m_Y[m_CursorIndex][p];
 		}//GetYValues
 		#endregion Protected Methods
 
@@ -1160,6 +1605,7 @@ namespace Dratalin.GI
 		/// </summary>
 		protected override void Dispose(bool disposing)
 		{
+			base.Dispose(disposing);
 		}
 		
 		/// <summary>
@@ -1168,6 +1614,9 @@ namespace Dratalin.GI
 		/// <param name="e">Paint event parameters</param>
 		protected override void OnPaintBackground(System.Windows.Forms.PaintEventArgs e)
 		{
+			Utils.FillBackground(e.Graphics, ClientRectangle, BackColor, m_BackgroundGradientColor, m_BackgroundGradient);
+			if (m_BackgroundImage != null)
+				e.Graphics.DrawImage(m_BackgroundImage, ClientRectangle);
 		}//OnPaintBackground
 
 
@@ -1177,6 +1626,46 @@ namespace Dratalin.GI
 		/// <param name="e">Paint event parameters</param>
 		protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
 		{
+			Graphics g = e.Graphics;
+			Rectangle area = ClientRectangle;
+			area.Inflate(-m_Border.Width, -m_Border.Width);
+			m_TitleRect = m_Title.Place(g, ref area);
+			SetLegendLabels();
+			m_LegendRect = m_Legend.Place(g, ref area);
+			SetScrollRect(ref area);
+			// The axes lie beside the plot area. Some room stays above it for the top tick label and right
+			// of it for the last X tick label.
+			int left = m_YLeftAxis.GetSize(g), right = m_YRightAxis.GetSize(g), bottom = m_XAxis.GetSize(g);
+			int margin = (int)g.MeasureString(m_XAxis.FormatValue(m_XAxis.Max), m_XAxis.TickLabelFont).Width / 2;
+			m_PlotRect = Rectangle.FromLTRB(area.Left + left, area.Top + m_YLeftAxis.TickLabelFont.Height / 2 + 2, area.Right - Math.Max(right, margin), area.Bottom - bottom);
+			m_XAxisRect = new Rectangle(m_PlotRect.Left, m_PlotRect.Bottom, m_PlotRect.Width, bottom);
+			m_LeftYAxisRect = new Rectangle(area.Left, m_PlotRect.Top, left, m_PlotRect.Height);
+			m_RightYAxisRect = new Rectangle(m_PlotRect.Right, m_PlotRect.Top, right, m_PlotRect.Height);
+			SetScrollBars();
+			m_Title.Draw(g, m_TitleRect);
+			m_Legend.Draw(g, m_LegendRect);
+			Utils.FillBackground(g, m_PlotRect, m_PlotBackgroundColor, m_PlotBackgroundGradientColor, m_PlotBackgroundGradient);
+			if (m_PlotBackgroundImage != null)
+				g.DrawImage(m_PlotBackgroundImage, m_PlotRect);
+			DrawGrids(g);
+			DrawXAxis(g);
+			DrawYAxis(g);
+			RaiseEvent(m_BeforePlotPaint, g, m_PlotRect);
+			DrawPlots(g);
+			for (int i = 0; i < m_Markers.Length; i++)
+				if (m_Markers[i].Visible)
+				{
+					int position = (int)m_XAxis.ValueToPixel(m_MarkerValues[i], m_PlotRect.Left, m_PlotRect.Width);
+					DrawMarker(g, m_PlotRect, ref position, i, m_Markers[i].Color);
+				}
+			if (m_Zooming)
+				using (Pen pen = new Pen(Color.Black))
+				{
+					pen.DashStyle = DashStyle.Dash;
+					g.DrawRectangle(pen, m_ZoomRect);
+				}
+			m_Border.Draw(g, ClientRectangle);
+			base.OnPaint(e);
 		}//OnPaint
 	
 
@@ -1186,6 +1675,19 @@ namespace Dratalin.GI
 		/// <param name="e">Mouse events</param>
 		protected override void OnMouseDown(System.Windows.Forms.MouseEventArgs e)
 		{
+			base.OnMouseDown(e);
+			if (e.Button == MouseButtons.Right && m_AllowZoomMenu)
+				ContextMenu = new ContextMenu(new MenuItem[] { new MenuItem(m_ZoomNormalMenu, delegate { ZoomNormal(); }), new MenuItem(m_ZoomOutMenu, delegate { ZoomOut(); }) });
+			if (e.Button != MouseButtons.Left || !m_PlotRect.Contains(e.X, e.Y))
+				return;
+			// A press on a marker drags it, elsewhere it starts the zoom rectangle.
+			for (int i = 0; i < m_Markers.Length; i++)
+				if (m_Markers[i].Visible && Math.Abs(e.X - m_MarkerPositions[i]) <= m_MarkerSize / 2)
+					m_DragMarker = i;
+			m_Zooming = m_DragMarker < 0 && m_AllowZoom;
+			m_ZoomStart = new Point(e.X, e.Y);
+			m_ZoomRect = Rectangle.Empty;
+			RaiseEvent(m_CursorChanged, ValuesAt(m_XAxis.PixelToValue(e.X, m_PlotRect.Left, m_PlotRect.Width)));
 		}//OnMouseDown
 
 
@@ -1195,6 +1697,17 @@ namespace Dratalin.GI
 		/// <param name="e">Mouse event arguments</param>
 		protected override void OnMouseMove(System.Windows.Forms.MouseEventArgs e)
 		{
+			base.OnMouseMove(e);
+			if (m_DragMarker >= 0)
+			{
+				m_MarkerValues[m_DragMarker] = m_XAxis.PixelToValue(Math.Max(m_PlotRect.Left, Math.Min(m_PlotRect.Right, e.X)), m_PlotRect.Left, m_PlotRect.Width);
+				Invalidate();
+			}
+			else if (m_Zooming)
+			{
+				GetZoomRect(e.X, e.Y, (ModifierKeys & Keys.Control) != 0);
+				Invalidate();
+			}
 		}//OnMouseMove
 
 		/// <summary>
@@ -1203,6 +1716,26 @@ namespace Dratalin.GI
 		/// <param name="e">Mouse events</param>
 		protected override void OnMouseUp(System.Windows.Forms.MouseEventArgs e)
 		{
+			base.OnMouseUp(e);
+			if (m_DragMarker >= 0)
+			{
+				m_Markers[m_DragMarker].RaiseMarkerChanged(ValuesAt(m_MarkerValues[m_DragMarker]));
+				m_DragMarker = -1;
+			}
+			if (!m_Zooming)
+				return;
+			m_Zooming = false;
+			GetZoomRect(e.X, e.Y, (ModifierKeys & Keys.Control) != 0);
+			if (m_ZoomRect.Width > 2 && m_ZoomRect.Height > 2)
+			{
+				Rectangle p = m_PlotRect, z = m_ZoomRect;
+				m_ZoomStack.Push(GetRanges());
+				SetRanges(new double[] { m_XAxis.PixelToValue(z.Left, p.Left, p.Width), m_XAxis.PixelToValue(z.Right, p.Left, p.Width),
+					m_YLeftAxis.PixelToValue(z.Bottom, p.Bottom, -p.Height), m_YLeftAxis.PixelToValue(z.Top, p.Bottom, -p.Height),
+					m_YRightAxis.PixelToValue(z.Bottom, p.Bottom, -p.Height), m_YRightAxis.PixelToValue(z.Top, p.Bottom, -p.Height) });
+				RaiseZoomEvent(m_ZoomedIn);
+			}
+			Invalidate();
 		}//OnMouseUp
 
 		/// <summary>
@@ -1211,6 +1744,14 @@ namespace Dratalin.GI
 		/// </summary>
 		protected void GetZoomRect(int xCoord, int yCoord, bool CtrlKey)
 		{
+			// The rectangle from the press to (xCoord, yCoord) within the plot area; with CtrlKey it takes the
+			// plot's full height, so that only the X axis is zoomed.
+			m_ZoomRect = Rectangle.Intersect(m_PlotRect, Rectangle.FromLTRB(Math.Min(m_ZoomStart.X, xCoord), Math.Min(m_ZoomStart.Y, yCoord), Math.Max(m_ZoomStart.X, xCoord), Math.Max(m_ZoomStart.Y, yCoord)));
+			if (CtrlKey)
+			{
+				m_ZoomRect.Y = m_PlotRect.Y;
+				m_ZoomRect.Height = m_PlotRect.Height;
+			}
 		}//GetZoomRect
 
 		/// <summary>
@@ -1219,6 +1760,8 @@ namespace Dratalin.GI
 		/// <param name="e">Resize events.</param>
 		protected override void OnResize(System.EventArgs e)
 		{
+			base.OnResize(e);
+			Invalidate();
 		}//OnResize
 		#endregion Overrides
 
@@ -1229,6 +1772,9 @@ namespace Dratalin.GI
 		/// </summary>
 		protected void RaiseEvent(System.EventHandler Handler, object[] Args)
 		{
+			// Args come as the sender, as Marker.RaiseMarkerChanged passes its values.
+			if (Handler != null)
+				Handler(Args, EventArgs.Empty);
 		}//RaiseEvent
 
 		/// <summary>
@@ -1236,6 +1782,8 @@ namespace Dratalin.GI
 		/// </summary>
 		protected void RaiseZoomEvent(System.EventHandler Handler)
 		{
+			if (Handler != null)
+				Handler(this, EventArgs.Empty);
 		}//RaiseZoomEvent
 
 		/// <summary>
@@ -1243,7 +1791,226 @@ namespace Dratalin.GI
 		/// </summary>
 		protected void RaiseEvent(System.Windows.Forms.PaintEventHandler Handler, System.Drawing.Graphics pPaintGraphics, System.Drawing.Rectangle ClipRect)
 		{
+			if (Handler != null)
+				Handler(this, new PaintEventArgs(pPaintGraphics, ClipRect));
 		}//RaiseEvent
+
+		/// <summary>
+		/// Hands a part the graph, so that its changes repaint the graph.
+		/// </summary>
+		private void Own(ViComponent Part)
+		{
+			Part.ControlRef = this;
+			SubComponentChanged(Part.GetType());
+		}
+
+		/// <summary>
+		/// Fits the axes to the data again and repaints, unless SuspendLayout holds the changes back.
+		/// </summary>
+		private void Rescale()
+		{
+			if (m_Suspended)
+				return;
+			ApplyAutoScaling();
+			Invalidate();
+		}
+
+		/// <summary>
+		/// Once X values come as dates, the X axis becomes a date axis.
+		/// </summary>
+		private void SetDateAxis()
+		{
+			if (m_XAxis.LabelFormat != LabelFormat.DateTime)
+				m_XAxis.LabelFormat = LabelFormat.DateTime;
+		}
+
+		/// <summary>
+		/// One record per column of Values, holding rows First to First + Rows - 1.
+		/// </summary>
+		private static List<double[]> Records(double[,] Values, int First, int Rows)
+		{
+			List<double[]> records = new List<double[]>();
+			for (int i = 0; i < Values.GetLength(1); i++)
+			{
+				double[] record = new double[Rows];
+				for (int r = 0; r < Rows; r++)
+					record[r] = Values[First + r, i];
+				records.Add(record);
+			}
+			return records;
+		}
+
+		/// <summary>
+		/// The number of records that have X and Y values.
+		/// </summary>
+		private int Count
+		{
+			get { return Math.Min(m_X.Count, m_Y.Count); }
+		}
+
+		/// <summary>
+		/// The X value of record Index for plot Plot.
+		/// </summary>
+		private double XOf(int Index, int Plot)
+		{
+			double[] x = m_X[Index];
+			return x[x.Length == 1 ? 0 : Plot];
+		}
+
+		/// <summary>
+		/// True while the X axis shows custom labels centred in one slot per record; the plots then put
+		/// record i in the middle of slot i (the Custom drawing methods).
+		/// </summary>
+		private bool CustomX
+		{
+			get { return m_XAxis.LabelFormat == LabelFormat.Custom && m_XAxis.CenterLabels; }
+		}
+
+		/// <summary>
+		/// Makes the record nearest to X the cursor's record and returns its Y values.
+		/// </summary>
+		private object[] ValuesAt(double X)
+		{
+			int index = -1;
+			for (int i = 0; i < Count; i++)
+				if (index < 0 || Math.Abs(XOf(i, 0) - X) < Math.Abs(XOf(index, 0) - X))
+					index = i;
+			CalculateCursorValues(index);
+			object[] values = null;
+			GetYValues(ref values);
+			return values;
+		}
+
+		private static double NiceStep(double Step)
+		{
+			double power = Math.Pow(10, Math.Floor(Math.Log10(Step))), f = Step / power;
+			return (f <= 1 ? 1 : f <= 2 ? 2 : f <= 5 ? 5 : 10) * power;
+		}
+
+		/// <summary>
+		/// The ranges of the X, left Y and right Y axes, as pairs.
+		/// </summary>
+		private double[] GetRanges()
+		{
+			return new double[] { m_XAxis.Min, m_XAxis.Max, m_YLeftAxis.Min, m_YLeftAxis.Max, m_YRightAxis.Min, m_YRightAxis.Max };
+		}
+
+		private void SetRanges(double[] Ranges)
+		{
+			Axis[] axes = { m_XAxis, m_YLeftAxis, m_YRightAxis };
+			for (int a = 0; a < 3; a++)
+				axes[a].SetRange(Math.Min(Ranges[2 * a], Ranges[2 * a + 1]), Math.Max(Ranges[2 * a], Ranges[2 * a + 1]));
+		}
+
+		/// <summary>
+		/// Draws the visible plots that DrawLinePlots (Type Line: Line, Symbols, LineAndSymbols),
+		/// DrawAreaPlots (Area) or DrawBarPlots (Bar) take, each against the Y axis of its YAxisIndex.
+		/// </summary>
+		private void DrawPlotSet(Graphics g, Rectangle Rect, float Magnification, float[] Extents, bool Clipped, bool Custom, PlotType Type)
+		{
+			GraphicsState state = g.Save();
+			if (Clipped)
+				g.SetClip(Rect, CombineMode.Intersect);
+			int bars = 0, bar = 0;
+			foreach (Plot plot in m_Plots)
+				if (plot.Visible && plot.PlotType == PlotType.Bar)
+					bars++;
+			for (int p = 0; p < m_Plots.Length; p++)
+			{
+				Plot plot = m_Plots[p];
+				PlotType type = plot.PlotType;
+				if (!plot.Visible || (Type == PlotType.Line ? type == PlotType.Bar || type == PlotType.Area : type != Type))
+					continue;
+				Axis axis = plot.YAxisIndex == 1 ? m_YRightAxis : m_YLeftAxis;
+				List<PointF> points = new List<PointF>();
+				List<double> values = new List<double>();
+				for (int i = (int)Extents[0]; i <= (int)Extents[1]; i++)
+					if (p < m_Y[i].Length)
+					{
+						values.Add(m_Y[i][p]);
+						points.Add(new PointF(Custom ? Rect.Left + (i + 0.5f) * Rect.Width / Count : m_XAxis.ValueToPixel(XOf(i, p), Rect.Left, Rect.Width),
+							axis.ValueToPixel(m_Y[i][p], Rect.Bottom, -Rect.Height)));
+					}
+				if (points.Count == 0)
+					continue;
+				float baseY = axis.ValueToPixel(Math.Max(axis.Min, Math.Min(0, axis.Max)), Rect.Bottom, -Rect.Height);
+				if (type == PlotType.Bar)
+				{
+					// the bars of a record stand side by side on 80% of the space between two records
+					float slot = points.Count > 1 ? Math.Abs(points[1].X - points[0].X) : Rect.Width, width = slot * 0.8f / bars;
+					for (int k = 0; k < points.Count; k++)
+						using (SolidBrush brush = new SolidBrush(AlarmColor(plot, values[k])))
+							g.FillRectangle(brush, points[k].X - slot * 0.4f + bar * width, Math.Min(points[k].Y, baseY), width, Math.Abs(points[k].Y - baseY));
+					bar++;
+					continue;
+				}
+				if (type == PlotType.Area)
+					using (SolidBrush brush = new SolidBrush(plot.Color))
+					{
+						points.Add(new PointF(points[points.Count - 1].X, baseY));
+						points.Add(new PointF(points[0].X, baseY));
+						g.FillPolygon(brush, points.ToArray());
+						points.RemoveRange(points.Count - 2, 2);
+					}
+				if (type != PlotType.Symbols)
+					using (Pen pen = new Pen(plot.Color, plot.LineWidth * Magnification), high = new Pen(plot.HighAlarmColor, plot.LineWidth * Magnification), low = new Pen(plot.LowAlarmColor, plot.LineWidth * Magnification))
+						for (int k = 1; k < points.Count; k++)
+							DrawAlarmLine(g, pen, plot.HighAlarmEnable ? high : null, plot.LowAlarmEnable ? low : null, Point.Round(points[k - 1]), Point.Round(points[k]),
+								(int)axis.ValueToPixel(plot.HighAlarmValue, Rect.Bottom, -Rect.Height), (int)axis.ValueToPixel(plot.LowAlarmValue, Rect.Bottom, -Rect.Height), axis.AxisType);
+				if (type == PlotType.Symbols || type == PlotType.LineAndSymbols)
+					for (int k = 0; k < points.Count; k++)
+						plot.DrawSymbol(g, points[k].X, points[k].Y, (int)((5 + 2 * plot.LineWidth) * Magnification), AlarmColor(plot, values[k]));
+			}
+			g.Restore(state);
+		}
+
+		/// <summary>
+		/// The colour of a plot's value: HighAlarmColor or LowAlarmColor where an enabled alarm is crossed.
+		/// </summary>
+		private static Color AlarmColor(Plot Plot, double Value)
+		{
+			if (Plot.HighAlarmEnable && Value > Plot.HighAlarmValue)
+				return Plot.HighAlarmColor;
+			if (Plot.LowAlarmEnable && Value < Plot.LowAlarmValue)
+				return Plot.LowAlarmColor;
+			return Plot.Color;
+		}
+
+		/// <summary>
+		/// The thumb is as long as the axis's range is of the scrollbar's MinValue..MaxValue.
+		/// </summary>
+		private void SetScrollLimit(ScrollBar Bar, AxisScrollbar Scrollbar, Axis Axis)
+		{
+			Scrollbar.TimeAbsisMode = Axis.LabelFormat == LabelFormat.DateTime;
+			Scrollbar.XAxis.RulerRange = Axis.Max - Axis.Min;
+			Bar.LargeChange = (int)Math.Max(1, Math.Min(ScrollResolution, ScrollResolution * Scrollbar.XAxis.RulerRange / (Scrollbar.MaxValue - Scrollbar.MinValue)));
+			Bar.Maximum = ScrollResolution + Bar.LargeChange - 1;
+		}
+
+		/// <summary>
+		/// Puts the thumb where the axis's range starts within the scrollbar's MinValue..MaxValue; a
+		/// vertical scrollbar has the high values at the top.
+		/// </summary>
+		private void InitScrollValue(ScrollBar Bar, AxisScrollbar Scrollbar, Axis Axis, bool Vertical)
+		{
+			Scrollbar.XAxis.Value = Axis.Min;
+			double room = Scrollbar.MaxValue - Scrollbar.MinValue - Scrollbar.XAxis.RulerRange;
+			int value = room > 0 ? (int)Math.Max(0, Math.Min(ScrollResolution, Math.Round((Axis.Min - Scrollbar.MinValue) / room * ScrollResolution))) : 0;
+			Bar.Value = Vertical ? ScrollResolution - value : value;
+		}
+
+		/// <summary>
+		/// Moving a scrollbar pans its axis: the range keeps its width and starts where the thumb is.
+		/// </summary>
+		private void OnScrollBarScroll(object sender, ScrollEventArgs e)
+		{
+			AxisScrollbar scrollbar = sender == m_XScroll ? m_XAxisScrollbar : sender == m_LeftYScroll ? m_YLeftAxisScrollbar : m_YRightAxisScrollbar;
+			Axis axis = sender == m_XScroll ? (Axis)m_XAxis : sender == m_LeftYScroll ? m_YLeftAxis : m_YRightAxis;
+			double f = (double)(sender == m_XScroll ? e.NewValue : ScrollResolution - e.NewValue) / ScrollResolution;
+			scrollbar.XAxis.Value = scrollbar.MinValue + f * (scrollbar.MaxValue - scrollbar.MinValue - scrollbar.XAxis.RulerRange);
+			axis.SetRange(scrollbar.XAxis.Value, scrollbar.XAxis.Value + scrollbar.XAxis.RulerRange);
+			Invalidate();
+		}
 		#endregion Helpers
 
 	}//Graph

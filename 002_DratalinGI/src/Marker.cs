@@ -11,6 +11,10 @@ namespace Dratalin.GI
 	[TypeConverter("\r\n\t\t\tDratalin.GI.MarkerTypeConverter, CyvaLioEditor, Version=6.0.0.0, Culture=neutral, PublicKeyToken=15EF1E3443EA1F6B\r\n\t\t"), Microsoft.CompactFramework.Design.DesktopCompatible(true)]
 	public class Marker : ViComponent
 	{
+		Color m_Color = Color.Red;
+		bool m_Visible;
+		EventHandler m_MarkerChanged;
+
 		/// <summary>
 		/// Parameterless constructor, so the designer and type converter can create a marker with
 		/// no arguments.
@@ -19,7 +23,7 @@ namespace Dratalin.GI
 		/// <summary>
 		/// Builds a marker with its colour and visibility given up front.
 		/// </summary>
-		public Marker(Color color, bool visible){}
+		public Marker(Color color, bool visible){Color = color; Visible = visible;}
 
 		
 		/// <summary>
@@ -30,7 +34,7 @@ namespace Dratalin.GI
 		Description("The color of the marker"),
 		NotifyParentProperty(true),
 		Browsable(true)]
-		public Color Color{set{}}
+		public Color Color{get{return m_Color;}set{m_Color = value; NotifyControl();}}
 
 
 		/// <summary>
@@ -42,16 +46,20 @@ namespace Dratalin.GI
 		NotifyParentProperty(true),
 		Description("\r\n\t\t\t\tIf true, a vertical marker will be displayed. The user will be able to drag it to a desired point. When moved, a MarkerChanged event will be fired.\r\n\t\t\t")
 		]
-		public bool Visible{set{}}
+		public bool Visible{get{return m_Visible;}set{m_Visible = value; NotifyControl();}}
 
 		/// <summary>
-		/// Subscribers receive only the standard sender and EventArgs, not the values passed to
-		/// RaiseMarkerChanged.
+		/// Subscribers receive the standard EventHandler arguments; the values passed to
+		/// RaiseMarkerChanged come as the sender.
 		/// </summary>
-		public event EventHandler MarkerChanged{add{}remove{}}
+		public event EventHandler MarkerChanged{add{m_MarkerChanged += value;}remove{m_MarkerChanged -= value;}}
 		/// <summary>
 		/// Takes the values at the marker's new position as an untyped array.
 		/// </summary>
-		public void RaiseMarkerChanged(object[] values){}
+		public void RaiseMarkerChanged(object[] values)
+		{
+			if (m_MarkerChanged != null)
+				m_MarkerChanged(values, EventArgs.Empty);
+		}
 	}
 }

@@ -14,6 +14,47 @@ namespace Dratalin.GI
 	[DesktopCompatible(true)]
 	public partial class Plot
 	{
+		Color m_Color = Color.Black;
+		Color m_HighAlarmColor = Color.Red;
+		bool m_HighAlarmEnable;
+		double m_HighAlarmValue;
+		int m_LineWidth = 1;
+		Color m_LowAlarmColor = Color.Blue;
+		bool m_LowAlarmEnable;
+		double m_LowAlarmValue;
+		string m_Name = "";
+		PlotType m_PlotType;
+		Symbol m_Symbol;
+		Image m_SymbolBitmap;
+		bool m_Visible = true;
+		int m_YAxisIndex;
+
+		public Plot()
+		{
+		}
+
+		/// <summary>
+		/// Takes every property, in the order PlotTypeConverter writes them; the symbol image is
+		/// typed object so a null image still finds this constructor.
+		/// </summary>
+		public Plot(Color color, bool visible, PlotType plotType, string name, int yAxisIndex, Symbol symbol, object symbolBitmap, int lineWidth,
+			double lowAlarmValue, double highAlarmValue, Color lowAlarmColor, Color highAlarmColor, bool lowAlarmEnable, bool highAlarmEnable)
+		{
+			Color = color;
+			Visible = visible;
+			PlotType = plotType;
+			Name = name;
+			YAxisIndex = yAxisIndex;
+			Symbol = symbol;
+			SymbolBitmap = (Image)symbolBitmap;
+			LineWidth = lineWidth;
+			LowAlarmValue = lowAlarmValue;
+			HighAlarmValue = highAlarmValue;
+			LowAlarmColor = lowAlarmColor;
+			HighAlarmColor = highAlarmColor;
+			LowAlarmEnable = lowAlarmEnable;
+			HighAlarmEnable = highAlarmEnable;
+		}
 	
 		#region Public Properties
 
@@ -24,6 +65,7 @@ namespace Dratalin.GI
 		public Color Color
 		{
 			// Base colour of the series, used while neither alarm applies.
+			get{return m_Color;}
 			set{m_Color = value;}
 		}
 		// *** HIGHALARM ***
@@ -33,6 +75,7 @@ namespace Dratalin.GI
 		public Color HighAlarmColor
 		{
 			// Used only while HighAlarmEnable is true and the value exceeds HighAlarmValue.
+			get{return m_HighAlarmColor;}
 			set{m_HighAlarmColor = value;}
 		}
 		// *** HIGHALARMENABLE ***
@@ -41,6 +84,7 @@ namespace Dratalin.GI
 		[Browsable(true)]
 		public bool HighAlarmEnable
 		{
+			get{return m_HighAlarmEnable;}
 			set{m_HighAlarmEnable = value;}
 		}
 		// *** HIGHALARMVALUE ***
@@ -50,6 +94,7 @@ namespace Dratalin.GI
 		public double HighAlarmValue
 		{
 			// Stored as given, with no check against LowAlarmValue.
+			get{return m_HighAlarmValue;}
 			set{m_HighAlarmValue = value;}
 		}
 		// *** LINEWIDTH ***
@@ -59,6 +104,7 @@ namespace Dratalin.GI
 		public int LineWidth
 		{
 			// Stored as given, with no range check, so zero or negative widths are kept.
+			get{return m_LineWidth;}
 			set{m_LineWidth = value;}
 		}
 		// *** LOWALARMCOLOR ***
@@ -68,6 +114,7 @@ namespace Dratalin.GI
 		public Color LowAlarmColor
 		{
 			// Used only while LowAlarmEnable is true and the value falls below LowAlarmValue.
+			get{return m_LowAlarmColor;}
 			set{m_LowAlarmColor = value;}
 		}
 		// *** LOWALARMENABLE ***
@@ -76,6 +123,7 @@ namespace Dratalin.GI
 		[Browsable(true)]
 		public bool LowAlarmEnable
 		{
+			get{return m_LowAlarmEnable;}
 			set{m_LowAlarmEnable = value;}
 		}
 		// *** LOWALARMVALUE ***
@@ -85,6 +133,7 @@ namespace Dratalin.GI
 		public double LowAlarmValue
 		{
 			// Stored as given, with no check against HighAlarmValue.
+			get{return m_LowAlarmValue;}
 			set{m_LowAlarmValue = value;}
 		}
 		// *** NAME ***
@@ -94,6 +143,7 @@ namespace Dratalin.GI
 		public string Name
 		{
 			// Shown in the graph legend for this series.
+			get{return m_Name;}
 			set{m_Name =  value;}
 		}
 		// *** PLOTTYPE ***
@@ -102,6 +152,7 @@ namespace Dratalin.GI
 		[Browsable(true)]
 		public PlotType PlotType
 		{
+			get{return m_PlotType;}
 			set{m_PlotType = value;}
 		}
 		// *** SYMBOL ***
@@ -111,6 +162,7 @@ namespace Dratalin.GI
 		public Symbol Symbol
 		{
 			// Applies only when PlotType is Symbols or LineAndSymbols.
+			get{return m_Symbol;}
 			set{m_Symbol = value;}
 		}
 		// *** SYMBOLBITMAP ***
@@ -120,6 +172,7 @@ namespace Dratalin.GI
 		public Image SymbolBitmap
 		{
 			// Drawn only when Symbol is Custom. SetSymbol recolours this image.
+			get{return m_SymbolBitmap;}
 			set{m_SymbolBitmap = value;}
 		}
 		// *** VISIBLE ***
@@ -128,6 +181,7 @@ namespace Dratalin.GI
 		[Browsable(true)]
 		public bool Visible
 		{
+			get{return m_Visible;}
 			set{m_Visible = value;}
 		}
 
@@ -137,6 +191,7 @@ namespace Dratalin.GI
 		public int YAxisIndex
 		{
 			// Index of the y axis this plot uses. It is stored without a bounds check.
+			get{return m_YAxisIndex;}
 			set{m_YAxisIndex = value;}
 		}
 		#endregion
@@ -150,6 +205,36 @@ namespace Dratalin.GI
 			// With no image set, there is nothing to recolour and the call does nothing.
 			if (null != m_SymbolBitmap) {
 				Utils.SetImageColor(m_SymbolBitmap, this.m_SymbolBitmap.Width, this.m_SymbolBitmap.Height, color, Color.Black);
+			}
+		}
+
+		/// <summary>
+		/// Draws Symbol centred on (x, y), size pixels wide, in color; Custom draws SymbolBitmap
+		/// recoloured by SetSymbol.
+		/// </summary>
+		internal void DrawSymbol(Graphics gr, float x, float y, int size, Color color)
+		{
+			float h = size / 2f;
+			if (m_Symbol == Symbol.Custom)
+			{
+				SetSymbol(color);
+				if (null != m_SymbolBitmap)
+					gr.DrawImage(m_SymbolBitmap, x - m_SymbolBitmap.Width / 2f, y - m_SymbolBitmap.Height / 2f);
+				return;
+			}
+			using (SolidBrush brush = new SolidBrush(color))
+			{
+				if (m_Symbol == Symbol.Circle)
+					gr.FillEllipse(brush, x - h, y - h, size, size);
+				else if (m_Symbol == Symbol.Square)
+					gr.FillRectangle(brush, x - h, y - h, size, size);
+				else if (m_Symbol == Symbol.Diamond)
+					gr.FillPolygon(brush, new PointF[] { new PointF(x, y - h), new PointF(x + h, y), new PointF(x, y + h), new PointF(x - h, y) });
+				else
+				{
+					float d = m_Symbol == Symbol.Triangle ? h : -h;
+					gr.FillPolygon(brush, new PointF[] { new PointF(x, y - d), new PointF(x + h, y + d), new PointF(x - h, y + d) });
+				}
 			}
 		}
 

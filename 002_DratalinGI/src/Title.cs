@@ -9,6 +9,11 @@ namespace Dratalin.GI {
 	/// </summary>
 	[Microsoft.CompactFramework.Design.DesktopCompatibleAttribute(true), TypeConverter("\r\n\t\t\tDratalin.GI.TitleConverter, CyvaLioEditor, Version=6.0.0.0, Culture=neutral, PublicKeyToken=15EF1E3443EA1F6B\r\n\t\t")]
 	public class Title : ViComponent {
+		string m_Text = "";
+		bool m_Visible;
+		Color m_Color = Color.Black;
+		Font m_Font = new Font("Arial", 8);
+
 		/// <summary>
 		/// Parameterless constructor for the designer.
 		/// </summary>
@@ -19,7 +24,30 @@ namespace Dratalin.GI {
 		/// Takes every property in one call: visibility, text, font and color.
 		/// </summary>
 		public Title(bool Visible, string Text, Font Font, Color Color) {
+			this.Visible = Visible;
+			this.Text = Text;
+			this.Font = Font;
+			this.Color = Color;
 		}//Title
+
+		/// <summary>
+		/// Takes the title's height off the top of area and returns the title's rectangle, or
+		/// Rectangle.Empty while the title is hidden.
+		/// </summary>
+		internal Rectangle Place(Graphics gr, ref Rectangle area) {
+			if (!m_Visible)
+				return Rectangle.Empty;
+			int h = (int)Math.Ceiling(gr.MeasureString(m_Text, m_Font).Height) + 4;
+			Rectangle r = new Rectangle(area.X, area.Y, area.Width, h);
+			area.Y += h;
+			area.Height -= h;
+			return r;
+		}
+
+		internal void Draw(Graphics gr, Rectangle r) {
+			if (m_Visible)
+				Utils.DrawString(gr, m_Text, m_Font, m_Color, r.Left + r.Width / 2f, r.Top + r.Height / 2f, StringAlignment.Center, StringAlignment.Center);
+		}
 
 
 		/// <summary>
@@ -32,7 +60,10 @@ namespace Dratalin.GI {
 		]
 		public string Text {
 			// Per its description, the default is an empty string.
+			get { return m_Text; }
 			set {
+				m_Text = value;
+				NotifyControl();
 			}
 		}//Title
 
@@ -46,7 +77,10 @@ namespace Dratalin.GI {
 		]
 		public bool Visible {
 			// Per its description, the default is false, so a title is hidden until made visible.
+			get { return m_Visible; }
 			set {
+				m_Visible = value;
+				NotifyControl();
 			}
 		}//TitleVisible
 
@@ -60,7 +94,10 @@ namespace Dratalin.GI {
 		]
 		public Color Color {
 			// Text color only. This property sets no background.
+			get { return m_Color; }
 			set {
+				m_Color = value;
+				NotifyControl();
 			}
 		}//Color
 
@@ -74,7 +111,10 @@ namespace Dratalin.GI {
 		]
 		public Font Font {
 			// Per its description, the default is Arial 8pt.
+			get { return m_Font; }
 			set {
+				m_Font = value;
+				NotifyControl();
 			}
 		}//TitleFont
 	}//Title

@@ -10,17 +10,23 @@ namespace Dratalin.GI
 	/// </summary>
 	public class ViComponent
 	{
+		Control m_ControlRef;
+
 		/// <summary>
 		/// Hidden from the property grid and never written into designer code, so a control
 		/// reference is never persisted with the form.
 		/// </summary>
 		[	DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden),
 			Browsable(false)]
-		public Control ControlRef {set{}}
+		public Control ControlRef {get{return m_ControlRef;}set{m_ControlRef = value;}}
 
 		/// <summary>
 		/// Lets a part tell its owning control that something changed.
 		/// </summary>
-		public void NotifyControl(){}
+		public void NotifyControl()
+		{
+			if (m_ControlRef is Graph)
+				((Graph)m_ControlRef).SubComponentChanged(GetType());
+		}
 	}
 }

@@ -13,6 +13,10 @@ namespace Dratalin.HMI {
    [TypeConverter("\r\n\t\t\tDratalin.HMI.AlarmedCircularScaleTypeConverter, ObteVoEditor, Version=5.0.0.0, Culture=neutral, PublicKeyToken=9F7959BCAA86B17A\r\n\t\t")]
    [DesignTimeVisible(true)]
    public class AlarmedCircularScale : CircularScale {
+      private bool lowAlarmEnable, highAlarmEnable;
+      private double lowAlarmValue = 2.5, highAlarmValue = 7.5;
+      private Color lowAlarmColor = Color.Blue, highAlarmColor = Color.Red;
+
       /// <summary>
       /// This is the parameterless constructor that the designer and serializer use.
       /// </summary>
@@ -43,6 +47,21 @@ namespace Dratalin.HMI {
          Color highAlarmColor
       )
       {
+         MinValue = minimum;
+         MaxValue = maximum;
+         MajorTickCount = majorTicks;
+         MinorTickCount = minorTicks;
+         LabelFont = labelFont;
+         this.startAngle = startAngle;
+         this.sweepAngle = sweepAngle;
+         this.labelColor = labelColor;
+         this.arrowColor = arrowColor;
+         this.circleEnable = circleEnable;
+         this.arrowEnable = arrowEnable;
+         this.lowAlarmValue = lowAlarmValue;
+         this.highAlarmValue = highAlarmValue;
+         this.lowAlarmColor = lowAlarmColor;
+         this.highAlarmColor = highAlarmColor;
       }
 
       //
@@ -57,6 +76,7 @@ namespace Dratalin.HMI {
       public override int MinorTickCount {
          // This override exists to make the inherited member browsable with its own description.
          set {
+            base.MinorTickCount = value;
          }
       }
 
@@ -72,6 +92,7 @@ namespace Dratalin.HMI {
          // This flag enables the low alarm display independently of HighAlarmEnable; the two are
          // not linked.
          set {
+            lowAlarmEnable = value;
          }
       }
    
@@ -86,6 +107,7 @@ namespace Dratalin.HMI {
       public bool HighAlarmEnable {
          // This flag enables the high alarm display independently of LowAlarmEnable.
          set {
+            highAlarmEnable = value;
          }
       }
 
@@ -101,6 +123,7 @@ namespace Dratalin.HMI {
          // Nothing in the shown code requires this value to be below HighAlarmValue or inside the
          // scale range.
          set {
+            lowAlarmValue = value;
          }
       }
 
@@ -115,6 +138,7 @@ namespace Dratalin.HMI {
       public double HighAlarmValue {
          // The high limit is a double, compared against a scale whose range is decimal.
          set {
+            highAlarmValue = value;
          }
       }
 
@@ -128,6 +152,7 @@ namespace Dratalin.HMI {
       [Description("The color used for the low alarm")]
       public Color LowAlarmColor {
          set {
+            lowAlarmColor = value;
          }
       }
    
@@ -141,6 +166,7 @@ namespace Dratalin.HMI {
       [Description("The color used for the high alarm")]
       public Color HighAlarmColor {
          set {
+            highAlarmColor = value;
          }
       }
 
@@ -155,6 +181,7 @@ namespace Dratalin.HMI {
       [Description("The color used for the minor ticks")]
       public Color MinorTickColor {
          set {
+            minorTickColor = value;
          }
       }
 
@@ -169,6 +196,7 @@ namespace Dratalin.HMI {
       [Description("The color used for the major ticks")]
       public Color MajorTickColor {
          set {
+            majorTickColor = value;
          }
       }
       
@@ -182,6 +210,7 @@ namespace Dratalin.HMI {
       public Color TickLabelColor {
          // Unlike the tick colours, this property has no designer attributes.
          set {
+            labelColor = value;
          }
       }
 
@@ -245,6 +274,8 @@ namespace Dratalin.HMI {
       protected override void DrawLabels(
          Graphics g,int offset,Point center, Rectangle rect)
       {
+         DrawAlarms(g, Radius(rect) - TickLength(rect, 8) - 3, rect, center, 0);
+         base.DrawLabels(g, offset, center, rect);
       }
 
       /// <summary>
@@ -259,6 +290,13 @@ namespace Dratalin.HMI {
       protected virtual void DrawAlarms(
          Graphics g,double r,Rectangle rect,Point center,int i)
       {
+         // The arcs run inside the ticks at radius r: MinValue to LowAlarmValue, HighAlarmValue to MaxValue.
+         RectangleF arc = new RectangleF((float)(center.X - r), (float)(center.Y - r), (float)(2 * r), (float)(2 * r));
+         double low = AngleOf(lowAlarmValue, sweepAngle), high = AngleOf(highAlarmValue, sweepAngle);
+         if(lowAlarmEnable && low > startAngle)
+            g.DrawArc(new Pen(lowAlarmColor, 4), arc, startAngle, (float)(low - startAngle));
+         if(highAlarmEnable && high < startAngle + sweepAngle)
+            g.DrawArc(new Pen(highAlarmColor, 4), arc, (float)high, (float)(startAngle + sweepAngle - high));
       }
    } // AlarmedCircularScale
 

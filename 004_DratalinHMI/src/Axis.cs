@@ -17,14 +17,33 @@ using Microsoft.CompactFramework.Design;
 [DesktopCompatible(true)]
 public class Axis: ViComponent
 {
+    protected double m_MinValue, m_MaxValue;
+    protected int m_MajorTickCount, m_MinorTickCount, m_LabelPrecision;
+    protected Color m_MinorTickColor, m_MajorTickColor, m_TickLabelColor;
+    protected System.Drawing.Font m_LabelFont;
+    protected LabelFormat m_LabelFormat;
+    protected ArrayList m_Labels;
+    protected AxisPlacement m_Placement;
+    protected string m_Units;
+
+    /// <summary>
+    /// The strip beside the plot area that the graph lays the axis out in.
+    /// </summary>
+    internal Rectangle Bounds;
+    internal bool Visible = true;
+    const int MajorTickSize = 6, MinorTickSize = 3;
+
     #region Constructors
 
     public Axis()
     {
+        SetDefaultValues();
     }
 
     public Axis(AxisPlacement placement)
     {
+        SetDefaultValues();
+        m_Placement = placement;
     }
 
     /// <summary>
@@ -37,6 +56,19 @@ public class Axis: ViComponent
 		int labelPrecision,
 		string units, AxisPlacement placement)
     {
+        SetDefaultValues();
+        m_MinValue = minValue;
+        m_MaxValue = maxValue;
+        m_MajorTickCount = majTicks;
+        m_MinorTickCount = minTicks;
+        m_MinorTickColor = minTickColor;
+        m_MajorTickColor = majTickColor;
+        m_TickLabelColor = labelColor;
+        m_LabelFont = labelFont;
+        m_LabelPrecision = labelPrecision;
+        m_Units = units;
+        m_Placement = placement;
+        UpdateLabels();
     }
     #endregion // Constructors
 
@@ -47,14 +79,16 @@ public class Axis: ViComponent
     [Browsable(true)]
     public virtual double MinValue
     {
-        set {}
+        get { return m_MinValue; }
+        set { m_MinValue = value; UpdateLabels(); NotifyControl(); }
     }
 
     [Description("The maximum value for the axis if autoscale is not applied")]
     [Browsable(true)]
     public virtual double MaxValue
     {
-        set {}
+        get { return m_MaxValue; }
+        set { m_MaxValue = value; UpdateLabels(); NotifyControl(); }
     }
 
     /// <summary>
@@ -65,42 +99,42 @@ public class Axis: ViComponent
     [Browsable(true)]
     public int MajorTickCount
     {
-        set {}
+        set { m_MajorTickCount = value; UpdateLabels(); NotifyControl(); }
     }
 
     [Description("The number of minor tick marks between each major tick mark")]
     [Browsable(true)]
     public int MinorTickCount
     {
-        set {}
+        set { m_MinorTickCount = value; NotifyControl(); }
     }
 
     [Description("The color used for minor tick marks")]
     [Browsable(true)]
     public Color MinorTickColor
     {
-        set {}
+        set { m_MinorTickColor = value; NotifyControl(); }
     }
 
     [Description("The color used for major tick marks")]
     [Browsable(true)]
     public Color MajorTickColor
     {
-        set {}
+        set { m_MajorTickColor = value; NotifyControl(); }
     }
 
     [Description("The color used for tick labels")]
     [Browsable(true)]
     public Color TickLabelColor
     {
-        set {}
+        set { m_TickLabelColor = value; NotifyControl(); }
     }
 
     [Description("The Font used for tick labels")]
     [Browsable(true)]
     public System.Drawing.Font LabelFont
     {
-        set {}
+        set { m_LabelFont = value; NotifyControl(); }
     }
 
     /// <summary>
@@ -111,7 +145,7 @@ public class Axis: ViComponent
     [EditorBrowsable(EditorBrowsableState.Never)]
     public LabelFormat LabelFormat
     {
-        set {}
+        set { m_LabelFormat = value; UpdateLabels(); NotifyControl(); }
     }
 
     /// <summary>
@@ -121,14 +155,14 @@ public class Axis: ViComponent
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
     public ArrayList Labels
     {
-        set {}
+        set { m_Labels = value; NotifyControl(); }
     }
 
     [Description("Number of decimal places displayed by tick labels")]
     [Browsable(true)]
     public int LabelPrecision
     {
-        set {}
+        set { m_LabelPrecision = value; UpdateLabels(); NotifyControl(); }
     }
 
     /// <summary>
@@ -138,14 +172,14 @@ public class Axis: ViComponent
     [EditorBrowsable(EditorBrowsableState.Never)]
     public AxisPlacement Placement
     {
-        set {}
+        set { m_Placement = value; NotifyControl(); }
     }
 
     [Description("A label that describes the data type this axis represents")]
     [Browsable(true)]
     public string Units
     {
-        set {}
+        set { m_Units = value; NotifyControl(); }
     }
 
     #region Protected methods
@@ -155,6 +189,17 @@ public class Axis: ViComponent
     /// </summary>
     protected void SetDefaultValues()
     {
+        m_MinValue = 0;
+        m_MaxValue = 100;
+        m_MajorTickCount = 5;
+        m_MinorTickCount = 1;
+        m_MinorTickColor = m_MajorTickColor = m_TickLabelColor = Color.Black;
+        m_LabelFont = System.Windows.Forms.Control.DefaultFont;
+        m_LabelFormat = LabelFormat.Auto;
+        m_LabelPrecision = 0;
+        m_Units = "";
+        m_Placement = AxisPlacement.Bottom;
+        UpdateLabels();
     }
 
     /// <summary>
@@ -162,6 +207,104 @@ public class Axis: ViComponent
     /// </summary>
     protected void UpdateLabels()
     {
+        if (m_LabelFormat == LabelFormat.Custom)
+            return;
+        m_Labels = new ArrayList();
+        foreach (double v in TickValues(false))
+            m_Labels.Add(new TickLabel(v, v.ToString("F" + m_LabelPrecision)));
+    }
+
+    /// <summary>
+    /// The values of the major ticks from min to max, or of all ticks (major and minor).
+    /// </summary>
+    internal double[] TickValues(bool minor)
+    {
+        int n = minor ? m_MajorTickCount * (m_MinorTickCount + 1) : m_MajorTickCount;
+        double[] v = new double[n + 1];
+        for (int i = 0; i <= n; i++)
+            v[i] = m_MinValue + (m_MaxValue - m_MinValue) * i / n;
+        return v;
+    }
+
+    /// <summary>
+    /// The pixel of v within r: left to right along a bottom axis, bottom to top along a side axis.
+    /// An empty range puts every value in the middle.
+    /// </summary>
+    internal float ValueToPixel(double v, Rectangle r)
+    {
+        double f = m_MaxValue == m_MinValue ? 0.5 : (v - m_MinValue) / (m_MaxValue - m_MinValue);
+        if (m_Placement == AxisPlacement.Left || m_Placement == AxisPlacement.Right)
+            return (float)(r.Bottom - f * r.Height);
+        return (float)(r.Left + f * r.Width);
+    }
+
+    /// <summary>
+    /// The width (side axis) or height (bottom axis) the ticks, labels and units take.
+    /// </summary>
+    internal int GetSize(Graphics g)
+    {
+        if (!Visible)
+            return 0;
+        int size = MajorTickSize + 2 + (m_Units != "" ? m_LabelFont.Height : 0);
+        if (m_Placement != AxisPlacement.Left && m_Placement != AxisPlacement.Right)
+            return size + m_LabelFont.Height;
+        int widest = 0;
+        foreach (TickLabel l in m_Labels)
+            widest = Math.Max(widest, (int)Math.Ceiling(g.MeasureString(l.Text, m_LabelFont).Width));
+        return size + widest;
+    }
+
+    /// <summary>
+    /// Draws the axis in Bounds by its placement.
+    /// </summary>
+    internal void Draw(Graphics g)
+    {
+        if (m_Placement == AxisPlacement.Left || m_Placement == AxisPlacement.Right)
+        {
+            DrawLeft(g, Bounds);
+            DrawUnitsLeft(g, Bounds);
+            return;
+        }
+        if (m_LabelFormat == LabelFormat.Custom)
+            DrawCustomBottom(g, Bounds);
+        else
+            DrawBottom(g, Bounds);
+        DrawUnitsBottom(g, Bounds);
+    }
+
+    /// <summary>
+    /// Draws one tick at v on the edge of r beside the plot, with its label unless text is null.
+    /// </summary>
+    protected void DrawTick(Graphics g, Rectangle r, double v, bool major, string text)
+    {
+        float p = ValueToPixel(v, r);
+        int len = major ? MajorTickSize : MinorTickSize;
+        bool side = m_Placement == AxisPlacement.Left || m_Placement == AxisPlacement.Right;
+        using (Pen pen = new Pen(major ? m_MajorTickColor : m_MinorTickColor))
+        {
+            if (side)
+                g.DrawLine(pen, r.Right - len, p, r.Right, p);
+            else
+                g.DrawLine(pen, p, r.Top, p, r.Top + len);
+        }
+        if (text == null)
+            return;
+        StringFormat f = new StringFormat();
+        f.Alignment = side ? StringAlignment.Far : StringAlignment.Center;
+        f.LineAlignment = side ? StringAlignment.Center : StringAlignment.Near;
+        using (Brush b = new SolidBrush(m_TickLabelColor))
+            g.DrawString(text, m_LabelFont, b, side ? r.Right - len - 1 : p, side ? p : r.Top + len + 1, f);
+    }
+
+    /// <summary>
+    /// Draws all ticks and the labels at their values.
+    /// </summary>
+    void DrawScale(Graphics g, Rectangle r)
+    {
+        foreach (double v in TickValues(true))
+            DrawTick(g, r, v, false, null);
+        foreach (TickLabel l in m_Labels)
+            DrawTick(g, r, l.Value, true, l.Text);
     }
 
     /// <summary>
@@ -180,6 +323,7 @@ public class Axis: ViComponent
     /// </devdoc>
     protected virtual void DrawLeft( Graphics g, Rectangle r )
     {
+        DrawScale(g, r);
     }
 
     /// <summary>
@@ -198,6 +342,15 @@ public class Axis: ViComponent
     /// </devdoc>
     protected virtual void DrawUnitsLeft(Graphics g, Rectangle r)
     {
+        // Units run upwards along the outer edge
+        System.Drawing.Drawing2D.GraphicsState state = g.Save();
+        g.TranslateTransform(r.Left, r.Top + r.Height / 2);
+        g.RotateTransform(-90);
+        StringFormat f = new StringFormat();
+        f.Alignment = StringAlignment.Center;
+        using (Brush b = new SolidBrush(m_TickLabelColor))
+            g.DrawString(m_Units, m_LabelFont, b, 0, 0, f);
+        g.Restore(state);
     }
 
     /// <summary>
@@ -216,6 +369,11 @@ public class Axis: ViComponent
     /// </devdoc>
     protected virtual void DrawUnitsBottom( Graphics g, Rectangle r )
     {
+        StringFormat f = new StringFormat();
+        f.Alignment = StringAlignment.Center;
+        f.LineAlignment = StringAlignment.Far;
+        using (Brush b = new SolidBrush(m_TickLabelColor))
+            g.DrawString(m_Units, m_LabelFont, b, new RectangleF(r.Left, r.Top, r.Width, r.Height), f);
     }
 
     /// <summary>
@@ -230,6 +388,7 @@ public class Axis: ViComponent
     /// </param>
     protected virtual void DrawBottom(Graphics g, Rectangle r)
     {
+        DrawScale(g, r);
     }
 
     /// <summary>
@@ -248,6 +407,15 @@ public class Axis: ViComponent
     /// </devdoc>
     protected virtual void DrawCustomBottom(Graphics g, Rectangle r)
     {
+        // Custom labels (such as bar names) sit between the ticks, each within its share of the width
+        foreach (double v in TickValues(false))
+            DrawTick(g, r, v, true, null);
+        float w = r.Width / (float)Math.Max(1, m_Labels.Count);
+        StringFormat f = new StringFormat();
+        f.Alignment = StringAlignment.Center;
+        using (Brush b = new SolidBrush(m_TickLabelColor))
+            foreach (TickLabel l in m_Labels)
+                g.DrawString(l.Text, m_LabelFont, b, new RectangleF(ValueToPixel(l.Value, r) - w / 2, r.Top + MajorTickSize + 1, w, m_LabelFont.Height), f);
     }
 
     #endregion // Protected methods

@@ -14,9 +14,15 @@ namespace Dratalin.HMI
 	[DesktopCompatible(true)]
     public class BarChart : BaseGraph
     {
+		private double[,] m_Value = new double[2, 0];
+		private string[] m_XLabels;
+		private Color[] m_BarColors = DefaultColors;
+
 		// Constructor
 		public BarChart():base()
         {
+			XAxis = new Axis(AxisPlacement.Bottom);
+			YAxis = new Axis(AxisPlacement.Left);
 		}
 
 		// Properties
@@ -26,6 +32,9 @@ namespace Dratalin.HMI
         {
 			set
             {
+				m_Value = (double[,])value;
+				ConfigureXAxis();
+				RunBlock();
 			}
 		}
 
@@ -35,6 +44,8 @@ namespace Dratalin.HMI
         {
 			set
             {
+				m_XLabels = value;
+				ConfigureXAxis();
 			}
 		}
 
@@ -47,6 +58,8 @@ namespace Dratalin.HMI
         {
 			set
             {
+				m_YAxis = value;
+				Own(value);
 			}
 		}
 
@@ -59,6 +72,9 @@ namespace Dratalin.HMI
         {
 			set
             {
+				m_XAxis = value;
+				Own(value);
+				ConfigureXAxis();
 			}
 		}
 
@@ -71,36 +87,81 @@ namespace Dratalin.HMI
         {
 			set
             {
+				m_BarColors = value;
+				Invalidate();
 			}
 		}
 
 		[Category("Behavior"), Description("Y Axis auto scaling options")]
 		[Browsable(true)]
-		public AutoScale AutoScale
+		public new AutoScale AutoScale
         {
 			set
             {
+				base.AutoScale = value;
 			}
 		}
 
 		// Overridden Functions
-        protected override void Dispose(bool Disposing) {}
+        protected override void Dispose(bool Disposing) { base.Dispose(Disposing); }
 		/// <summary>
 		/// Overrides the base's periodic update step for this chart.
 		/// </summary>
-		protected override void RunBlock() {}
+		protected override void RunBlock() { base.RunBlock(); }
 		protected override void OnMouseDown(MouseEventArgs Args) {}
 		protected override void OnMouseMove(MouseEventArgs Args) {}
-		protected override void DrawPlots(Graphics G) {}
-		protected override void ApplyAutoScaling() {}
+
+		/// <summary>
+		/// Draws bar i over slot i of the X axis, from 0 to its Y value, in BarColors[i] (repeated).
+		/// </summary>
+		protected override void DrawPlots(Graphics G)
+		{
+			if (DesignMode && m_Value.GetLength(1) == 0)
+				GenerateDesignTimeData();
+			Rectangle r = m_XAxis.Bounds;
+			float zero = m_YAxis.ValueToPixel(0, m_YAxis.Bounds);
+			for (int i = 0; i < m_Value.GetLength(1); i++)
+			{
+				float left = m_XAxis.ValueToPixel(i + 0.15, r), right = m_XAxis.ValueToPixel(i + 0.85, r);
+				float y = m_YAxis.ValueToPixel(m_Value[1, i], m_YAxis.Bounds);
+				using (Brush b = new SolidBrush(m_BarColors[i % m_BarColors.Length]))
+					G.FillRectangle(b, left, Math.Min(y, zero), right - left, Math.Abs(zero - y));
+			}
+		}
+
+		/// <summary>
+		/// With AutoScale on, fits the Y axis to the bar values and 0.
+		/// </summary>
+		protected override void ApplyAutoScaling()
+		{
+			if (autoScale != Dratalin.HMI.AutoScale.Auto)
+				return;
+			double min = 0, max = 0;
+			WaveForm.Range(Row(m_Value, 1), 0, ref min, ref max);
+			ScaleAxis(m_YAxis, min, max);
+		}
 
 		// Functions
 		protected void GenerateDesignTimeData()
         {
+			Value = new double[,] { { 1, 2, 3, 4 }, { 3, 5, 2, 4 } };
 		}
 
+		/// <summary>
+		/// One slot on the X axis for each bar, labelled by XLabels or else by the bar's X value.
+		/// </summary>
 		protected void ConfigureXAxis()
         {
+			int n = m_Value.GetLength(1);
+			System.Collections.ArrayList labels = new System.Collections.ArrayList();
+			for (int i = 0; i < n; i++)
+				labels.Add(new TickLabel(i + 0.5, m_XLabels != null && i < m_XLabels.Length ? m_XLabels[i] : m_Value[0, i].ToString()));
+			m_XAxis.LabelFormat = LabelFormat.Custom;
+			m_XAxis.Labels = labels;
+			m_XAxis.MinValue = 0;
+			m_XAxis.MaxValue = Math.Max(1, n);
+			m_XAxis.MajorTickCount = Math.Max(1, n);
+			m_XAxis.MinorTickCount = 0;
 		}
     }
 }

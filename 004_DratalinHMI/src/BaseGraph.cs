@@ -20,8 +20,64 @@ namespace Dratalin.HMI
 
 	public abstract class BaseGraph : Control
 	{
+		private BorderStyle m_BorderStyle = BorderStyle.FixedSingle;
+		private Color m_BorderColor = Color.Black, m_BorderShadowColor = Color.LightGray, m_PlotBackgroundColor = Color.White;
+		private short m_BorderSize = 1;
+		private Caption m_Caption = new Caption(false, CaptionPlacement.Top, "", Control.DefaultFont, Color.Black);
+		private Grid m_MajorGrid, m_MinorGrid;
+		private PaintBuffer m_Buffer = new PaintBuffer();
+		protected AutoScale autoScale = AutoScale.Auto;
+
+		/// <summary>
+		/// The chart's axes, laid out beside the plot area when painting.
+		/// </summary>
+		protected internal Axis m_XAxis, m_YAxis;
+
+		/// <summary>
+		/// The part of the control left for the axes and plot area; DrawCaption takes its band off it.
+		/// </summary>
+		protected Rectangle m_Area;
+
+		/// <summary>
+		/// Colours of the bars and slices when none are given.
+		/// </summary>
+		internal static readonly Color[] DefaultColors = { Color.RoyalBlue, Color.Firebrick, Color.ForestGreen, Color.Orange, Color.MediumPurple, Color.Teal };
+
 		public BaseGraph()
 		{
+			MajorGrid = new Grid(true, Color.LightGray);
+			MinorGrid = new Grid(false, Color.Gainsboro);
+		}
+
+		/// <summary>
+		/// Makes the graph the owner of a part, so the part's changes repaint it.
+		/// </summary>
+		protected void Own(ViComponent part)
+		{
+			part.ControlRef = this;
+			Invalidate();
+		}
+
+		/// <summary>
+		/// Fits the axis to min..max; an empty range (no data) leaves it as it is.
+		/// </summary>
+		protected static void ScaleAxis(Axis axis, double min, double max)
+		{
+			if (min > max)
+				return;
+			axis.MinValue = min;
+			axis.MaxValue = max;
+		}
+
+		/// <summary>
+		/// A row of a data set.
+		/// </summary>
+		protected static double[] Row(double[,] data, int row)
+		{
+			double[] r = new double[data.GetLength(1)];
+			for (int i = 0; i < r.Length; i++)
+				r[i] = data[row, i];
+			return r;
 		}
 
 
@@ -35,6 +91,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_BorderStyle = value;
+				Invalidate();
 			}
 		}
 
@@ -49,6 +107,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_BorderColor = value;
+				Invalidate();
 			}
 		}
 
@@ -63,6 +123,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_BorderShadowColor = value;
+				Invalidate();
 			}
 		}
 
@@ -77,6 +139,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_BorderSize = value;
+				Invalidate();
 			}
 		}
 
@@ -92,6 +156,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				base.Font = value;
 			}
 		}
 
@@ -109,6 +174,9 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_Caption.Text.Text = value;
+				m_Caption.Visible = value != "";
+				Invalidate();
 			}
 		}
 		
@@ -124,6 +192,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_PlotBackgroundColor = value;
+				Invalidate();
 			}
 		}
 		
@@ -141,6 +211,9 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				autoScale = value;
+				ApplyAutoScaling();
+				Invalidate();
 			}
 		}
 
@@ -155,6 +228,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_MajorGrid = value;
+				Own(value);
 			}
 		}
 
@@ -169,35 +244,79 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_MinorGrid = value;
+				Own(value);
 			}
 		}
 
 
 		#region Control methods
-		protected override void Dispose(bool all) {}
+		protected override void Dispose(bool all) { base.Dispose(all); }
 		protected override void OnPaintBackground(PaintEventArgs e) {}
-		protected override void OnPaint(PaintEventArgs e) {}
-		protected override void OnResize(EventArgs e) {}
+
+		/// <summary>
+		/// Draws border and caption, lays the axes out beside the plot area, then draws the grids,
+		/// axes and plots (clipped to the plot area).
+		/// </summary>
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			if (Width <= 0 || Height <= 0)
+				return;
+			m_Buffer.Init(e.Graphics, ClientRectangle);
+			Graphics g = m_Buffer.Graphics;
+			g.Clear(BackColor);
+			m_Area = DrawPanel.DrawBorder(g, ClientRectangle, m_BorderStyle, m_BorderColor, m_BorderShadowColor, m_BorderSize);
+			DrawCaption(g);
+			int left = m_YAxis.GetSize(g), bottom = m_XAxis.GetSize(g), margin = Font.Height;
+			Rectangle plotRect = new Rectangle(m_Area.Left + left + 2, m_Area.Top + margin, m_Area.Width - left - 2 - margin, m_Area.Height - bottom - margin - 2);
+			m_YAxis.Bounds = new Rectangle(m_Area.Left + 2, plotRect.Top, left, plotRect.Height);
+			m_XAxis.Bounds = new Rectangle(plotRect.Left, plotRect.Bottom, plotRect.Width, bottom);
+			using (Brush b = new SolidBrush(m_PlotBackgroundColor))
+				g.FillRectangle(b, plotRect);
+			DrawGrids(g, plotRect);
+			using (Pen pen = new Pen(ForeColor))
+				g.DrawRectangle(pen, plotRect);
+			DrawXAxis(g);
+			DrawYAxis(g);
+			g.SetClip(plotRect);
+			DrawPlots(g);
+			g.ResetClip();
+			m_Buffer.Flush();
+		}
+
+		protected override void OnResize(EventArgs e) { Invalidate(); }
 		#endregion
 
 		#region Public methods
 		/// <summary>
 		/// Public entry point, while RunBlock is the overridable step that derived graphs replace.
 		/// </summary>
-		public void Operate() {}
-		protected virtual void RunBlock() {}
+		public void Operate() { RunBlock(); }
+
+		/// <summary>
+		/// Auto scales and repaints.
+		/// </summary>
+		protected virtual void RunBlock()
+		{
+			ApplyAutoScaling();
+			Invalidate();
+		}
 		protected void GenerateDataEvents() {}
 		protected override void OnMouseDown(MouseEventArgs e) {}
 		protected override void OnMouseMove(MouseEventArgs e) {}
 		/// <summary>
 		/// Called with the type of a changed sub-component such as a Grid, so the graph can react.
 		/// </summary>
-		public void SubComponentChanged(Type t) {}
+		public void SubComponentChanged(Type t) { Invalidate(); }
 		protected virtual void ApplyAutoScaling() {}
-		protected virtual void DrawCaption(Graphics g) {}
-		protected virtual void DrawYAxis(Graphics g) {}
-		protected virtual void DrawXAxis(Graphics g) {}
-		protected virtual void DrawGrids(Graphics g, Rectangle PlotRect) {}
+		protected virtual void DrawCaption(Graphics g) { m_Area = m_Caption.Draw(g, m_Area); }
+		protected virtual void DrawYAxis(Graphics g) { m_YAxis.Draw(g); }
+		protected virtual void DrawXAxis(Graphics g) { m_XAxis.Draw(g); }
+		protected virtual void DrawGrids(Graphics g, Rectangle PlotRect)
+		{
+			m_MinorGrid.Draw(g, PlotRect, m_XAxis, m_YAxis, true);
+			m_MajorGrid.Draw(g, PlotRect, m_XAxis, m_YAxis, false);
+		}
 		protected virtual void DrawPlots(Graphics g) {}
 		#endregion
 	}

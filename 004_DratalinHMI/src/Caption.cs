@@ -70,7 +70,59 @@ namespace Dratalin.HMI
 		{
 			set{this.myPlacement = value;}
 		}	
+
+		private CaptionPlacement myPlacement = CaptionPlacement.Top;
+
+		/// <summary>
+		/// A caption is the text display of itself: Text.Text, Text.Font and Text.Color set its own text,
+		/// font and colour.
+		/// </summary>
+		[Browsable(false)]
+		public new TextDisplay Text
+		{
+			get{return this;}
+		}
 		#endregion
+
+		/// <summary>
+		/// Draws the caption in outline where Placement says and returns the part of outline left to
+		/// the control. Top, Bottom, Left, Right and the Outer placements take a band of the text's size
+		/// at that edge (an owner passes its whole area for Outer ones, the area inside its border
+		/// otherwise); the Inner placements draw over the control's face and leave all of outline.
+		/// </summary>
+		public Rectangle Draw(Graphics g, Rectangle outline)
+		{
+			if(!myVisible)
+				return outline;
+			Size size = Size.Ceiling(g.MeasureString(myText, myFont));
+			Rectangle band = new Rectangle(outline.Location, size), rest = outline;
+			switch(myPlacement)
+			{
+				case CaptionPlacement.TopOuter:
+				case CaptionPlacement.Top:
+					band.Width = outline.Width;
+					rest.Y += size.Height;
+					rest.Height -= size.Height;
+					break;
+				case CaptionPlacement.BottomInner:
+				case CaptionPlacement.Bottom:
+					band = new Rectangle(outline.X, outline.Bottom - size.Height, outline.Width, size.Height);
+					rest.Height -= size.Height;
+					break;
+				case CaptionPlacement.LeftOuter:
+				case CaptionPlacement.Left:
+					band.Height = outline.Height;
+					rest.X += size.Width;
+					rest.Width -= size.Width;
+					break;
+				default:
+					band = new Rectangle(outline.Right - size.Width, outline.Y, size.Width, outline.Height);
+					rest.Width -= size.Width;
+					break;
+			}
+			Draw(g, band.Size, band.Location);
+			return myPlacement == CaptionPlacement.BottomInner || myPlacement == CaptionPlacement.RightInner ? outline : rest;
+		}
 	}
 	#endregion
 }

@@ -16,6 +16,60 @@ namespace Dratalin.HMI
     [Microsoft.CompactFramework.Design.DesktopCompatible(true)]
     public partial class CircularScale : object
     {
+        #region Fields
+        protected decimal minValue = 0, maxValue = 10;
+        protected int majorTickCount = 9, minorTickCount = 4, labelPrecision, startAngle = 150, sweepAngle = 240;
+        protected Font labelFont = new Font("Arial", 8F);
+        protected Color majorTickColor = Color.Red, minorTickColor = Color.Black, labelColor = Color.Black, arrowColor = Color.Black;
+        protected bool circleEnable, arrowEnable = true, majorTicksVisible = true;
+        protected double value;
+        protected string[] labels;
+        #endregion
+
+        public CircularScale()
+        {
+            UpdateLabels();
+        }
+
+        /// <summary>
+        /// Angle of MinValue in degrees clockwise from 3 o'clock.
+        /// </summary>
+        [Browsable(false)]
+        public int StartAngle
+        {
+            set{this.startAngle = value;}
+        }
+
+        /// <summary>
+        /// Degrees clockwise from StartAngle to the angle of MaxValue.
+        /// </summary>
+        [Browsable(false)]
+        public int SweepAngle
+        {
+            set{this.sweepAngle = value;}
+        }
+
+        /// <summary>
+        /// The value the arrow points at.
+        /// </summary>
+        [Browsable(false)]
+        public double Value
+        {
+            set{this.value = value;}
+        }
+
+        [Browsable(false)]
+        public Color ArrowColor
+        {
+            set{this.arrowColor = value;}
+        }
+
+        [Browsable(false)]
+        public bool MajorTicksVisible
+        {
+            set{this.majorTicksVisible = value;}
+        }
+
         #region Properties
         /// <summary>
         /// Gets or sets the minimum value of the scale.
@@ -26,7 +80,7 @@ namespace Dratalin.HMI
         public decimal MinValue
         {
             // No range check here: nothing in this setter stops MinValue from exceeding MaxValue.
-            set{this.minValue = value;}
+            set{this.minValue = value; UpdateLabels();}
         }
 
         /// <summary>
@@ -37,7 +91,7 @@ namespace Dratalin.HMI
         [Browsable(true)]
         public decimal MaxValue
         {
-            set{this.maxValue = value;}
+            set{this.maxValue = value; UpdateLabels();}
         }
 
         /// <summary>
@@ -50,7 +104,7 @@ namespace Dratalin.HMI
         {
             // Per the property summary, this count includes both end points, so 5 major ticks give
             // 4 intervals.
-            set{this.majorTickCount = value;}
+            set{this.majorTickCount = value; UpdateLabels();}
         }
 
         /// <summary>
@@ -89,10 +143,34 @@ namespace Dratalin.HMI
         public int LabelPrecision
         {
             // Number of decimal places used in each tick label.
-            set{labelPrecision = value;}
+            set{labelPrecision = value; UpdateLabels();}
         }
         #endregion
         #region Drawing Functions
+        /// <summary>
+        /// Draws the circle (if enabled), ticks sized to the dial, labels and the arrow (if enabled)
+        /// into the dial rectangle r.
+        /// </summary>
+        public void Draw(Graphics g, Rectangle r)
+        {
+            Point center = new Point(r.X + r.Width / 2, r.Y + r.Height / 2);
+            if(this.circleEnable)
+                g.DrawEllipse(new Pen(this.majorTickColor), r);
+            DrawMinorTicks(g, this.sweepAngle, r, center, this.minorTickColor);
+            if(this.majorTicksVisible)
+            {
+                if(Radius(r) >= 75)
+                    DrawMajorTicks(g, this.sweepAngle, r, center, this.majorTickColor);
+                else if(Radius(r) >= 40)
+                    DrawMediumMajorTicks(g, this.sweepAngle, r, center, this.majorTickColor);
+                else
+                    DrawSmallMajorTicks(g, this.sweepAngle, r, center, this.majorTickColor);
+            }
+            DrawLabels(g, this.sweepAngle, center, r);
+            if(this.arrowEnable)
+                DrawValue(g, this.sweepAngle, r, this.arrowColor);
+        }
+
         /// <summary>
         /// Draws the scale's value.
         /// </summary>
@@ -102,6 +180,9 @@ namespace Dratalin.HMI
         /// <param name="color">The color to be used.</param>
         public virtual void DrawValue(Graphics g, int ticksweep, Rectangle r, Color color)
         {
+            Point center = new Point(r.X + r.Width / 2, r.Y + r.Height / 2);
+            Pointer.DrawNeedle(g, center, AngleOf(this.value, ticksweep), Radius(r) - TickLength(r, 8), PointerStyle.Arrow, color, color, 1);
+            g.FillEllipse(new SolidBrush(color), center.X - 4, center.Y - 4, 8, 8);
         }
 
         /// <summary>
@@ -114,6 +195,7 @@ namespace Dratalin.HMI
         /// <param name="color">The color to be used for the ticks.</param>
         protected virtual void DrawMajorTicks(Graphics g, int ticksweep, Rectangle r, Point center, Color color)
         {
+            DrawTicks(g, ticksweep, r, center, color, this.majorTickCount - 1, TickLength(r, 8));
         }
         
         /// <summary>
@@ -126,6 +208,7 @@ namespace Dratalin.HMI
         /// <param name="color">The color to be used for the ticks.</param>
         protected virtual void DrawMediumMajorTicks(Graphics g, int ticksweep, Rectangle r, Point center, Color color)
         {
+            DrawTicks(g, ticksweep, r, center, color, this.majorTickCount - 1, TickLength(r, 10));
         }
 
         /// <summary>
@@ -138,6 +221,7 @@ namespace Dratalin.HMI
         /// <param name="color">The color to be used for the ticks.</param>
         protected virtual void DrawSmallMajorTicks(Graphics g, int ticksweep, Rectangle r, Point center, Color color)
         {
+            DrawTicks(g, ticksweep, r, center, color, this.majorTickCount - 1, TickLength(r, 14));
         }
 
         /// <summary>
@@ -150,6 +234,7 @@ namespace Dratalin.HMI
         /// <param name="color">The color to be used for the ticks.</param>
         protected virtual void DrawMinorTicks(Graphics g, int ticksweep, Rectangle r, Point center, Color color)
         {
+            DrawTicks(g, ticksweep, r, center, color, (this.majorTickCount - 1) * (this.minorTickCount + 1), TickLength(r, 16));
         }
         
         /// <summary>
@@ -160,6 +245,7 @@ namespace Dratalin.HMI
         /// <param name="r">The scale's outline rectangle.</param>
         protected virtual void DrawMinorTicks(Graphics g, int ticksweep, Rectangle r)
         {
+            DrawMinorTicks(g, ticksweep, r, new Point(r.X + r.Width / 2, r.Y + r.Height / 2), this.minorTickColor);
         }
 
         /// <summary>
@@ -171,6 +257,13 @@ namespace Dratalin.HMI
         /// <param name="r">The scale's outline rectangle.</param>
         protected virtual void DrawLabels(Graphics g, int ticksweep, Point center, Rectangle r)
         {
+            Brush brush = new SolidBrush(this.labelColor);
+            for(int i = 0; i < this.majorTickCount; i++)
+            {
+                SizeF size = g.MeasureString(this.labels[i], this.labelFont);
+                PointF at = OnCircle(center, this.startAngle + (double)ticksweep * i / (this.majorTickCount - 1), Radius(r) - TickLength(r, 8) - 2 - Math.Max(size.Width, size.Height) / 2);
+                g.DrawString(this.labels[i], this.labelFont, brush, at.X - size.Width / 2, at.Y - size.Height / 2);
+            }
         }
         #region Graphics Helpers
         /// <summary>
@@ -178,6 +271,48 @@ namespace Dratalin.HMI
         /// </summary>
         protected void UpdateLabels()
         {
+            this.labels = new string[Math.Max(0, this.majorTickCount)];
+            for(int i = 0; i < this.labels.Length; i++)
+                this.labels[i] = (this.minValue + (this.maxValue - this.minValue) * i / Math.Max(1, this.majorTickCount - 1)).ToString("F" + this.labelPrecision);
+        }
+
+        protected static float Radius(Rectangle r)
+        {
+            return Math.Min(r.Width, r.Height) / 2f;
+        }
+
+        /// <summary>
+        /// Length of a tick on the dial r: its radius divided by part.
+        /// </summary>
+        protected static float TickLength(Rectangle r, int part)
+        {
+            return Math.Max(2, Radius(r) / part);
+        }
+
+        protected static PointF OnCircle(Point center, double angle, double radius)
+        {
+            return new PointF((float)(center.X + radius * Math.Cos(angle * Math.PI / 180)), (float)(center.Y + radius * Math.Sin(angle * Math.PI / 180)));
+        }
+
+        /// <summary>
+        /// The angle of value v over ticksweep degrees from startAngle; values beyond the range stop at its ends.
+        /// </summary>
+        protected double AngleOf(double v, int ticksweep)
+        {
+            return this.startAngle + ticksweep * Math.Min(1, Math.Max(0, (v - (double)this.minValue) / (double)(this.maxValue - this.minValue)));
+        }
+
+        /// <summary>
+        /// count + 1 ticks of the given length, evenly over ticksweep, inward from the dial's edge.
+        /// </summary>
+        private void DrawTicks(Graphics g, int ticksweep, Rectangle r, Point center, Color color, int count, float length)
+        {
+            Pen pen = new Pen(color);
+            for(int i = 0; i <= count; i++)
+            {
+                double angle = this.startAngle + (double)ticksweep * i / count;
+                g.DrawLine(pen, OnCircle(center, angle, Radius(r) - length), OnCircle(center, angle, Radius(r)));
+            }
         }
         #endregion
         #endregion

@@ -15,6 +15,8 @@ using Microsoft.CompactFramework.Design;
 [DesktopCompatible(true)]
 public class Graph: Plot
 {
+    protected double[] m_X = new double[0], m_Y = new double[0];
+
     public Graph()
     {
     }
@@ -24,24 +26,29 @@ public class Graph: Plot
     /// </summary>
     public Graph(int pointCount)
     {
+        Size = pointCount;
     }
 
     public Graph(Color color, bool visible)
     {
+        m_Color = color;
+        m_Visible = visible;
     }
 
     [Browsable(false)]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
     public double[] X
     {
-        set {}
+        get { return m_X; }
+        set { m_X = value; Changed(true); }
     }
 
     [Browsable(false)]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
     public double[] Y
     {
-        set {}
+        get { return m_Y; }
+        set { m_Y = value; Changed(true); }
     }
 
     /// <summary>
@@ -51,7 +58,19 @@ public class Graph: Plot
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
     public override int Size
     {
-        set {}
+        set { m_X = new double[value]; m_Y = new double[value]; Changed(true); }
+    }
+
+    /// <summary>
+    /// Draws the (X, Y) points as a line.
+    /// </summary>
+    internal override void Draw(Graphics g)
+    {
+        System.Collections.ArrayList points = new System.Collections.ArrayList();
+        Axis xa = Owner.m_XAxis, ya = Owner.m_YAxis;
+        for (int i = 0; i < m_X.Length && i < m_Y.Length; i++)
+            points.Add(new PointF(xa.ValueToPixel(m_X[i], xa.Bounds), ya.ValueToPixel(m_Y[i], ya.Bounds)));
+        DrawPoints(g, points);
     }
 };
 

@@ -25,6 +25,9 @@ namespace Dratalin.HMI
 
 	public class Grid : ViComponent
 	{
+		private bool m_Visible = true;
+		private Color m_Color = Color.LightGray;
+
 		public Grid()
 		{
 		}
@@ -35,6 +38,8 @@ namespace Dratalin.HMI
 		/// </summary>
 		public Grid(Boolean Show, Color col)
 		{
+			m_Visible = Show;
+			m_Color = col;
 		}
 
 
@@ -48,6 +53,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_Visible = value;
+				NotifyControl();
 			}
 		}
 
@@ -62,6 +69,32 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_Color = value;
+				NotifyControl();
+			}
+		}
+
+
+		/// <summary>
+		/// Draws the grid lines across the plot area at the ticks of both axes: at their major
+		/// ticks, or at all ticks for a minor grid.
+		/// </summary>
+		internal void Draw(Graphics g, Rectangle plotRect, Axis x, Axis y, bool minor)
+		{
+			if (!m_Visible)
+				return;
+			using (Pen pen = new Pen(m_Color))
+			{
+				foreach (double v in x.TickValues(minor))
+				{
+					float px = x.ValueToPixel(v, plotRect);
+					g.DrawLine(pen, px, plotRect.Top, px, plotRect.Bottom);
+				}
+				foreach (double v in y.TickValues(minor))
+				{
+					float py = y.ValueToPixel(v, plotRect);
+					g.DrawLine(pen, plotRect.Left, py, plotRect.Right, py);
+				}
 			}
 		}
 	}

@@ -19,6 +19,33 @@ namespace Dratalin.HMI {
       /// </summary>
       public Keypad()
       {
+         // Click is raised by OnMouseUp on a button, not by the control for any click.
+         SetStyle(ControlStyles.StandardClick | ControlStyles.StandardDoubleClick, false);
+         buttons.Changed += new EventHandler(Buttons_Changed);
+      }
+
+      private KeypadButtonCollection buttons = new KeypadButtonCollection();
+      private KeypadButton pressed;
+      private string value;
+      private int columns = 3;
+      private int spacing = 2;
+      private BorderStyle borderStyle = BorderStyle.Fixed3D;
+      private Color borderColor = Color.Black;
+      private Color borderShadowColor = Color.LightGray;
+      private short borderSize = 1;
+      private BorderStyle buttonBorderStyle = BorderStyle.Fixed3D;
+      private Color buttonBorderColor = Color.White;
+      private Color buttonBorderShadowColor = Color.DarkGray;
+      private short buttonBorderSize = 2;
+      private PaintBuffer paintBuffer = new PaintBuffer();
+
+      /// <summary>
+      /// Lays the buttons out again and repaints after any change of the collection or the layout.
+      /// </summary>
+      private void Buttons_Changed(object sender, EventArgs e)
+      {
+         SizeButtons(Rectangle.Inflate(ClientRectangle, -borderSize, -borderSize));
+         Invalidate();
       }
 
       //
@@ -31,12 +58,10 @@ namespace Dratalin.HMI {
       [Browsable(false)]
       [Description("Gets the Text of the button clicked.")]
       public string Value {
-         // This is the only getter shown in the file. Browsable(false) keeps this run-time value
-         // out of the property grid.
+         // Browsable(false) keeps this run-time value out of the property grid.
          get {
-            // Callers get null here, so they should not rely on this property for a non-null
-            // string.
-            return null;
+            // Null until a button has been clicked.
+            return value;
          }
       }
 
@@ -52,6 +77,10 @@ namespace Dratalin.HMI {
          // The inherited Font is hidden from the grid. It is described as applying to the buttons
          // rather than to the keypad itself.
          set {
+            base.Font = value;
+            for (int i = 0; i < buttons.Count; i++)
+               buttons[i].Font = value;
+            Invalidate();
          }
       }
 
@@ -72,7 +101,14 @@ namespace Dratalin.HMI {
          // DesignerSerializationVisibility.Content makes the designer write the collection's items
          // rather than assign a new collection. The TypeConverter named by string is why the grid
          // shows the property without editable contents.
+         get {
+            return buttons;
+         }
          set {
+            buttons.Changed -= new EventHandler(Buttons_Changed);
+            buttons = value;
+            buttons.Changed += new EventHandler(Buttons_Changed);
+            Buttons_Changed(this, EventArgs.Empty);
          }
       }
 
@@ -91,6 +127,8 @@ namespace Dratalin.HMI {
          // A DefaultValue of 3 columns lets the designer omit the default. Per the SizeButtons
          // summary, 0 columns means a single vertical arrangement.
          set {
+            columns = value;
+            Buttons_Changed(this, EventArgs.Empty);
          }
       }
       
@@ -109,6 +147,8 @@ namespace Dratalin.HMI {
          // Spacing is measured in pixels between adjacent buttons. The designer omits it when it
          // equals 2.
          set {
+            spacing = value;
+            Buttons_Changed(this, EventArgs.Empty);
          }
       }
 
@@ -126,6 +166,7 @@ namespace Dratalin.HMI {
          // Visible serialization makes the designer write the colour value directly rather than
          // its members.
          set {
+            base.BackColor = value;
          }
       }
 
@@ -142,6 +183,8 @@ namespace Dratalin.HMI {
          // Border settings here apply to the keypad as a whole. The Button* properties below style
          // each button separately.
          set {
+            borderStyle = value;
+            Invalidate();
          }
       }
 
@@ -158,6 +201,8 @@ namespace Dratalin.HMI {
       public Color BorderColor {
          // The default is Black, unlike LedDisplay's White border; it is stated only in text.
          set {
+            borderColor = value;
+            Invalidate();
          }
       }
 
@@ -175,6 +220,8 @@ namespace Dratalin.HMI {
          // The LightGray shadow default is the reverse of the DarkGray used for the button
          // shadows.
          set {
+            borderShadowColor = value;
+            Invalidate();
          }
       }
 
@@ -192,6 +239,8 @@ namespace Dratalin.HMI {
          // The DefaultValue of 1 is typed as short so it compares equal to the property's type;
          // LedDisplay uses 2.
          set {
+            borderSize = value;
+            Buttons_Changed(this, EventArgs.Empty);
          }
       }
 
@@ -208,6 +257,8 @@ namespace Dratalin.HMI {
          // This border style governs each button; ButtonBorderShadowColor applies only when it is
          // Fixed3D.
          set {
+            buttonBorderStyle = value;
+            Invalidate();
          }
       }
 
@@ -224,6 +275,8 @@ namespace Dratalin.HMI {
       public Color ButtonBorderColor {
          // White is the stated default for button borders.
          set {
+            buttonBorderColor = value;
+            Invalidate();
          }
       }
 
@@ -240,6 +293,8 @@ namespace Dratalin.HMI {
       public Color ButtonBorderShadowColor {
          // This colour is used only when ButtonBorderStyle is Fixed3D.
          set {
+            buttonBorderShadowColor = value;
+            Invalidate();
          }
       }
 
@@ -257,6 +312,8 @@ namespace Dratalin.HMI {
          // The description repeats the text of BorderSize even though this property sizes each
          // button's border. Its short-typed default of 2 differs from BorderSize's 1.
          set {
+            buttonBorderSize = value;
+            Invalidate();
          }
       }
 
@@ -266,6 +323,7 @@ namespace Dratalin.HMI {
       /// <param name="disposing">Whether or not to dispose of managed resources.</param>
       protected override void Dispose(bool disposing)
       {
+         base.Dispose(disposing);
       }
 
       /// <summary>
@@ -274,6 +332,8 @@ namespace Dratalin.HMI {
       /// <param name="e">Passed event arguments.</param>
       protected override void OnResize(EventArgs e) 
       {
+         Buttons_Changed(this, e);
+         base.OnResize(e);
       }
 
       /// <summary>
@@ -290,6 +350,14 @@ namespace Dratalin.HMI {
       /// <param name="e">Passed event arguments.</param>
       protected override void OnPaint(PaintEventArgs e) 
       {
+         if (Width == 0 || Height == 0)
+            return;
+         paintBuffer.Init(e.Graphics, ClientRectangle);
+         Graphics g = paintBuffer.Graphics;
+         g.Clear(BackColor);
+         DrawPanel.DrawBorder(g, ClientRectangle, borderStyle, borderColor, borderShadowColor, borderSize);
+         DrawButtons(g);
+         paintBuffer.Flush();
       }
 
       /// <summary>
@@ -298,6 +366,14 @@ namespace Dratalin.HMI {
       /// <param name="e">Passed event arguments.</param>
       protected override void OnMouseDown(MouseEventArgs e)
       {
+         for (int i = 0; i < buttons.Count; i++)
+            if (buttons[i].Enabled && buttons[i].Rectangle.Contains(e.X, e.Y))
+            {
+               pressed = buttons[i];
+               pressed.Value = true;
+               Invalidate();
+            }
+         base.OnMouseDown(e);
       }
 
       /// <summary>
@@ -306,6 +382,15 @@ namespace Dratalin.HMI {
       /// <param name="e">Passed event arguments.</param>
       protected override void OnMouseUp(MouseEventArgs e)
       {
+         if (pressed != null)
+         {
+            pressed.Value = false;
+            value = pressed.Text;
+            pressed = null;
+            Invalidate();
+            OnClick(EventArgs.Empty);
+         }
+         base.OnMouseUp(e);
       }
     
       /// <summary>
@@ -321,6 +406,16 @@ namespace Dratalin.HMI {
       /// </param>
       protected void SizeButtons(Rectangle r)
       {
+         int cols = Math.Max(columns, 1);
+         int rows = (buttons.Count + cols - 1) / cols;
+         // Each cell runs from spacing past the end of the one before to its share of the width
+         // (height), so the remainder of the division is spread over the cells.
+         for (int i = 0; i < buttons.Count; i++)
+         {
+            int left = r.X + spacing + (i % cols) * (r.Width - spacing) / cols;
+            int top = r.Y + spacing + (i / cols) * (r.Height - spacing) / rows;
+            buttons[i].Resize(Rectangle.FromLTRB(left, top, r.X + (i % cols + 1) * (r.Width - spacing) / cols, r.Y + (i / cols + 1) * (r.Height - spacing) / rows));
+         }
       }
 
       /// <summary>
@@ -332,6 +427,13 @@ namespace Dratalin.HMI {
       /// </param>
       protected void DrawButtons(Graphics g)
       {
+         // The border is raised (light top and left) and sunken for the pressed button.
+         for (int i = 0; i < buttons.Count; i++)
+         {
+            bool down = buttons[i] == pressed;
+            buttons[i].Draw(g);
+            DrawPanel.DrawBorder(g, buttons[i].Rectangle, buttonBorderStyle, down ? buttonBorderColor : buttonBorderShadowColor, down ? buttonBorderShadowColor : buttonBorderColor, buttonBorderSize);
+         }
       }
 
    }

@@ -24,6 +24,10 @@ namespace Dratalin.HMI
 		Description("The button's text")]
 		public string Text
 		{
+			get
+			{
+				return label.Text;
+			}
 			set
 			{
 				label.Text = value;
@@ -198,6 +202,10 @@ namespace Dratalin.HMI
 		Category("Behavior")]
 		public bool Enabled
 		{
+			get
+			{
+				return enabled;
+			}
 			set
 			{
 				enabled = value;

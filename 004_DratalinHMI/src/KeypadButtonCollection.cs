@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 
 namespace Dratalin.HMI
@@ -9,6 +10,29 @@ namespace Dratalin.HMI
 	[TypeConverter("\r\n\t\t\tSystem.ComponentModel.CollectionConverter, System,\r\n\t\t\tVersion=2.0.0.0, Culture=neutral,\r\n\t\t\tPublicKeyToken=b77a5c561934e089\r\n\t\t")]
 	public partial class KeypadButtonCollection
 	{
+		private List<KeypadButton> data = new List<KeypadButton>();
+		private int count;
+		private bool isSynchronized;
+
+		/// <summary>
+		/// Adds a button at the end of the collection and returns its index.
+		/// </summary>
+		public int Add(KeypadButton value)
+		{
+			data.Add(value);
+			OnChanged();
+			return count - 1;
+		}
+
+		/// <summary>
+		/// Updates the count and raises Changed after every change.
+		/// </summary>
+		private void OnChanged()
+		{
+			count = data.Count;
+			if (Changed != null)
+				Changed(this, EventArgs.Empty);
+		}
 
 		/// <summary>
 		/// Gets the number of items contained in the collection.
@@ -17,7 +41,7 @@ namespace Dratalin.HMI
 		{
 			get
 			{
-				// Count returns the stored count field; the members shown here do not change it.
+				// Count returns the stored count field, which every change updates.
 				return count;
 			}
 		}
@@ -50,11 +74,16 @@ namespace Dratalin.HMI
 		/// </summary>
 		public virtual KeypadButton this[int index]
 		{
+			get
+			{
+				return data[index];
+			}
 			set
 			{
 				// The indexer writes straight to data with no bounds check of its own and raises
-				// no Changed event.
+				// Changed like every other change.
 				data[index] = value;
+				OnChanged();
 			}
 		}
 
@@ -96,6 +125,7 @@ namespace Dratalin.HMI
 		/// <param name="arrayIndex">Index within array to start copying objects to</param>
 		public void CopyTo(Array array, int arrayIndex)
 		{
+			data.ToArray().CopyTo(array, arrayIndex);
 		}
 
 		/// <summary>
@@ -104,6 +134,8 @@ namespace Dratalin.HMI
 		/// <param name="value"></param>
 		public void Remove(object value)
 		{
+			data.Remove((KeypadButton)value);
+			OnChanged();
 		}
 		
 		/// <summary>
@@ -113,6 +145,8 @@ namespace Dratalin.HMI
 		/// <param name="value">The object whose value is to be inserted</param>
 		public void Insert(int index, object value)
 		{
+			data.Insert(index, (KeypadButton)value);
+			OnChanged();
 		}
 
 		/// <summary>
@@ -120,6 +154,8 @@ namespace Dratalin.HMI
 		/// </summary>
 		public void Clear()
 		{
+			data.Clear();
+			OnChanged();
 		}
 		
 		/// <summary>
@@ -128,6 +164,8 @@ namespace Dratalin.HMI
 		/// <param name="index">Index of Keypad button to remove</param>
 		public void RemoveAt(int index)
 		{
+			data.RemoveAt(index);
+			OnChanged();
 		}
 	}
 }

@@ -13,6 +13,17 @@ namespace Dratalin.HMI
 	[DesktopCompatible(true)]
 	public class Led : System.Windows.Forms.Control
 	{
+		private BorderStyle m_BorderStyle = BorderStyle.None;
+		private Color m_BorderColor = Color.Black;
+		private Color m_BorderShadowColor = Color.LightGray;
+		private short m_BorderSize = 1;
+		private Caption m_Caption = new Caption(false, CaptionPlacement.Top, "", Control.DefaultFont, Color.Black);
+		private Shape m_Shape = Shape.Rectangular;
+		private bool m_Value;
+		private Color m_OnColor = Color.Red;
+		private Color m_OffColor = Color.DarkRed;
+		private TextDisplay m_OnText = new TextDisplay();
+		private TextDisplay m_OffText = new TextDisplay();
 
 		// Constructor
 		public Led()
@@ -26,6 +37,8 @@ namespace Dratalin.HMI
         {
 			set
             {
+				m_BorderStyle = value;
+				Invalidate();
 			}
 		}
 
@@ -35,6 +48,8 @@ namespace Dratalin.HMI
         {
 			set
             {
+				m_BorderColor = value;
+				Invalidate();
 			}
 		}
 
@@ -44,6 +59,8 @@ namespace Dratalin.HMI
         {
 			set
             {
+				m_BorderShadowColor = value;
+				Invalidate();
 			}
 		}
 
@@ -57,6 +74,8 @@ namespace Dratalin.HMI
         {
 			set
             {
+				m_BorderSize = value;
+				Invalidate();
 			}
 		}
 
@@ -65,6 +84,7 @@ namespace Dratalin.HMI
         {
 			set
             {
+				base.Font = value;
 			}
 		}
 		[Category("Appearance"), Description("The control caption's color. The default is black.")]
@@ -73,6 +93,8 @@ namespace Dratalin.HMI
         {
 			set
             {
+				m_Caption.Text.Color = value;
+				Invalidate();
 			}
 		}
 
@@ -82,6 +104,8 @@ namespace Dratalin.HMI
         {
 			set
             {
+				m_Caption.Text.Font = value;
+				Invalidate();
 			}
 		}
 
@@ -91,6 +115,8 @@ namespace Dratalin.HMI
         {
 			set
             {
+				m_Caption.Placement = value;
+				Invalidate();
 			}
 		}
 
@@ -100,6 +126,8 @@ namespace Dratalin.HMI
         {
 			set
             {
+				m_Caption.Text.Text = value;
+				Invalidate();
 			}
 		}
 
@@ -109,6 +137,8 @@ namespace Dratalin.HMI
         {
 			set
             {
+				m_Caption.Visible = value;
+				Invalidate();
 			}
 		}
 
@@ -118,6 +148,8 @@ namespace Dratalin.HMI
         {
 			set
             {
+				m_Shape = value;
+				Invalidate();
 			}
 		}
 
@@ -131,6 +163,8 @@ namespace Dratalin.HMI
         {
 			set
             {
+				m_Value = value;
+				Invalidate();
 			}
 		}
 
@@ -140,6 +174,8 @@ namespace Dratalin.HMI
         {
 			set
             {
+				m_OnColor = value;
+				Invalidate();
 			}
 		}
 
@@ -149,6 +185,8 @@ namespace Dratalin.HMI
         {
 			set
             {
+				m_OffColor = value;
+				Invalidate();
 			}
 		}
 
@@ -165,6 +203,8 @@ namespace Dratalin.HMI
         {
 			set
             {
+				m_OnText = value;
+				Invalidate();
 			}
 		}
 
@@ -177,17 +217,33 @@ namespace Dratalin.HMI
         {
 			set
             {
+				m_OffText = value;
+				Invalidate();
 			}
 		}
 
 		// Overridden member functions
-        protected override void Dispose(bool Disposing) {}
-		protected override void OnPaintBackground(PaintEventArgs Args) {}
-		protected override void OnPaint(PaintEventArgs Args) {}
-		protected override void OnResize(EventArgs Args) {}
+        protected override void Dispose(bool Disposing) { base.Dispose(Disposing); }
+		protected override void OnPaintBackground(PaintEventArgs Args) { Args.Graphics.Clear(BackColor); }
+		protected override void OnPaint(PaintEventArgs Args)
+		{
+			// The lamp fills what the border and the caption leave; a circular one is centred in it.
+			Rectangle r = m_Caption.Draw(Args.Graphics, DrawPanel.DrawBorder(Args.Graphics, ClientRectangle, m_BorderStyle, m_BorderColor, m_BorderShadowColor, m_BorderSize));
+			int d = Math.Min(r.Width, r.Height);
+			using (SolidBrush lamp = new SolidBrush(m_Value ? m_OnColor : m_OffColor))
+			{
+				if (m_Shape == Shape.Circular)
+					Args.Graphics.FillEllipse(lamp, r.X + (r.Width - d) / 2, r.Y + (r.Height - d) / 2, d, d);
+				else
+					Args.Graphics.FillRectangle(lamp, r);
+			}
+			DrawText(Args.Graphics, r);
+		}
+		protected override void OnResize(EventArgs Args) { Invalidate(); }
 
 		protected void DrawText(Graphics G, Rectangle ControlRect)
         {
+			(m_Value ? m_OnText : m_OffText).Draw(G, ControlRect.Size, ControlRect.Location);
 		}
 	}
 }

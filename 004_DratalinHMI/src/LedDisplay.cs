@@ -12,13 +12,35 @@ namespace Dratalin.HMI {
     [DesktopCompatible(true)]
     [DesignTimeVisible(true)]
     public class LedDisplay : Control {
-      
+
+      private double m_Value;
+      private Resolution m_Resolution = Resolution.FourDigits;
+      private int m_Precision = 7;
+      private Color m_BackgroundGradientColor = Color.Black;
+      private Gradient m_BackgroundGradient = Gradient.None;
+      private Color m_OnColor = Color.LimeGreen;
+      private Color m_OffColor = Color.FromArgb(0, 64, 64);
+      private BorderStyle m_BorderStyle = BorderStyle.Fixed3D;
+      private Color m_BorderColor = Color.White;
+      private Color m_BorderShadowColor = Color.DarkGray;
+      private short m_BorderSize = 2;
+      private Caption m_Caption = new Caption(false, CaptionPlacement.Top, "", new Font("Arial", 8, FontStyle.Regular), Color.LimeGreen);
+      private Caption m_Units = new Caption(false, CaptionPlacement.Bottom, "", new Font("Arial", 8, FontStyle.Regular), Color.LimeGreen);
+
+      // Segments a, b, c, d, e, f, g and the decimal point of the sign cell and each digit cell.
+      private bool[,] m_Segments;
+      private Point[,][] m_SegmentShapes;
+
+      // Segments lit for the digits 0-9, bit 0 = a (top) ... bit 6 = g (middle).
+      private static readonly int[] m_DigitSegments = { 0x3F, 0x06, 0x5B, 0x4F, 0x66, 0x6D, 0x7D, 0x07, 0x7F, 0x6F };
+
       /// <summary>
       /// Constructs an instance of class LedDisplay.
       /// </summary>
       public LedDisplay()
       {
-
+         base.BackColor = Color.Black;
+         CreateSegments();
       }
 
       //
@@ -38,6 +60,8 @@ namespace Dratalin.HMI {
          // DefaultValue attribute above tells the designer to emit an assignment only when the
          // value differs from 0.0. Keep that literal in step with the summary text.
          set {
+            m_Value = value;
+            Invalidate();
          }
       }
 
@@ -56,6 +80,9 @@ namespace Dratalin.HMI {
          // designer cannot compare against a default, so this property's appearance in generated
          // code depends on the designer alone.
          set {
+            m_Resolution = value;
+            CreateSegments();
+            Invalidate();
          }
       }
 
@@ -75,6 +102,8 @@ namespace Dratalin.HMI {
          // The DefaultValue of 7 must stay equal to the default named in the summary. The designer
          // treats a matching value as unchanged and leaves it out of generated code.
          set {
+            m_Precision = value;
+            Invalidate();
          }
       }      
 
@@ -93,6 +122,8 @@ namespace Dratalin.HMI {
          // DesignerSerializationVisibility.Visible asks the designer to write the value itself
          // rather than the members of a Color.
          set {
+            base.BackColor = value;
+            Invalidate();
          }
       }
 
@@ -111,6 +142,8 @@ namespace Dratalin.HMI {
          // neighbours. It therefore takes whatever grouping and visibility the designer gives
          // members by default.
          set {
+            m_BackgroundGradientColor = value;
+            Invalidate();
          }
       }
 
@@ -126,6 +159,8 @@ namespace Dratalin.HMI {
          // BackgroundGradientColor: a gradient needs both a value other than Gradient.None and a
          // colour different from BackColor.
          set {
+            m_BackgroundGradient = value;
+            Invalidate();
          }
       }
 
@@ -144,6 +179,8 @@ namespace Dratalin.HMI {
          // designer cannot treat the default as unchanged unless one is added with the same
          // colour.
          set {
+            m_OnColor = value;
+            Invalidate();
          }
       }
 
@@ -161,6 +198,8 @@ namespace Dratalin.HMI {
          // The default quoted here, RGB(0,64,64), lives only in the description strings. Change
          // both strings together if it changes.
          set {
+            m_OffColor = value;
+            Invalidate();
          }
       }
 
@@ -177,6 +216,8 @@ namespace Dratalin.HMI {
          // BorderStyle decides whether BorderShadowColor has any role. The shadow colour is
          // described as applying only to Fixed3D.
          set {
+            m_BorderStyle = value;
+            Invalidate();
          }
       }
 
@@ -193,6 +234,8 @@ namespace Dratalin.HMI {
          // The White default stated here differs from the Keypad border default, which is Black.
          // The two controls do not share border defaults.
          set {
+            m_BorderColor = value;
+            Invalidate();
          }
       }
 
@@ -209,6 +252,8 @@ namespace Dratalin.HMI {
       public Color BorderShadowColor {
          // According to the description, this colour matters only when BorderStyle is Fixed3D.
          set {
+            m_BorderShadowColor = value;
+            Invalidate();
          }
       }
 
@@ -227,6 +272,8 @@ namespace Dratalin.HMI {
          // would not compare equal to a short value, so the designer would treat the default as
          // changed.
          set {
+            m_BorderSize = value;
+            Invalidate();
          }
       }
 
@@ -241,6 +288,7 @@ namespace Dratalin.HMI {
          // Browsable(false) hides the inherited Font from the property grid. The caption and units
          // each expose their own font property instead.
          set {
+            base.Font = value;
          }
       }
 
@@ -257,6 +305,8 @@ namespace Dratalin.HMI {
          // The lime-green default matches OnColor and UnitsColor in the descriptions only. Nothing
          // shown ties the three together.
          set {
+            m_Caption.Text.Color = value;
+            Invalidate();
          }
       }
 
@@ -273,6 +323,8 @@ namespace Dratalin.HMI {
          // There is no DefaultValue here; Font is a reference type with no simple literal the
          // attribute could hold.
          set {
+            m_Caption.Text.Font = value;
+            Invalidate();
          }
       }
 
@@ -289,6 +341,8 @@ namespace Dratalin.HMI {
          // CaptionPlacement is an enum shared with UnitsPlacement. Their stated defaults differ:
          // Top here and Bottom there.
          set {
+            m_Caption.Placement = value;
+            Invalidate();
          }
       }
 
@@ -305,6 +359,8 @@ namespace Dratalin.HMI {
       public string CaptionText {
          // A DefaultValue of "" lets the designer omit an empty caption from generated code.
          set {
+            m_Caption.Text.Text = value;
+            Invalidate();
          }
       }
 
@@ -322,6 +378,8 @@ namespace Dratalin.HMI {
          // The false default matches the DefaultValue attribute. Per the description, the caption
          // is hidden unless this is set.
          set {
+            m_Caption.Visible = value;
+            Invalidate();
          }
       }
 
@@ -337,6 +395,8 @@ namespace Dratalin.HMI {
       public Color UnitsColor {
          // This colour is for the units text only, and is kept separate from CaptionColor.
          set {
+            m_Units.Text.Color = value;
+            Invalidate();
          }
       }
 
@@ -353,6 +413,8 @@ namespace Dratalin.HMI {
          // The Arial 8pt default is stated only in text; there is no DefaultValue attribute for a
          // Font.
          set {
+            m_Units.Text.Font = value;
+            Invalidate();
          }
       }
 
@@ -368,6 +430,8 @@ namespace Dratalin.HMI {
       public CaptionPlacement UnitsPlacement {
          // This property reuses the CaptionPlacement enum type for the units label.
          set {
+            m_Units.Placement = value;
+            Invalidate();
          }
       }
 
@@ -384,6 +448,8 @@ namespace Dratalin.HMI {
       public string UnitsText {
          // As with CaptionText, the "" DefaultValue keeps empty units text out of designer output.
          set {
+            m_Units.Text.Text = value;
+            Invalidate();
          }
       }
 
@@ -401,6 +467,8 @@ namespace Dratalin.HMI {
          // Per the description, units stay hidden unless this is true. The DefaultValue attribute
          // encodes the same false default.
          set {
+            m_Units.Visible = value;
+            Invalidate();
          }
       }
 
@@ -410,6 +478,7 @@ namespace Dratalin.HMI {
       /// <param name="disposing">True if disposing.</param>
       protected override void Dispose(bool disposing)
       {
+         base.Dispose(disposing);
       }
       
       /// <summary>
@@ -418,6 +487,7 @@ namespace Dratalin.HMI {
       /// <param name="e">Passed event arguments.</param>
       protected override void OnResize(EventArgs e) 
       {
+         Invalidate();
       }
 
       /// <summary>
@@ -426,6 +496,7 @@ namespace Dratalin.HMI {
       /// <param name="e">Passed event arguments.</param>
       protected override void OnPaintBackground(PaintEventArgs e) 
       {
+         new Gradient(BackColor, m_BackgroundGradientColor, m_BackgroundGradient.Direction).DrawGradient(e.Graphics, ClientRectangle);
       }
 
       /// <summary>
@@ -434,6 +505,11 @@ namespace Dratalin.HMI {
       /// <param name="e">Passed event arguments.</param>
       protected override void OnPaint(PaintEventArgs e) 
       {
+         // The digits fill what the border, the caption and the units leave.
+         Rectangle r = DrawPanel.DrawBorder(e.Graphics, ClientRectangle, m_BorderStyle, m_BorderColor, m_BorderShadowColor, m_BorderSize);
+         SizeSegments(m_Units.Draw(e.Graphics, m_Caption.Draw(e.Graphics, r)));
+         SetSegmentValues(DisplayText());
+         DrawSegments(e.Graphics);
       }      
 
       /// <summary>
@@ -441,6 +517,8 @@ namespace Dratalin.HMI {
       /// </summary>
       protected void CreateSegments()
       {
+         m_Segments = new bool[(int)m_Resolution + 1, 8];
+         m_SegmentShapes = new Point[(int)m_Resolution + 1, 8][];
       }
 
       /// <summary>
@@ -450,6 +528,32 @@ namespace Dratalin.HMI {
       /// <param name="r">The client area of the display.</param>
       protected void SizeSegments(Rectangle r)
       {
+         // One cell for the sign and one for each digit; t is the segment thickness.
+         int cells = m_Segments.GetLength(0);
+         int cw = r.Width / cells;
+         int t = Math.Max(2, Math.Min(cw, r.Height) / 8);
+         for (int i = 0; i < cells; i++) {
+            int left = r.X + i * cw + t, right = r.X + (i + 1) * cw - 2 * t;
+            int top = r.Y + t, mid = r.Y + r.Height / 2, bottom = r.Bottom - t;
+            m_SegmentShapes[i, 0] = HorizontalSegment(left, right, top, t);
+            m_SegmentShapes[i, 1] = VerticalSegment(right, top, mid, t);
+            m_SegmentShapes[i, 2] = VerticalSegment(right, mid, bottom, t);
+            m_SegmentShapes[i, 3] = HorizontalSegment(left, right, bottom, t);
+            m_SegmentShapes[i, 4] = VerticalSegment(left, mid, bottom, t);
+            m_SegmentShapes[i, 5] = VerticalSegment(left, top, mid, t);
+            m_SegmentShapes[i, 6] = HorizontalSegment(left, right, mid, t);
+            m_SegmentShapes[i, 7] = new Point[] { new Point(right + t / 2, bottom - t / 2), new Point(right + t + t / 2, bottom - t / 2), new Point(right + t + t / 2, bottom + t / 2), new Point(right + t / 2, bottom + t / 2) };
+         }
+      }
+
+      private static Point[] HorizontalSegment(int x1, int x2, int y, int t)
+      {
+         return new Point[] { new Point(x1 + 1, y), new Point(x1 + 1 + t / 2, y - t / 2), new Point(x2 - 1 - t / 2, y - t / 2), new Point(x2 - 1, y), new Point(x2 - 1 - t / 2, y + t / 2), new Point(x1 + 1 + t / 2, y + t / 2) };
+      }
+
+      private static Point[] VerticalSegment(int x, int y1, int y2, int t)
+      {
+         return new Point[] { new Point(x, y1 + 1), new Point(x + t / 2, y1 + 1 + t / 2), new Point(x + t / 2, y2 - 1 - t / 2), new Point(x, y2 - 1), new Point(x - t / 2, y2 - 1 - t / 2), new Point(x - t / 2, y1 + 1 + t / 2) };
       }
 
       /// <summary>
@@ -459,6 +563,11 @@ namespace Dratalin.HMI {
       /// <param name="g">Graphics context for drawing.</param>
       protected void DrawSegments(Graphics g)
       {
+         using (SolidBrush on = new SolidBrush(m_OnColor), off = new SolidBrush(m_OffColor)) {
+            for (int i = 0; i < m_Segments.GetLength(0); i++)
+               for (int j = 0; j < 8; j++)
+                  g.FillPolygon(m_Segments[i, j] ? on : off, m_SegmentShapes[i, j]);
+         }
       }
 
       /// <summary>
@@ -469,6 +578,40 @@ namespace Dratalin.HMI {
       /// </param>
       protected void SetSegmentValues(string value)
       {
+         // Digits fill the cells from the right; a point lights the point of the digit before it
+         // and a minus lights the middle segment of the sign cell.
+         Array.Clear(m_Segments, 0, m_Segments.Length);
+         int cell = m_Segments.GetLength(0) - 1;
+         bool point = false;
+         for (int i = value.Length - 1; i >= 0; i--) {
+            char c = value[i];
+            int bits = c == 'O' ? m_DigitSegments[0] : c == 'L' ? 0x38 : char.IsDigit(c) ? m_DigitSegments[c - '0'] : 0;
+            if (c == '.')
+               point = true;
+            else if (c == '-')
+               m_Segments[0, 6] = true;
+            else {
+               for (int j = 0; j < 7; j++)
+                  m_Segments[cell, j] = (bits & (1 << j)) != 0;
+               m_Segments[cell--, 7] = point;
+               point = false;
+            }
+         }
+      }
+
+      /// <summary>
+      /// The value as it fits the digits: as many decimals as Precision and the digits allow, or
+      /// "OL" when the integer part needs more digits than the display has.
+      /// </summary>
+      private string DisplayText()
+      {
+         int digits = (int)m_Resolution;
+         for (int decimals = Math.Min(m_Precision, digits - 1); decimals >= 0; decimals--) {
+            string text = Math.Abs(m_Value).ToString("F" + decimals, System.Globalization.CultureInfo.InvariantCulture);
+            if (text.Length - (decimals > 0 ? 1 : 0) <= digits)
+               return (m_Value < 0 ? "-" : "") + text;
+         }
+         return "OL";
       }
    }
 }

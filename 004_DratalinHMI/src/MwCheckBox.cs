@@ -19,8 +19,18 @@ namespace Dratalin.HMI
 
 	public class MwCheckBox : Control
 	{
+		private CheckState myCheckState;
+		private bool myThreeState;
+		private bool myAutoCheck;
+		private bool myFocused;
+		private Image myCheckedImage;
+		private Image myUncheckedImage;
+		private Image myIndeterminateImage;
+
 		public MwCheckBox()
 		{
+			this.myCheckState = CheckState.Unchecked;
+			this.myAutoCheck = true;
 		}
 
 
@@ -32,8 +42,16 @@ namespace Dratalin.HMI
 		]
 		public bool Checked
 		{
+			get
+			{
+				return this.myCheckState != CheckState.Unchecked;
+			}
 			set
 			{
+				if(value != this.Checked)
+				{
+					this.CheckState = value ? CheckState.Checked : CheckState.Unchecked;
+				}
 			}
 		}
 		
@@ -49,8 +67,26 @@ namespace Dratalin.HMI
 		]
 		public CheckState CheckState
 		{
+			get
+			{
+				return this.myCheckState;
+			}
 			set
 			{
+				if(value != this.myCheckState)
+				{
+					bool wasChecked = this.Checked;
+					this.myCheckState = value;
+					if(wasChecked != this.Checked && this.CheckedChanged != null)
+					{
+						this.CheckedChanged(this, EventArgs.Empty);
+					}
+					if(this.CheckStateChanged != null)
+					{
+						this.CheckStateChanged(this, EventArgs.Empty);
+					}
+					this.Invalidate();
+				}
 			}
 		}
 
@@ -64,6 +100,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				this.myCheckedImage = value;
+				this.Invalidate();
 			}
 		}
 
@@ -78,6 +116,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				this.myUncheckedImage = value;
+				this.Invalidate();
 			}
 		}
 
@@ -95,6 +135,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				this.myIndeterminateImage = value;
+				this.Invalidate();
 			}
 		}
 
@@ -110,6 +152,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				this.myThreeState = value;
 			}
 		}
 
@@ -129,6 +172,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				this.myAutoCheck = value;
 			}
 		}
 
@@ -145,17 +189,51 @@ namespace Dratalin.HMI
 
 		#region Control methods
 
-		protected override void Dispose(bool All) {}
+		protected override void Dispose(bool All) { base.Dispose(All); }
 		protected override void OnPaintBackground(PaintEventArgs e) {}
-		protected override void OnPaint(PaintEventArgs e) {}
-		protected override void OnMouseDown(MouseEventArgs e) {}
-		protected override void OnClick(EventArgs e) {}
-		protected override void OnEnabledChanged(EventArgs e) {}
-		protected override void OnResize(EventArgs e) {}
-		protected override void OnGotFocus(EventArgs e) {}
-		protected override void OnLostFocus(EventArgs e) {}
-		protected override void OnKeyPress(KeyPressEventArgs e) {}
-		protected override void OnTextChanged(EventArgs e) {}
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			// The box is a square of at most 13 pixels, centred vertically at the left edge.
+			int size = Math.Min(13, this.Height - 1);
+			this.Draw(e.Graphics, new Rectangle(0, (this.Height - size) / 2, size, size));
+		}
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			base.OnMouseDown(e);
+			if(!this.Focused)
+				this.Focus();
+		}
+		protected override void OnClick(EventArgs e)
+		{
+			if(this.Enabled && this.myAutoCheck)
+			{
+				this.ClickCheck();
+			}
+			base.OnClick(e);
+		}
+		protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); this.Refresh(); }
+		protected override void OnResize(EventArgs e) { base.OnResize(e); this.Invalidate(); }
+		protected override void OnGotFocus(EventArgs e)
+		{
+			this.myFocused = true;
+			base.OnGotFocus(e);
+			this.Refresh();
+		}
+		protected override void OnLostFocus(EventArgs e)
+		{
+			this.myFocused = false;
+			base.OnLostFocus(e);
+			this.Refresh();
+		}
+		protected override void OnKeyPress(KeyPressEventArgs e)
+		{
+			if(this.Enabled && this.myAutoCheck && e.KeyChar == ' ')
+			{
+				this.ClickCheck();
+			}
+			base.OnKeyPress(e);
+		}
+		protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); this.Invalidate(); }
 
 		#endregion
 
@@ -164,9 +242,61 @@ namespace Dratalin.HMI
 		/// <summary>
 		/// Despite the region name, this and the draw helpers are protected.
 		/// </summary>
-		protected void ClickCheck() {}
-		protected void Draw(Graphics g, Rectangle CheckRect) {}
-		protected void DrawDottedRect(Rectangle rect) {}
+		protected void ClickCheck()
+		{
+			// Unchecked -> Checked -> Indeterminate (three-state only) -> Unchecked.
+			if(this.myCheckState == CheckState.Unchecked)
+				this.CheckState = CheckState.Checked;
+			else if(this.myCheckState == CheckState.Checked && this.myThreeState)
+				this.CheckState = CheckState.Indeterminate;
+			else
+				this.CheckState = CheckState.Unchecked;
+		}
+
+		protected void Draw(Graphics g, Rectangle CheckRect)
+		{
+			g.FillRectangle(new SolidBrush(this.BackColor), this.ClientRectangle);
+			Color color = this.Enabled ? this.ForeColor : SystemColors.GrayText;
+			Image image = this.myCheckState == CheckState.Checked ? this.myCheckedImage :
+				this.myCheckState == CheckState.Indeterminate ? this.myIndeterminateImage : this.myUncheckedImage;
+			if(image != null)
+			{
+				g.DrawImage(image, CheckRect.X, (this.Height - image.Height) / 2);
+				CheckRect.Width = image.Width;
+			}
+			else
+			{
+				g.FillRectangle(new SolidBrush(SystemColors.Window), CheckRect);
+				g.DrawRectangle(new Pen(color), CheckRect);
+				if(this.myCheckState == CheckState.Checked)
+				{
+					Pen pen = new Pen(color, 2);
+					g.DrawLines(pen, new Point[] {
+						new Point(CheckRect.X + CheckRect.Width / 5, CheckRect.Y + CheckRect.Height / 2),
+						new Point(CheckRect.X + CheckRect.Width * 2 / 5, CheckRect.Bottom - CheckRect.Height / 4),
+						new Point(CheckRect.Right - CheckRect.Width / 5, CheckRect.Y + CheckRect.Height / 4)});
+				}
+				else if(this.myCheckState == CheckState.Indeterminate)
+				{
+					g.FillRectangle(new SolidBrush(SystemColors.GrayText), Rectangle.Inflate(CheckRect, -3, -3));
+				}
+			}
+			SizeF size = g.MeasureString(this.Text, this.Font);
+			g.DrawString(this.Text, this.Font, new SolidBrush(color), CheckRect.Right + 4, (this.Height - size.Height) / 2);
+			if(this.myFocused)
+			{
+				this.DrawDottedRect(new Rectangle(CheckRect.Right + 2, 0, this.Width - CheckRect.Right - 3, this.Height - 1));
+			}
+		}
+
+		protected void DrawDottedRect(Rectangle rect)
+		{
+			Pen dotPen = new Pen(this.ForeColor, 1);
+			dotPen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
+			Graphics g = this.CreateGraphics();
+			g.DrawRectangle(dotPen, rect);
+			g.Dispose();
+		}
 		#endregion
 	}
 }

@@ -14,12 +14,16 @@ using Microsoft.CompactFramework.Design;
 [DesktopCompatible(true)]
 public class MwListItem
 {
+    private string name;
+    private object value;
+
     [Description("Name of item. This will be displayed in the list")]
     [NotifyParentProperty(true)]
     [Browsable(true)]
     public string Name
     {
-        set {}
+        get { return name; }
+        set { name = value; }
     }
 
     /// <summary>
@@ -34,7 +38,8 @@ public class MwListItem
 		   "\n\t\t\t")]
     public object Value
     {
-        set {}
+        get { return this.value; }
+        set { this.value = value; }
     }
 };
 

@@ -1,5 +1,6 @@
 namespace Dratalin.HMI {
 using System;
+using System.Collections;
 using System.ComponentModel;
 using System.Security.Permissions;
 
@@ -13,38 +14,42 @@ using System.Security.Permissions;
 	       "\t\t")]
 public class MwListItemCollection
 {
+    private ArrayList data = new ArrayList();
+
     public virtual MwListItem this[int index]
     {
-        set {}
+        get { return (MwListItem)data[index]; }
+        set { data[index] = value; OnCollectionChanged(); }
     }
 
     public int Count
     {
-	get;
+	get { return data.Count; }
     }
 
     public bool IsReadOnly
     {
-	get;
+	get { return false; }
     }
 
     public bool IsFixedSize
     {
-	get;
+	get { return false; }
     }
 
     public bool IsSynchronized
     {
-	get;
+	get { return false; }
     }
 
     public object SyncRoot
     {
-	get;
+	get { return data.SyncRoot; }
     }
 
     public void CopyTo(Array array, int index)
     {
+	data.CopyTo(array, index);
     }
 
     /// <summary>
@@ -52,18 +57,32 @@ public class MwListItemCollection
     /// </summary>
     public void Remove(object value)
     {
+	data.Remove(value);
+	OnCollectionChanged();
     }
 
     public void Insert(int index, object value)
     {
+	data.Insert(index, value);
+	OnCollectionChanged();
     }
 
     public void Clear()
     {
+	data.Clear();
+	OnCollectionChanged();
     }
 
     public void RemoveAt(int index)
     {
+	data.RemoveAt(index);
+	OnCollectionChanged();
+    }
+
+    private void OnCollectionChanged()
+    {
+	if (CollectionChanged != null)
+	    CollectionChanged(this, EventArgs.Empty);
     }
 
     /// <summary>

@@ -44,6 +44,7 @@ namespace Dratalin.HMI
 		[DefaultValue(typeof(bool), "false")]
 		public bool Checked
 		{
+			get{return this.myChecked;}
 			set
 			{
 				// Check toggles rather than assigns, so it is called only when the requested value
@@ -119,6 +120,7 @@ namespace Dratalin.HMI
 		#region EventTriggers
 		protected override void Dispose(bool disposing)
 		{
+			base.Dispose(disposing);
 		}
 
 		protected override void OnPaintBackground(PaintEventArgs e)

@@ -13,6 +13,21 @@ namespace Dratalin.HMI
 	[DesktopCompatible(true)]
     public class MwRadioGroup : System.Windows.Forms.Panel
     {
+		private MwRadioButton[] buttons = new MwRadioButton[0];
+		private int myNumberOfColumns = 1;
+		private int mySelectedIndex = -1;
+		private Image myCheckedImage;
+		private Image myUncheckedImage;
+		private Color myBorderColor = Color.Black;
+		private Color myBorderShadowColor = Color.LightGray;
+		private short myBorderSize = 2;
+
+		public MwRadioGroup()
+		{
+			this.Items = new MwListItemCollection();
+			this.Items.CollectionChanged += new EventHandler(this.Items_CollectionChanged);
+		}
+
 		// Properties
 		[Category("Appearance"), Description("The color used for the control's background")]
 		[Browsable(true)]
@@ -20,6 +35,7 @@ namespace Dratalin.HMI
         {
 			set
             {
+				base.BackColor = value;
 			}
 		}
 
@@ -29,6 +45,7 @@ namespace Dratalin.HMI
         {
 			set
             {
+				base.ForeColor = value;
 			}
 		}
 
@@ -46,6 +63,8 @@ namespace Dratalin.HMI
         {
 			set
             {
+				this.myNumberOfColumns = value;
+				this.OnResize(EventArgs.Empty);
 			}
 		}
 
@@ -56,8 +75,13 @@ namespace Dratalin.HMI
 		[Browsable(true)]
 		public int SelectedIndex
         {
+			get
+			{
+				return this.mySelectedIndex;
+			}
 			set
             {
+				this.SelectButton(value);
 			}
 		}
 
@@ -67,6 +91,9 @@ namespace Dratalin.HMI
         {
 			set
             {
+				this.myCheckedImage = value;
+				foreach(MwRadioButton button in this.buttons)
+					button.CheckedImage = value;
 			}
 		}
 
@@ -76,6 +103,9 @@ namespace Dratalin.HMI
         {
 			set
             {
+				this.myUncheckedImage = value;
+				foreach(MwRadioButton button in this.buttons)
+					button.UncheckedImage = value;
 			}
 		}
 
@@ -85,6 +115,8 @@ namespace Dratalin.HMI
         {
 			set
             {
+				this.myBorderColor = value;
+				this.Invalidate();
 			}
 		}
 
@@ -94,6 +126,8 @@ namespace Dratalin.HMI
         {
 			set
             {
+				this.myBorderShadowColor = value;
+				this.Invalidate();
 			}
 		}
 
@@ -106,6 +140,8 @@ namespace Dratalin.HMI
         {
 			set
             {
+				this.myBorderSize = value;
+				this.OnResize(EventArgs.Empty);
 			}
 		}
 
@@ -115,6 +151,8 @@ namespace Dratalin.HMI
         {
 			set
             {
+				base.Font = value;
+				this.Invalidate();
 			}
 		}
 
@@ -128,17 +166,46 @@ namespace Dratalin.HMI
 		public event System.EventHandler SelectedIndexChanged;
 
 		// Overridden Functions
-		protected override void Dispose(bool Disposing) {}
+		protected override void Dispose(bool Disposing) { base.Dispose(Disposing); }
 		protected override void OnPaintBackground(PaintEventArgs Args) {}
-		protected override void OnPaint(PaintEventArgs Args) {}
+		protected override void OnPaint(PaintEventArgs Args) { this.Draw(Args.Graphics, this.ClientRectangle); }
 
+		/// <summary>
+		/// Paints the background, the border and each item's Name to the right of its button.
+		/// </summary>
 		protected void Draw(Graphics G, Rectangle ControlRect)
         {
+			G.FillRectangle(new SolidBrush(this.BackColor), ControlRect);
+			Brush brush = new SolidBrush(this.Enabled ? this.ForeColor : SystemColors.GrayText);
+			for(int i = 0; i < this.buttons.Length; i++)
+			{
+				Rectangle cell = this.CellRectangle(i);
+				SizeF size = G.MeasureString(this.Items[i].Name, base.Font);
+				G.DrawString(this.Items[i].Name, base.Font, brush, this.buttons[i].Right + 2, cell.Y + (cell.Height - size.Height) / 2);
+			}
+			DrawPanel.DrawBorder(G, ControlRect, BorderStyle.Fixed3D, this.myBorderColor, this.myBorderShadowColor, this.myBorderSize);
 		}
-		protected override void OnEnabledChanged(EventArgs Args) {}
-		protected override void OnGotFocus(EventArgs Args) {}
-		protected override void OnResize(EventArgs Args) {}
-		protected override void OnKeyPress(KeyPressEventArgs Args) {}
+		protected override void OnEnabledChanged(EventArgs Args) { base.OnEnabledChanged(Args); this.Invalidate(); }
+		protected override void OnGotFocus(EventArgs Args)
+		{
+			base.OnGotFocus(Args);
+			this.Focus();
+		}
+		/// <summary>
+		/// Lays the buttons out row by row in NumberOfColumns columns, one cell per item.
+		/// </summary>
+		protected override void OnResize(EventArgs Args)
+		{
+			base.OnResize(Args);
+			for(int i = 0; i < this.buttons.Length; i++)
+			{
+				Rectangle cell = this.CellRectangle(i);
+				int side = Math.Min(cell.Height, 20);
+				this.buttons[i].Bounds = new Rectangle(cell.X, cell.Y + (cell.Height - side) / 2, side, side);
+			}
+			this.Invalidate();
+		}
+		protected override void OnKeyPress(KeyPressEventArgs Args) { base.OnKeyPress(Args); }
 
 		/// <summary>
 		/// Declared without override or new, so it hides the inherited Focus method and is called
@@ -146,10 +213,82 @@ namespace Dratalin.HMI
 		/// </summary>
 		public void Focus()
         {
+			if(this.buttons.Length > 0)
+			{
+				this.buttons[Math.Max(this.mySelectedIndex, 0)].Focus();
+			}
 		}
 
+		/// <summary>
+		/// Checks the button at index, which unchecks the others; -1 unchecks the selected one.
+		/// </summary>
 		protected void SelectButton(int index)
         {
+			if(index == -1)
+			{
+				if(this.mySelectedIndex != -1)
+				{
+					this.buttons[this.mySelectedIndex].Checked = false;
+					this.mySelectedIndex = -1;
+					this.OnSelectedIndexChanged();
+				}
+			}
+			else
+			{
+				this.buttons[index].Checked = true;
+			}
+		}
+
+		private Rectangle CellRectangle(int index)
+		{
+			int rows = (this.buttons.Length + this.myNumberOfColumns - 1) / this.myNumberOfColumns;
+			int width = (this.Width - 2 * this.myBorderSize) / this.myNumberOfColumns;
+			int height = (this.Height - 2 * this.myBorderSize) / rows;
+			return new Rectangle(this.myBorderSize + (index % this.myNumberOfColumns) * width, this.myBorderSize + (index / this.myNumberOfColumns) * height, width, height);
+		}
+
+		private void OnSelectedIndexChanged()
+		{
+			if(this.SelectedIndexChanged != null)
+				this.SelectedIndexChanged(this, EventArgs.Empty);
+			this.Invalidate();
+		}
+
+		/// <summary>
+		/// Makes one radio button per item; the previous selection stays if its index still exists.
+		/// </summary>
+		private void Items_CollectionChanged(object sender, EventArgs e)
+		{
+			foreach(MwRadioButton button in this.buttons)
+			{
+				this.Controls.Remove(button);
+				button.Dispose();
+			}
+			int selected = this.mySelectedIndex;
+			this.mySelectedIndex = -1;
+			this.buttons = new MwRadioButton[this.Items.Count];
+			for(int i = 0; i < this.buttons.Length; i++)
+			{
+				this.buttons[i] = new MwRadioButton();
+				this.buttons[i].CheckedImage = this.myCheckedImage;
+				this.buttons[i].UncheckedImage = this.myUncheckedImage;
+				this.buttons[i].CheckedChanged += new EventHandler(this.Button_CheckedChanged);
+				this.Controls.Add(this.buttons[i]);
+			}
+			this.OnResize(EventArgs.Empty);
+			if(selected < this.buttons.Length)
+				this.SelectButton(selected);
+			else
+				this.OnSelectedIndexChanged();
+		}
+
+		private void Button_CheckedChanged(object sender, EventArgs e)
+		{
+			if(((MwRadioButton)sender).Checked)
+			{
+				this.mySelectedIndex = Array.IndexOf(this.buttons, sender);
+				this.OnSelectedIndexChanged();
+			}
 		}
     }
 }

@@ -19,8 +19,20 @@ namespace Dratalin.HMI
 
 	public class NumericLabel : Control
 	{		
+		private double value;
+		private short precision = 2;
+		private ContentAlignment textAlign = ContentAlignment.TopLeft;
+		private BorderStyle borderStyle = BorderStyle.Fixed3D;
+		private Color borderColor = Color.Black;
+		private Color borderShadowColor = Color.LightGray;
+		private short borderSize = 1;
+		private bool autoSize;
+		private double maxLimit;
+		private double minLimit;
+
 		public NumericLabel()
 		{
+			Text = value.ToString("F" + precision);
 		}
 
 		
@@ -38,6 +50,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				this.value = value;
+				Text = value.ToString("F" + precision);
 			}
 		}
 
@@ -56,6 +70,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				precision = value;
+				Text = this.value.ToString("F" + precision);
 			}
 		}
 
@@ -69,6 +85,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				textAlign = value;
+				Invalidate();
 			}
 		}
 
@@ -87,6 +105,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				borderStyle = value;
+				Invalidate();
 			}
 		}
 
@@ -101,6 +121,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				borderColor = value;
+				Invalidate();
 			}
 		}
 
@@ -115,6 +137,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				borderShadowColor = value;
+				Invalidate();
 			}
 		}
 
@@ -129,6 +153,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				borderSize = value;
+				Invalidate();
 			}
 		}
 
@@ -143,6 +169,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				autoSize = value;
+				SizeControl();
 			}
 		}
 
@@ -168,6 +196,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				base.Tag = value;
 			}
 		}
 
@@ -186,6 +215,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				maxLimit = value;
 			}
 		}
 
@@ -200,16 +230,20 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				minLimit = value;
 			}
 		}
 
 		#region Contol Methods
 
-		protected override void Dispose(bool All) {}
-		protected override void OnTextChanged(EventArgs e) {}
-		protected override void OnPaintBackground(PaintEventArgs e) {}
-		protected override void OnPaint(PaintEventArgs e) {}
-		protected override void OnResize(EventArgs e) {}
+		protected override void Dispose(bool All) { base.Dispose(All); }
+		protected override void OnTextChanged(EventArgs e) { SizeControl(); Invalidate(); base.OnTextChanged(e); }
+		protected override void OnPaintBackground(PaintEventArgs e) { e.Graphics.Clear(BackColor); }
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			MwLabel.DrawText(e.Graphics, this, textAlign, DrawPanel.DrawBorder(e.Graphics, ClientRectangle, borderStyle, borderColor, borderShadowColor, borderSize), DrawStringLeft, DrawStringCenter, DrawStringRight);
+		}
+		protected override void OnResize(EventArgs e) { Invalidate(); }
 
 		#endregion
 
@@ -218,10 +252,10 @@ namespace Dratalin.HMI
 		/// <summary>
 		/// Used when AutoSize is true to fit the control to font and text.
 		/// </summary>
-		protected void SizeControl() {}
-		protected void DrawStringLeft(Graphics g, SolidBrush brush, Rectangle rect, string s, Font font) {}
-		protected void DrawStringRight(Graphics g, SolidBrush brush, Rectangle rect, string s, Font font) {}
-		protected void DrawStringCenter(Graphics g, SolidBrush brush, Rectangle rect, string s, Font font) {}
+		protected void SizeControl() { if (autoSize) Size = MwLabel.LabelSize(this, borderSize); }
+		protected void DrawStringLeft(Graphics g, SolidBrush brush, Rectangle rect, string s, Font font) { g.DrawString(s, font, brush, rect.X, rect.Y); }
+		protected void DrawStringRight(Graphics g, SolidBrush brush, Rectangle rect, string s, Font font) { g.DrawString(s, font, brush, rect.Right - g.MeasureString(s, font).Width, rect.Y); }
+		protected void DrawStringCenter(Graphics g, SolidBrush brush, Rectangle rect, string s, Font font) { g.DrawString(s, font, brush, rect.X + (rect.Width - g.MeasureString(s, font).Width) / 2, rect.Y); }
 		#endregion
 	}
 }

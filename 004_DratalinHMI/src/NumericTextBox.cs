@@ -33,6 +33,16 @@ namespace Dratalin.HMI
 	{
 		public NumericTextBox()
 		{
+			editWindow.BorderStyle = System.Windows.Forms.BorderStyle.None;
+			readOnlyEditWindow.BorderStyle = System.Windows.Forms.BorderStyle.None;
+			readOnlyEditWindow.ReadOnlyText = true;
+			editWindow.Text = text;
+			readOnlyEditWindow.Text = text;
+			editWindow.TextChanged += new EventHandler(EditWindowTextChanged);
+			EventHandler selectOnFocus = delegate { if (selectAll) SelectAll(); };
+			editWindow.GotFocus += selectOnFocus;
+			readOnlyEditWindow.GotFocus += selectOnFocus;
+			this.Controls.Add(editWindow);
 		}
 
 		/// <summary>
@@ -44,6 +54,10 @@ namespace Dratalin.HMI
 		DefaultValue(typeof(string), "0.00")]
 		public override string Text
 		{
+			get
+			{
+				return text;
+			}
 			set 
 			{
                 // The text is first tried as a double and then as an int. If both fail, iVal stays
@@ -94,7 +108,7 @@ namespace Dratalin.HMI
 					text = value;
 
 					// Layout runs before TextChanged so handlers see the control already laid out.
-					this.Layout();
+					LayoutControls(backGraphics);
 
 					// Trigger the OnTextChanged event to indicate the text has changed
 					OnTextChanged(new EventArgs());
@@ -136,9 +150,10 @@ namespace Dratalin.HMI
 				base.BackColor = value;
 
 				// The edit window color rounds each channel down to a multiple of 8 and adds 8. R
-				// 100 gives 104; R 255 gives 256, which wraps to 0 in the byte cast.
+				// 100 gives 104; R 255 stays 255.
 				if (editWindow != null)
-					editWindow.BackColor = Color.FromArgb((byte)((this.BackColor.R & 0x000000f8) + 8),(byte)((this.BackColor.G & 0x000000f8) + 8),(byte)((this.BackColor.B & 0x000000f8) + 8));
+					editWindow.BackColor = Color.FromArgb(Math.Min((this.BackColor.R & 0x000000f8) + 8, 255),Math.Min((this.BackColor.G & 0x000000f8) + 8, 255),Math.Min((this.BackColor.B & 0x000000f8) + 8, 255));
+				readOnlyEditWindow.BackColor = editWindow.BackColor;
 			}
 		}
 		
@@ -153,6 +168,9 @@ namespace Dratalin.HMI
 			set
 			{
 				Color fieldColor = editWindow.ForeColor.Equals(readOnlyEditWindow.ForeColor) ? readOnlyEditWindow.ForeColor : value;
+				base.ForeColor = value;
+				editWindow.ForeColor = value;
+				readOnlyEditWindow.ForeColor = value;
 			}
 		}
 		
@@ -162,7 +180,7 @@ namespace Dratalin.HMI
 		[Category("Appearance"),
 		Browsable(true),
 		Description("The control's border style. The choices are none, FixedSingle, or Fixed3d. Fixed3d is the default")]
-		public MimeVel BorderStyle
+		public MwBorderStyle BorderStyle
 		{
 			set
 			{
@@ -170,7 +188,7 @@ namespace Dratalin.HMI
 
 				// None and FixedSingle use a 1-pixel border with the shadow matching the back
 				// color, so no shadow shows.
-				if (borderStyle == MimeVel.None || borderStyle == MimeVel.FixedSingle)
+				if (borderStyle == MwBorderStyle.None || borderStyle == MwBorderStyle.FixedSingle)
 				{
 					borderSize = 1;
 					borderShadowColor = BackColor;
@@ -223,7 +241,7 @@ namespace Dratalin.HMI
 			set
 			{
 				// FixedSingle ignores the given value and uses the border color as its shadow.
-				if (borderStyle == MimeVel.FixedSingle)
+				if (borderStyle == MwBorderStyle.FixedSingle)
 					borderShadowColor = borderColor;
 				else
 					borderShadowColor = value;
@@ -310,6 +328,7 @@ namespace Dratalin.HMI
 
 				newTextForm.Visible = true;
 				this.Controls.Remove(oldTextForm);
+				this.Controls.Add(newTextForm);
 
 				Invalidate();
 			}
@@ -441,6 +460,8 @@ namespace Dratalin.HMI
 			set
 			{
 				font = value;
+				editWindow.Font = font;
+				readOnlyEditWindow.Font = font;
 
 				SizeControl(backGraphics);
 			}
@@ -551,6 +572,7 @@ namespace Dratalin.HMI
 		/// </summary>
         protected override void OnGotFocus(EventArgs e)
 		{
+			Focus();
 		}
 		
 		/// <summary>
@@ -757,6 +779,7 @@ namespace Dratalin.HMI
 		/// <param name="e">Not Used</param>
 		protected override void OnResize(EventArgs e)
 		{
+            LayoutControls(backGraphics);
             Invalidate();
 		}
 		
@@ -858,6 +881,8 @@ namespace Dratalin.HMI
 			{
 				backBuffer    = new Bitmap(this.ClientRectangle.Width, this.ClientRectangle.Height);
 				backGraphics  = Graphics.FromImage(backBuffer);
+				backGraphics.Clear(BackColor);
+				DrawPanel.DrawBorder(backGraphics, ClientRectangle, (BorderStyle)borderStyle, borderColor, borderShadowColor, borderSize);
 			}
 			Invalidate();
 		}

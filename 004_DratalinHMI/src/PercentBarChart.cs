@@ -19,8 +19,34 @@ namespace Dratalin.HMI
 	]
 	public class PercentBarChart : Control
 	{
+		private double[] m_Values = new double[0];
+		private Color m_BackgroundGradientColor = Color.White, m_BorderColor = Color.Black, m_BorderShadowColor = Color.LightGray, m_LabelColor = Color.Black;
+		private Gradient m_BackgroundGradient = Gradient.None;
+		private BorderStyle m_BorderStyle = BorderStyle.FixedSingle;
+		private short m_BorderSize = 1;
+		private Caption m_Caption = new Caption(false, CaptionPlacement.Top, "", Control.DefaultFont, Color.Black);
+		private Font m_LabelFont = Control.DefaultFont;
+		private Color[] m_BarColors = BaseGraph.DefaultColors;
+		private string[] m_DataLabels;
+		private bool m_ShowDataLabels, m_ShowPercentValues = true, m_ShowValues;
+		private PaintBuffer m_Buffer = new PaintBuffer();
+
 		public PercentBarChart()
 		{
+		}
+
+		/// <summary>
+		/// The text shown with value i: its data label, the value and its percentage of total, as
+		/// the Show settings say (shared with PieChart).
+		/// </summary>
+		internal static string DataText(string[] labels, bool showLabels, bool showValues, bool showPercent, double[] values, int i, double total)
+		{
+			string s = showLabels && labels != null && i < labels.Length ? labels[i] + " " : "";
+			if (showValues)
+				s += values[i] + " ";
+			if (showPercent)
+				s += (100 * values[i] / total).ToString("F0") + "%";
+			return s.Trim();
 		}
 
 
@@ -36,6 +62,8 @@ namespace Dratalin.HMI
 			// back; hidden serialization keeps runtime data out of generated form code.
 			set
 			{
+				m_Values = value;
+				Invalidate();
 			}
 		}
 
@@ -43,6 +71,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_BackgroundGradientColor = value;
+				Invalidate();
 			}
 		}
 
@@ -54,6 +84,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_BackgroundGradient = value;
+				Invalidate();
 			}
 		}
 
@@ -67,6 +99,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_BorderStyle = value;
+				Invalidate();
 			}
 		}
 
@@ -81,6 +115,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_BorderColor = value;
+				Invalidate();
 			}
 		}
 
@@ -95,6 +131,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_BorderShadowColor = value;
+				Invalidate();
 			}
 		}
 
@@ -114,6 +152,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_BorderSize = value;
+				Invalidate();
 			}
 		}
 
@@ -129,6 +169,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				base.Font = value;
+				Invalidate();
 			}
 		}
 
@@ -143,6 +185,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_Caption.Color = value;
+				Invalidate();
 			}
 		}
 
@@ -157,6 +201,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_Caption.Font = value;
+				Invalidate();
 			}
 		}
 
@@ -171,6 +217,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_Caption.Placement = value;
+				Invalidate();
 			}
 		}
 
@@ -189,6 +237,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_Caption.Text.Text = value;
+				Invalidate();
 			}
 		}
 
@@ -204,6 +254,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_Caption.Visible = value;
+				Invalidate();
 			}
 		}
 
@@ -218,6 +270,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_LabelFont = value;
+				Invalidate();
 			}
 		}
 
@@ -232,6 +286,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_LabelColor = value;
+				Invalidate();
 			}
 		}
 
@@ -260,6 +316,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_BarColors = value;
+				Invalidate();
 			}
 		}
 
@@ -283,6 +341,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_DataLabels = value;
+				Invalidate();
 			}
 		}
 
@@ -298,6 +358,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_ShowDataLabels = value;
+				Invalidate();
 			}
 		}
 
@@ -317,6 +379,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_ShowPercentValues = value;
+				Invalidate();
 			}
 		}
 
@@ -332,16 +396,29 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_ShowValues = value;
+				Invalidate();
 			}
 		}
 
 
 		#region Control methods
 
-		protected override void Dispose(bool All) {}
-		protected override void OnResize(EventArgs e) {}
+		protected override void Dispose(bool All) { base.Dispose(All); }
+		protected override void OnResize(EventArgs e) { Invalidate(); }
 		protected override void OnPaintBackground(PaintEventArgs e) {}
-		protected override void OnPaint(PaintEventArgs e) {}
+
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			if (Width <= 0 || Height <= 0)
+				return;
+			m_Buffer.Init(e.Graphics, ClientRectangle);
+			Graphics g = m_Buffer.Graphics;
+			new Gradient(BackColor, m_BackgroundGradientColor, m_BackgroundGradient.Direction).DrawGradient(g, ClientRectangle);
+			Rectangle r = DrawPanel.DrawBorder(g, ClientRectangle, m_BorderStyle, m_BorderColor, m_BorderShadowColor, m_BorderSize);
+			DrawChart(g, m_Caption.Draw(g, r));
+			m_Buffer.Flush();
+		}
 
 		#endregion
 
@@ -350,7 +427,27 @@ namespace Dratalin.HMI
 		/// <summary>
 		/// Despite the region name, this is protected and only reachable from derived controls.
 		/// </summary>
-		protected void DrawChart(Graphics g, Rectangle PlotRect) {}
+		protected void DrawChart(Graphics g, Rectangle PlotRect)
+		{
+			// One bar per value side by side, its height its share of the total, its text above it
+			double total = 0;
+			foreach (double v in m_Values)
+				total += v;
+			if (total == 0)
+				return;
+			int textHeight = m_LabelFont.Height;
+			float w = PlotRect.Width / (float)m_Values.Length, full = PlotRect.Height - textHeight;
+			StringFormat f = new StringFormat();
+			f.Alignment = StringAlignment.Center;
+			using (Brush text = new SolidBrush(m_LabelColor))
+				for (int i = 0; i < m_Values.Length; i++)
+				{
+					float h = (float)(full * m_Values[i] / total), x = PlotRect.Left + w * i;
+					using (Brush b = new SolidBrush(m_BarColors[i % m_BarColors.Length]))
+						g.FillRectangle(b, x + w * 0.15f, PlotRect.Bottom - h, w * 0.7f, h);
+					g.DrawString(DataText(m_DataLabels, m_ShowDataLabels, m_ShowValues, m_ShowPercentValues, m_Values, i, total), m_LabelFont, text, new RectangleF(x, PlotRect.Bottom - h - textHeight, w, textHeight), f);
+				}
+		}
 		#endregion
 	}
 }

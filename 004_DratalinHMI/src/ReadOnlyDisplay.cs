@@ -17,6 +17,13 @@ namespace Dratalin.HMI
 	[DesktopCompatible(true)]
 	public class ReadOnlyDisplay : ViComponent
     {
+		protected bool myVisible = true;
+		protected Color myColor = Color.Black;
+		protected Font myFont = Control.DefaultFont;
+		protected int myPrecision;
+		protected string myText = "";
+		private TextDisplay myTextDisplay;
+
 		// Constructor
 		public ReadOnlyDisplay()
         {
@@ -27,6 +34,10 @@ namespace Dratalin.HMI
 		/// </summary>
 		public ReadOnlyDisplay(bool Visible, Font F, Color C, int Precision)
         {
+			this.Visible = Visible;
+			Font = F;
+			Color = C;
+			this.Precision = Precision;
 		}
 
 		// Properties
@@ -35,8 +46,10 @@ namespace Dratalin.HMI
 		[Browsable(true)]
 		public bool Visible
         {
+			get { return myVisible; }
 			set
             {
+				myVisible = value;
 			}
 		}
 
@@ -46,6 +59,7 @@ namespace Dratalin.HMI
         {
 			set
             {
+				myColor = value;
 			}
 		}
 
@@ -56,6 +70,7 @@ namespace Dratalin.HMI
         {
 			set
             {
+				myFont = value;
 			}
 		}
 
@@ -64,9 +79,43 @@ namespace Dratalin.HMI
 		[NotifyParentProperty(true)]
 		public virtual int Precision
         {
+			get { return myPrecision; }
 			set
             {
+				myPrecision = value;
 			}
+		}
+
+		/// <summary>
+		/// The text shown: a text display holds it itself, any other display in a TextDisplay of its own.
+		/// </summary>
+		[Browsable(false)]
+		public TextDisplay Text
+		{
+			get { return this as TextDisplay ?? (myTextDisplay ?? (myTextDisplay = new TextDisplay())); }
+		}
+
+		/// <summary>
+		/// Offset of the display from where its owner centres it.
+		/// </summary>
+		public int X { get; set; }
+		public int Y { get; set; }
+
+		/// <summary>
+		/// Size the text takes in the display's font.
+		/// </summary>
+		[Browsable(false)]
+		public int Width { get { return TextRenderer.MeasureText(Text.myText, myFont).Width; } }
+		[Browsable(false)]
+		public int Height { get { return myFont.Height; } }
+
+		/// <summary>
+		/// Draws the text centred in the rectangle at location of the given size, if visible.
+		/// </summary>
+		public void Draw(Graphics g, Size size, Point location)
+		{
+			if (myVisible)
+				g.DrawString(Text.myText, myFont, new SolidBrush(myColor), new RectangleF(location, size), new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center });
 		}
 	}
 }

@@ -15,6 +15,21 @@ using Microsoft.CompactFramework.Design;
 [DesktopCompatible(true)]
 public class RockerSwitch : System.Windows.Forms.Control
 {
+    private Caption caption = new Caption(false, CaptionPlacement.Top, "", new Font("Arial", 8F, FontStyle.Regular), Color.Black);
+    private short borderSize = 2;
+    private Color borderShadowColor = Color.DarkGray;
+    private Color borderColor = Color.White;
+    private Color switchColor = Color.LightGray;
+    private Color switchGradientColor = Color.White;
+    private Gradient switchGradient = Gradient.None;
+    private Color switchShadowColor = Color.Silver;
+    private Color switchShadowGradientColor = Color.Gray;
+    private Gradient switchShadowGradient = Gradient.None;
+    private bool value = false;
+    private Color onColor = Color.Green;
+    private Color offColor = Color.DarkRed;
+    private PaintBuffer buffer = new PaintBuffer();
+
     public RockerSwitch()
     {
     }
@@ -30,7 +45,11 @@ public class RockerSwitch : System.Windows.Forms.Control
     [DefaultValue(typeof(bool), "false")]
     public bool CaptionVisible
     {
-        set {}
+        set
+        {
+            caption.Visible = value;
+            Invalidate();
+        }
     }
 
     [Category("Appearance")]
@@ -39,7 +58,11 @@ public class RockerSwitch : System.Windows.Forms.Control
     [DefaultValue(typeof(string), "")]
     public string CaptionText
     {
-        set {}
+        set
+        {
+            caption.Text.Text = value;
+            Invalidate();
+        }
     }
 
     [Category("Appearance")]
@@ -47,7 +70,11 @@ public class RockerSwitch : System.Windows.Forms.Control
     [Browsable(true)]
     public CaptionPlacement CaptionPlacement
     {
-        set {}
+        set
+        {
+            caption.Placement = value;
+            Invalidate();
+        }
     }
 
     [Category("Appearance")]
@@ -55,7 +82,11 @@ public class RockerSwitch : System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Font CaptionFont
     {
-        set {}
+        set
+        {
+            caption.Font = value;
+            Invalidate();
+        }
     }
 
     [Category("Appearance")]
@@ -63,7 +94,11 @@ public class RockerSwitch : System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Color CaptionColor
     {
-        set {}
+        set
+        {
+            caption.Color = value;
+            Invalidate();
+        }
     }
    
     /// <summary>
@@ -72,7 +107,10 @@ public class RockerSwitch : System.Windows.Forms.Control
     [Browsable(false)]
     public override System.Drawing.Font Font
     {
-        set {}
+        set
+        {
+            base.Font = value;
+        }
     }
 
     /// <summary>
@@ -85,7 +123,11 @@ public class RockerSwitch : System.Windows.Forms.Control
     [DefaultValue(typeof(short), "2")]
     public short BorderSize
     {
-        set {}
+        set
+        {
+            borderSize = value;
+            Invalidate();
+        }
     }
 
     /// <summary>
@@ -96,7 +138,11 @@ public class RockerSwitch : System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Color BorderShadowColor
     {
-        set {}
+        set
+        {
+            borderShadowColor = value;
+            Invalidate();
+        }
     }
 
     [Category("Appearance")]
@@ -104,7 +150,11 @@ public class RockerSwitch : System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Color BorderColor
     {
-        set {}
+        set
+        {
+            borderColor = value;
+            Invalidate();
+        }
     }
     #endregion
   
@@ -115,7 +165,11 @@ public class RockerSwitch : System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Color SwitchColor
     {
-        set {}
+        set
+        {
+            switchColor = value;
+            Invalidate();
+        }
     }
 
     /// <summary>
@@ -124,12 +178,20 @@ public class RockerSwitch : System.Windows.Forms.Control
     /// </summary>
     public System.Drawing.Color SwitchGradientColor
     {
-        set {}
+        set
+        {
+            switchGradientColor = value;
+            Invalidate();
+        }
     }
 
     public Gradient SwitchGradient
     {
-        set {}
+        set
+        {
+            switchGradient = value;
+            Invalidate();
+        }
     }
 
     [Category("Appearance")]
@@ -137,17 +199,29 @@ public class RockerSwitch : System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Color SwitchShadowColor
     {
-        set {}
+        set
+        {
+            switchShadowColor = value;
+            Invalidate();
+        }
     }
 
     public System.Drawing.Color SwitchShadowGradientColor
     {
-        set {}
+        set
+        {
+            switchShadowGradientColor = value;
+            Invalidate();
+        }
     }
 
     public Gradient SwitchShadowGradient
     {
-        set {}
+        set
+        {
+            switchShadowGradient = value;
+            Invalidate();
+        }
     }
 
     /// <summary>
@@ -160,7 +234,20 @@ public class RockerSwitch : System.Windows.Forms.Control
     [DefaultValue(typeof(bool), "false")]
     public bool Value
     {
-        set {}
+        set
+        {
+            if (value != this.value)
+            {
+                this.value = value;
+                Invalidate();
+                if (ValueChanged != null)
+                    ValueChanged(this, EventArgs.Empty);
+            }
+        }
+        get
+        {
+            return this.value;
+        }
     }
   
     /// <summary>
@@ -171,7 +258,11 @@ public class RockerSwitch : System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Color OnColor
     {
-        set {}
+        set
+        {
+            onColor = value;
+            Invalidate();
+        }
     }
 
     [Category("Appearance")]
@@ -179,7 +270,11 @@ public class RockerSwitch : System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Color OffColor
     {
-        set {}
+        set
+        {
+            offColor = value;
+            Invalidate();
+        }
     }
 
     #endregion // New properities
@@ -197,6 +292,7 @@ public class RockerSwitch : System.Windows.Forms.Control
 
     protected override void Dispose(bool disposing)
     {
+        base.Dispose(disposing);
     }
 
     protected override void OnPaintBackground(PaintEventArgs e)
@@ -205,10 +301,21 @@ public class RockerSwitch : System.Windows.Forms.Control
 
     protected override void OnPaint(PaintEventArgs pe)
     {
+        buffer.Init(pe.Graphics, ClientRectangle);
+        Graphics g = buffer.Graphics;
+        g.FillRectangle(new SolidBrush(BackColor), ClientRectangle);
+        Rectangle rect = DrawPanel.DrawBorder(g, caption.Draw(g, ClientRectangle), BorderStyle.Fixed3D, borderColor, borderShadowColor, borderSize);
+        if (rect.Width > rect.Height)
+            DrawHorizontalSwitch(g, rect);
+        else
+            DrawVerticalSwitch(g, rect);
+        buffer.Flush();
     }
 
     protected override void OnResize(EventArgs e)
     {
+        base.OnResize(e);
+        Invalidate();
     }
 
     /// <summary>
@@ -216,6 +323,8 @@ public class RockerSwitch : System.Windows.Forms.Control
     /// </summary>
     protected override void OnClick(EventArgs e)
     {
+        Value = !value;
+        base.OnClick(e);
     }
 
     #endregion Overrides
@@ -228,10 +337,29 @@ public class RockerSwitch : System.Windows.Forms.Control
     /// </summary>
     protected void DrawHorizontalSwitch(Graphics e, Rectangle rect)
     {
+        int half = rect.Width / 2;
+        DrawSides(e, new Rectangle(rect.X, rect.Y, half, rect.Height), new Rectangle(rect.X + half, rect.Y, rect.Width - half, rect.Height));
     }
         
     protected void DrawVerticalSwitch(Graphics e, Rectangle rect)
     {
+        int half = rect.Height / 2;
+        DrawSides(e, new Rectangle(rect.X, rect.Y, rect.Width, half), new Rectangle(rect.X, rect.Y + half, rect.Width, rect.Height - half));
+    }
+
+    /// <summary>
+    /// When on, the first (left or top) side is pressed down; the LED sits in the middle of the
+    /// pressed side.
+    /// </summary>
+    private void DrawSides(Graphics g, Rectangle first, Rectangle second)
+    {
+        Rectangle down = value ? first : second;
+        Rectangle up = value ? second : first;
+        new Gradient(switchShadowColor, switchShadowGradientColor, switchShadowGradient.Direction).DrawGradient(g, down);
+        new Gradient(switchColor, switchGradientColor, switchGradient.Direction).DrawGradient(g, up);
+        g.DrawRectangle(new Pen(borderShadowColor), up.X, up.Y, up.Width - 1, up.Height - 1);
+        int led = Math.Min(down.Width, down.Height) / 3;
+        g.FillEllipse(new SolidBrush(value ? onColor : offColor), down.X + (down.Width - led) / 2, down.Y + (down.Height - led) / 2, led, led);
     }
 
     #endregion // Protected Members

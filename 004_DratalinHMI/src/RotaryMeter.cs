@@ -30,6 +30,26 @@ namespace Dratalin.HMI
         /// </summary>
         private int SleepTimeLeft = 0;
         private bool Sleeping = false;
+		private RotaryScale rotaryScale = new RotaryScale();
+		private Pointer myPointer = new Pointer();
+		private ReadOnlyDisplay myDisplayValue = new ReadOnlyDisplay();
+		private Caption myCaption = new Caption();
+		private BorderStyle myBorderStyle = BorderStyle.None;
+		private Color myBorderColor = Color.Black;
+		private Color myBorderShadowColor = Color.LightGray;
+		private short myBorderSize = 1;
+		/// <summary>
+		/// Repaints the meter every Interval milliseconds, which steps the pointer sweep.
+		/// </summary>
+		private Timer mySweepTimer = new Timer();
+		private int Interval
+		{
+			get{return this.mySweepTimer.Interval;}
+		}
+		private Color myBackColor
+		{
+			get{return this.BackColor;}
+		}
 		#endregion
 
 		#region Constructor
@@ -41,7 +61,11 @@ namespace Dratalin.HMI
             // whenever the scale is replaced.
             this.rotaryScale.RotaryMeter = this;
 			this.myPointer.pointerValue = 0.0;
+			this.myPointer.Range = this.rotaryScale.Sweep;
 			this.myDisplayValue.Text.Text = Convert.ToString(this.myValue);
+			this.mySweepTimer.Interval = 500;
+			this.mySweepTimer.Tick += delegate { this.Invalidate(); };
+			this.mySweepTimer.Start();
 		}
 		#endregion
 
@@ -76,7 +100,7 @@ namespace Dratalin.HMI
 				{
 					// The readout is refreshed only while visible, so turning it back on shows the
 					// text from the last time it was visible until Value is set again.
-					this.myDisplayValue.Text.Text = myPointer.pointerValue.ToString("F" + this.myDisplayValue.DecimalPrecision);
+					this.myDisplayValue.Text.Text = myPointer.pointerValue.ToString("F" + this.myDisplayValue.Precision);
 				}
 			}
 		}
@@ -104,6 +128,7 @@ namespace Dratalin.HMI
 		[Browsable(true)]
 		public Pointer Pointer
 		{
+			get{return this.myPointer;}
 			set
 			{
 				this.myPointer = value;
@@ -124,6 +149,7 @@ namespace Dratalin.HMI
             {
                 this.rotaryScale = value;
                 this.rotaryScale.RotaryMeter = this;
+                this.myPointer.Range = value.Sweep;
             }
 		}
 
@@ -207,6 +233,22 @@ namespace Dratalin.HMI
 		#region EventTriggers
 		protected override void Dispose(bool disposing)
 		{
+			if(disposing)
+			{
+				this.mySweepTimer.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		/// <summary>
+		/// Places the readout just inside the dial's pivot for the new size: above it on a horizontal
+		/// meter, left of it on a vertical one.
+		/// </summary>
+		private void OnBoundsChanged()
+		{
+			bool vertical = this.rotaryScale.Orientation == Orientation.Vertical;
+			this.myDisplayValue.X = vertical ? this.Width / 2 - this.myDisplayValue.Width / 2 - 12 : 0;
+			this.myDisplayValue.Y = vertical ? 0 : this.Height / 2 - this.myDisplayValue.Height / 2 - 12;
 		}
 
 		protected override void OnResize(System.EventArgs e)

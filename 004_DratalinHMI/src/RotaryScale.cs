@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
+using System.Drawing.Drawing2D;
 using Microsoft.Win32;
 
 namespace Dratalin.HMI
@@ -15,6 +16,22 @@ namespace Dratalin.HMI
     [Microsoft.CompactFramework.Design.DesktopCompatible(true)]
     public partial class RotaryScale : ViComponent
 	{
+		#region Private Variables
+		private Color myBackColor = Color.White, myBackgroundGradientColor = Color.White;
+		private Gradient myBackgroundGradient = Gradient.None;
+		private double myMajorTickIncrement = 25;
+		private int myMajorTickCount = 5, myMinorTickCount = 4, myLabelPrecision;
+		private Color myMajorTickColor = Color.Black, myMinorTickColor = Color.Black, myTickLabelColor = Color.Black;
+		private bool myTickLabelsVisible = true;
+		private Font myTickLabelFont = new Font("Arial", 8F);
+		private Orientation myOrientation = Orientation.Horizontal;
+		private ScaleRange mySweep;
+		/// <summary>
+		/// The meter that draws this scale; its pointer is drawn over the scale.
+		/// </summary>
+		internal RotaryMeter RotaryMeter;
+		#endregion
+
 		#region Constructors
 		/// <summary>
 		/// Parameterless form; every property keeps its default from ViComponent and the rest of
@@ -243,7 +260,86 @@ namespace Dratalin.HMI
         }
 		#endregion
 
+		/// <summary>
+		/// Horizontal: a half dial over the bottom edge, 0 at the left; Vertical: a half dial beside the
+		/// right edge, 0 at the bottom. Orientation.Origin is the angle of 0.
+		/// </summary>
+		[BrowsableAttribute(true)]
+		[NotifyParentProperty(true)]
+		[Description("The orientation of the scale")]
+		public Orientation Orientation
+		{
+			get{return this.myOrientation;}
+			set{this.myOrientation = value;}
+		}
+
+		/// <summary>
+		/// The sweep the meter's pointer turns over; shared with the pointer.
+		/// </summary>
+		[Browsable(false)]
+		public ScaleRange Sweep
+		{
+			get{return this.mySweep ?? (this.mySweep = new ScaleRange(this));}
+		}
+
+		/// <summary>
+		/// The value at the last major tick.
+		/// </summary>
+		internal double Max
+		{
+			get{return this.myMajorTickIncrement * (this.myMajorTickCount - 1);}
+		}
+
 		#region Drawing
+		/// <summary>
+		/// Draws the scale and the meter's pointer into outline.
+		/// </summary>
+		public void Draw(Graphics g, Rectangle outline)
+		{
+			if(this.myOrientation == Orientation.Vertical)
+			{
+				this.DrawVertical(g, outline, this.Sweep.Length, this.RotaryMeter.Pointer);
+			}
+			else
+			{
+				this.DrawHorizontal(g, outline, this.Sweep.Length, this.RotaryMeter.Pointer);
+			}
+		}
+
+		/// <summary>
+		/// Draws the face, ticks and labels over ticksweep degrees from the origin about center, then
+		/// the pointer from center.
+		/// </summary>
+		private void DrawDial(Graphics g, Point center, int radius, double ticksweep, Pointer pointer)
+		{
+			Rectangle dial = new Rectangle(center.X - radius, center.Y - radius, 2 * radius, 2 * radius);
+			GraphicsPath face = new GraphicsPath();
+			face.AddPie(dial, (float)this.myOrientation.Origin, (float)ticksweep);
+			GraphicsState state = g.Save();
+			g.SetClip(face, CombineMode.Intersect);
+			new Gradient(this.myBackColor, this.myBackgroundGradientColor, this.myBackgroundGradient.Direction).DrawGradient(g, dial);
+			g.Restore(state);
+			g.DrawArc(new Pen(this.myMajorTickColor), dial, (float)this.myOrientation.Origin, (float)ticksweep);
+			int count = (this.myMajorTickCount - 1) * (this.myMinorTickCount + 1);
+			Brush brush = new SolidBrush(this.myTickLabelColor);
+			for(int i = 0; i <= count; i++)
+			{
+				bool major = i % (this.myMinorTickCount + 1) == 0;
+				double a = (this.myOrientation.Origin + ticksweep * i / count) * Math.PI / 180;
+				float cos = (float)Math.Cos(a), sin = (float)Math.Sin(a), inner = radius - (major ? 10 : 5);
+				g.DrawLine(new Pen(major ? this.myMajorTickColor : this.myMinorTickColor), center.X + cos * inner, center.Y + sin * inner, center.X + cos * radius, center.Y + sin * radius);
+				if(major && this.myTickLabelsVisible)
+				{
+					string text = (this.myMajorTickIncrement * (i / (this.myMinorTickCount + 1))).ToString("F" + this.myLabelPrecision);
+					SizeF size = g.MeasureString(text, this.myTickLabelFont);
+					float at = radius - 12 - Math.Max(size.Width, size.Height) / 2;
+					g.DrawString(text, this.myTickLabelFont, brush, center.X + cos * at - size.Width / 2, center.Y + sin * at - size.Height / 2);
+				}
+			}
+			pointer.Transformator.Anchor = center;
+			pointer.Draw(g, radius - 12);
+		}
+
 		/// <summary>
 		/// Sets up a vertical scale to draw itself.
 		/// </summary>
@@ -251,6 +347,7 @@ namespace Dratalin.HMI
 		/// <param name="outline">The control's outline rectangle</param>
 		protected void DrawVertical(Graphics g, Rectangle outline, double ticksweep, Pointer pointer)
 		{
+			this.DrawDial(g, new Point(outline.Right - 14, outline.Y + outline.Height / 2), Math.Min(outline.Height / 2, outline.Width - 10) - 6, ticksweep, pointer);
 		}
 
 		/// <summary>
@@ -260,8 +357,30 @@ namespace Dratalin.HMI
 		/// <param name="outline">The control's outline rectangle.</param>		
 		protected void DrawHorizontal(Graphics g, Rectangle outline, double ticksweep, Pointer pointer)
 		{
+			this.DrawDial(g, new Point(outline.X + outline.Width / 2, outline.Bottom - 8), Math.Min(outline.Width / 2, outline.Height - 4) - 6, ticksweep, pointer);
 		}
 		#endregion
 	}
 	#endregion
+
+	/// <summary>
+	/// The angle (Length, degrees) a rotary scale spans for the values 0..Max, and the value
+	/// (ValuePosition) its pointer shows.
+	/// </summary>
+	public class ScaleRange
+	{
+		private RotaryScale scale;
+		public double Length = 180;
+		public double ValuePosition;
+
+		public ScaleRange(RotaryScale scale)
+		{
+			this.scale = scale;
+		}
+
+		public double Max
+		{
+			get{return this.scale.Max;}
+		}
+	}
 }

@@ -15,9 +15,34 @@ namespace Dratalin.HMI
 	[DesktopCompatible(true)]
     public class Slider : System.Windows.Forms.Control
     {
+		private double myValue;
+		private decimal myMinValue = 0, myMaxValue = 10;
+		private double myStepSize = 1;
+		/// <summary>
+		/// The values the pointer can take: MinValue, then every StepSize up to MaxValue.
+		/// </summary>
+		private double[] myValues;
+		private Movement myMovement = Movement.Vertical;
+		private LinearScale myScale = new LinearScale();
+		private Caption myCaption = new Caption(false, CaptionPlacement.Top, "", new Font("Arial", 8F), Color.Black);
+		private ReadOnlyDisplay myDisplay = new ReadOnlyDisplay(true, new Font("Arial", 8F), Color.Black, 0);
+		private BorderStyle myBorderStyle = BorderStyle.None;
+		private Color myBorderColor = Color.Black, myBorderShadowColor = Color.LightGray;
+		private short myBorderSize = 1;
+		private Color myBackgroundGradientColor = Color.White;
+		private Gradient myBackgroundGradient = Gradient.None;
+		private PaintBuffer myBuffer = new PaintBuffer();
+		/// <summary>
+		/// The area the scale was last drawn in; mouse positions are read against it.
+		/// </summary>
+		private Rectangle myFace;
+
 		// Constructor
 		public Slider ()
         {
+			myScale.Pointer = new Pointer();
+			myScale.Pointer.Color = Color.DarkGray;
+			UpdateValueList();
 		}
 
 		// Properties
@@ -25,8 +50,19 @@ namespace Dratalin.HMI
 		[Browsable(true)]
 		public double Value
         {
+			get
+			{
+				return myValue;
+			}
 			set
             {
+				if(value != myValue)
+				{
+					myValue = value;
+					Invalidate();
+					if(ValueChanged != null)
+						ValueChanged(this, EventArgs.Empty);
+				}
             }
 		}
 
@@ -35,52 +71,40 @@ namespace Dratalin.HMI
 		/// </summary>
 		public Color BackgroundGradientColor
         {
-			set
-            {
-			}
+			set{myBackgroundGradientColor = value;}
 		}
 
 		public Gradient BackgroundGradient
         {
-			set
-            {
-			}
+			set{myBackgroundGradient = value;}
 		}
 
         [Category("Appearance"), Description("The control's border style")]
 		[Browsable(true)]
 		public BorderStyle BorderStyle
         {
-			set
-            {
-			}
+			set{myBorderStyle = value; Invalidate();}
 		}
 
 		[Category("Appearance"), Description("The color of the control's border, if any. The default is Black")]
 		[Browsable(true)]
 		public Color BorderColor
         {
-			set
-            {
-			}
+			set{myBorderColor = value; Invalidate();}
 		}
 
 		[Category("Appearance"), Description("The color of the control's border shadow, if border style is Fixed3D. The default is LightGray")]
 		[Browsable(true)]
 		public Color BorderShadowColor
         {
-			set
-            {
-			}
+			set{myBorderShadowColor = value; Invalidate();}
 		}
 
 		[DefaultValue((short)1), Category("Appearance"), Description("The control's border width")]
 		[Browsable(true)]
 		public short BorderSize
         {
-			set
-            {
-			}
+			set{myBorderSize = value; Invalidate();}
 		}
 
 		/// <summary>
@@ -90,90 +114,70 @@ namespace Dratalin.HMI
 		[Browsable(false)]
 		public override Font Font
         {
-			set
-            {
-			}
+			set{base.Font = value; myDisplay.Font = value; myCaption.Font = value;}
 		}
 
 		[Category("Appearance"), Description("The control caption's color. The default is black.")]
 		[Browsable(true)]
 		public Color CaptionColor
         {
-			set
-            {
-			}
+			set{myCaption.Color = value;}
 		}
 
 		[Category("Appearance"), Description("The control caption's font.")]
 		[Browsable(true)]
 		public Font CaptionFont
         {
-			set
-            {
-            }
+			set{myCaption.Font = value;}
 		}
 
 		[Category("Appearance"), Description("The control caption's placement. The default is Top")]
 		[Browsable(true)]
 		public CaptionPlacement CaptionPlacement
         {
-			set
-            {
-			}
+			set{myCaption.Placement = value;}
 		}
 
 		[DefaultValue(""), Category("Appearance"), Description("The control caption's text")]
 		[Browsable(true)]
 		public string CaptionText
         {
-			set
-            {
-			}
+			set{myCaption.Text.Text = value;}
 		}
 
 		[DefaultValue(false), Category("Appearance"), Description("The control caption's visibility. The default is false")]
 		[Browsable(true)]
 		public bool CaptionVisible
         {
-			set
-            {
-			}
+			set{myCaption.Visible = value;}
 		}
 
 		[Category("Appearance"), Description("The color of the control's display of its current value. The default is black")]
 		[Browsable(true)]
 		public Color DisplayValueColor
         {
-			set
-            {
-			}
+			set{myDisplay.Color = value;}
 		}
 
 		[Category("Appearance"), Description("The font used for the control's display of its current value. The default is Arial 8pt")]
 		[Browsable(true)]
 		public Font DisplayValueFont
         {
-			set
-            {
-            }
+			set{myDisplay.Font = value;}
 		}
 
 		[DefaultValue(0), Category("Appearance"), Description("The precision (number of decimal places) to be used for the control's display of its current value. The default is 0")]
 		[Browsable(true)]
 		public int DisplayValuePrecision
         {
-			set
-            {
-			}
+			set{myDisplay.Precision = value;}
 		}
 
 		[DefaultValue(true), Category("Appearance"), Description("The visibility of the control's display of its current value. The default is true")]
 		[Browsable(true)]
 		public bool DisplayValueVisible
         {
-			set
-            {
-			}
+			set{myDisplay.Visible = value;}
 		}
 
 		/// <summary>
@@ -184,9 +188,7 @@ namespace Dratalin.HMI
 		[Browsable(true)]
 		public decimal MinValue
         {
-			set
-            {
-			}
+			set{myMinValue = value; myScale.MinValue = value; UpdateValueList();}
 		}
 
 		/// <summary>
@@ -197,9 +199,7 @@ namespace Dratalin.HMI
 		[Browsable(true)]
 		public decimal MaxValue
         {
-			set
-            {
-			}
+			set{myMaxValue = value; myScale.MaxValue = value; UpdateValueList();}
 		}
 
 		/// <summary>
@@ -210,9 +210,7 @@ namespace Dratalin.HMI
 		[Browsable(true)]
 		public int MajorTickCount
         {
-			set
-            {
-			}
+			set{myScale.MajorTickCount = value;}
 		}
 
 		/// <summary>
@@ -223,18 +221,14 @@ namespace Dratalin.HMI
 		[Browsable(true)]
 		public int MinorTickCount
         {
-			set
-            {
-			}
+			set{myScale.MinorTickCount = value;}
 		}
 
 		[Category("Behavior"), Description("The slider's movement style")]
 		[Browsable(true)]
 		public Movement Movement
         {
-			set
-            {
-			}
+			set{myMovement = value; myScale.Orientation = value == Movement.Vertical ? Orientation.Vertical : Orientation.Horizontal;}
 		}
 
 		/// <summary>
@@ -245,27 +239,21 @@ namespace Dratalin.HMI
 		[Browsable(true)]
 		public double StepSize
         {
-			set
-            {
-			}
+			set{myStepSize = value; UpdateValueList();}
 		}
 
 		[DefaultValue(true), Category("Appearance"), Description("Determines if ticks are visible")]
 		[Browsable(true)]
 		public bool ShowTicks
         {
-			set
-            {
-			}
+			set{myScale.TicksVisible = value;}
 		}
 
 		[DefaultValue(true), Category("Appearance"), Description("Determines if labels are visible")]
 		[Browsable(true)]
 		public bool ShowLabels
         {
-			set
-            {
-			}
+			set{myScale.LabelsVisible = value;}
 		}
 
 		/// <summary>
@@ -276,63 +264,49 @@ namespace Dratalin.HMI
 		[Browsable(true)]
 		public int LabelPrecision
         {
-			set
-            {
-			}
+			set{myScale.LabelPrecision = value;}
 		}
 
 		[Category("Appearance"), Description("The font used for tick labels. The default is Arial 8pt")]
 		[Browsable(true)]
 		public Font LabelFont
         {
-			set
-            {
-			}
+			set{myScale.LabelFont = value;}
 		}
 
 		[Category("Appearance"), Description("The color to be used for the tick labels. The default is black")]
 		[Browsable(true)]
 		public Color TickLabelColor
         {
-			set
-            {
-			}
+			set{myScale.TickLabelColor = value;}
 		}
 
 		[Category("Appearance"), Description("The color used for major ticks. The default is Red")]
 		[Browsable(true)]
 		public Color MajorTickColor
         {
-			set
-            {
-            }
+			set{myScale.MajorTickColor = value;}
 		}
 
 		[Category("Appearance"), Description("The color used for minor ticks. The default is Black")]
 		[Browsable(true)]
 		public Color MinorTickColor
         {
-			set
-            {
-			}
+			set{myScale.MinorTickColor = value;}
 		}
 
 		[Category("Appearance"), Description("The color used for the slider slot")]
 		[Browsable(true)]
 		public Color SlotColor
         {
-			set
-            {
-			}
+			set{myScale.SlotColor = value;}
 		}
 
 		[Category("Appearance"), Description("The color used for the slider pointer")]
 		[Browsable(true)]
 		public Color PointerColor
         {
-			set
-            {
-			}
+			set{myScale.Pointer.Color = value;}
 		}
 
 		/// <summary>
@@ -343,9 +317,7 @@ namespace Dratalin.HMI
 		[Browsable(true)]
 		public int PointerHeight
         {
-			set
-            {
-			}
+			set{myScale.PointerHeight = value;}
 		}
 
 		/// <summary>
@@ -356,9 +328,7 @@ namespace Dratalin.HMI
 		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public LinearScale LinearScale
         {
-			set
-            {
-			}
+			set{myScale = value;}
 		}
 
 		// Events
@@ -372,18 +342,42 @@ namespace Dratalin.HMI
 		// Protected Methods
 		protected void UpdateValueList()
         {
+			int count = (int)Math.Floor(((double)(myMaxValue - myMinValue)) / myStepSize + 1e-9) + 1;
+			myValues = new double[count];
+			for(int i = 0; i < count; i++)
+				myValues[i] = (double)myMinValue + i * myStepSize;
 		}
 
 		// Overridden member functions
-		protected override void Dispose(bool Disposing) {}
-		protected override void OnResize(EventArgs Args) {}
+		protected override void Dispose(bool Disposing) {base.Dispose(Disposing);}
+		protected override void OnResize(EventArgs Args) {base.OnResize(Args); Invalidate();}
+		/// <summary>
+		/// Left empty: OnPaint paints the whole client area, background included.
+		/// </summary>
 		protected override void OnPaintBackground(PaintEventArgs Args) {}
-		protected override void OnPaint(PaintEventArgs Args) {}
-		protected override void OnMouseDown(MouseEventArgs Args) {}
-		protected override void OnMouseMove(MouseEventArgs Args) {}
+		protected override void OnPaint(PaintEventArgs Args)
+		{
+			MeterParts.Paint(myBuffer, Args, this, new Gradient(BackColor, myBackgroundGradientColor, myBackgroundGradient.Direction),
+				myBorderStyle, myBorderColor, myBorderShadowColor, myBorderSize, myCaption, myMovement == Movement.Vertical ? (Action<Graphics, Rectangle>)DrawVerticalSlider : DrawHorizontalSlider);
+		}
+		protected override void OnMouseDown(MouseEventArgs Args) {base.OnMouseDown(Args); MoveMouse(Args.Location);}
+		protected override void OnMouseMove(MouseEventArgs Args)
+		{
+			base.OnMouseMove(Args);
+			if(Args.Button != MouseButtons.None)
+				MoveMouse(Args.Location);
+		}
 
+		/// <summary>
+		/// Moves the pointer to the reachable value nearest to the mouse.
+		/// </summary>
 		protected void MoveMouse(Point MouseLocation)
         {
+			double at = myScale.PixelToValue(myFace, MouseLocation), nearest = myValues[0];
+			foreach(double v in myValues)
+				if(Math.Abs(v - at) < Math.Abs(nearest - at))
+					nearest = v;
+			Value = nearest;
 		}
 
 		/// <summary>
@@ -391,14 +385,34 @@ namespace Dratalin.HMI
 		/// </summary>
 		protected void RaiseEvent(PaintEventHandler Callbacks, Graphics G, Rectangle R)
         {
+			if(Callbacks != null)
+				Callbacks(this, new PaintEventArgs(G, R));
 		}
 
+		/// <summary>
+		/// The scale lies as Movement says (its Orientation), so both directions draw alike.
+		/// </summary>
 		protected void DrawVerticalSlider(Graphics G, Rectangle R)
         {
+			DrawSlider(G, R);
 		}
 
 		protected void DrawHorizontalSlider(Graphics G, Rectangle R)
         {
+			DrawSlider(G, R);
+		}
+
+		/// <summary>
+		/// The readout at the bottom of R; the scale, slot and pointer in the rest, then PointerPainting
+		/// with the pointer's rectangle.
+		/// </summary>
+		private void DrawSlider(Graphics G, Rectangle R)
+		{
+			MeterParts.DrawReadout(G, R, myDisplay, myValue, false);
+			myFace = MeterParts.Face(R, myDisplay, false);
+			myScale.SliderValue = myValue;
+			myScale.Draw(G, myFace);
+			RaiseEvent(PointerPainting, G, myScale.PointerRectangle(myFace));
 		}
 	}
 }

@@ -34,6 +34,10 @@ namespace Dratalin.HMI
 		public SliderSwitch()
 		{
 			this.myCaptionText = "";
+			this.LinearScale = new LinearScale();
+			this.LinearScale.Pointer = new Pointer();
+			this.LinearScale.LabelsVisible = false;
+			this.LinearScale.MinorTickCount = 0;
 		}
 		#endregion
 
@@ -116,14 +120,12 @@ namespace Dratalin.HMI
 								this.SliderValues[i] = this.Values[i];
 								this.LabelControls[i] = null;
 							}
-							for(int j = 0; j<value.Length; j++)
+							// A control whose position is no longer in the list goes.
+							if(i >= value.Length)
 							{
-								if(this.Values[i] != Convert.ToDouble(value[j]))
-								{
-									this.Controls.Remove(this.LabelControls[i]);
-									this.LabelControls[i].Dispose();
-									this.LabelControls[i] = null;
-								}
+								this.Controls.Remove(this.LabelControls[i]);
+								this.LabelControls[i].Dispose();
+								this.LabelControls[i] = null;
 							}
 
 						}
@@ -156,6 +158,10 @@ namespace Dratalin.HMI
 						this.Controls.Add(newlabels[i + toRemove]);
 					}
 					this.LabelControls = newlabels;
+				}
+				else
+				{
+					Array.Resize(ref this.LabelControls, toAdd);
 				}
 				#endregion
 
@@ -429,6 +435,7 @@ namespace Dratalin.HMI
 		#region EventTriggers
 		protected override void Dispose(bool disposing)
 		{
+			base.Dispose(disposing);
 		}
 
 		protected override void OnResize(EventArgs e)
@@ -543,7 +550,10 @@ namespace Dratalin.HMI
         /// <param name="rect">The area to be painted.</param>
         protected void RaiseEvent(PaintEventHandler eh, Graphics g, Rectangle rect)
 		{
-            
+			if(eh != null)
+			{
+				eh(this, new PaintEventArgs(g, rect));
+			}
 		}
 
 		/// <summary>
@@ -551,6 +561,14 @@ namespace Dratalin.HMI
 		/// </summary>
 		private void UpdateColors()
 		{
+			this.LinearScale.MajorTickColor = this.myMajorTickColor;
+			this.LinearScale.SlotColor = this.mySlotColor;
+			foreach(EditableTickLabel label in this.LabelControls)
+			{
+				label.ForeColor = this.myLabelColor;
+				label.Font = this.myLabelFont;
+				label.BackColor = this.BackColor;
+			}
 		}
 		#endregion
 
@@ -562,7 +580,16 @@ namespace Dratalin.HMI
 		/// <param name="outline">The control's outline rectangle</param>
 		protected void DrawVerticalSlider(Graphics g, Rectangle outline)
 		{
-            
+			this.LinearScale.Draw(g, outline);
+			// The labels sit in the left half, right-aligned just short of the ticks.
+			for(int i = 0; this.reformat && i < this.LabelControls.Length; i++)
+			{
+				EditableTickLabel label = this.LabelControls[i];
+				label.TextAlign = HorizontalAlignment.Right;
+				label.Bounds = new Rectangle(outline.X, (int)this.LinearScale.ValueToPixel(outline, this.SliderValues[i]) - label.Height / 2, outline.Width / 2 - 10, label.Height);
+			}
+			this.reformat = false;
+			this.RaiseEvent(this.PointerPainting, g, this.LinearScale.PointerRectangle(outline));
 		}
 		#endregion
 
@@ -574,7 +601,18 @@ namespace Dratalin.HMI
 		/// <param name="outline">The control's outline rectangle.</param>		
 		protected void DrawHorizontalSlider(Graphics g, Rectangle outline)
 		{
-            
+			this.LinearScale.Draw(g, outline);
+			// The labels sit below the ticks of the bottom half, centred on their positions.
+			int width = outline.Width / Math.Max(this.LabelControls.Length, 1);
+			for(int i = 0; this.reformat && i < this.LabelControls.Length; i++)
+			{
+				EditableTickLabel label = this.LabelControls[i];
+				label.TextAlign = HorizontalAlignment.Center;
+				int x = (int)this.LinearScale.ValueToPixel(outline, this.SliderValues[i]) - width / 2;
+				label.Bounds = new Rectangle(Math.Max(outline.X, Math.Min(x, outline.Right - width)), outline.Bottom - outline.Height / 2 + 10, width, label.Height);
+			}
+			this.reformat = false;
+			this.RaiseEvent(this.PointerPainting, g, this.LinearScale.PointerRectangle(outline));
 		}
 		#endregion
 		#endregion

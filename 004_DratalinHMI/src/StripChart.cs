@@ -12,7 +12,10 @@ namespace Dratalin.HMI
     {
         public StripChart()
         {
-           
+			xAxis = new ScrollableAxis(AxisPlacement.Bottom);
+			yAxis = new Axis(AxisPlacement.Left);
+			Plots = new Plot[] { new Plot() };
+			Reset = true;
 		}
 
 		/// <summary>
@@ -37,13 +40,13 @@ namespace Dratalin.HMI
 			
 				double[] yData = (double[]) value;
 
-				double xMin = xAxis.Min;
-				double xMax = xAxis.Max;
+				double xMin = xAxis.MinValue;
+				double xMax = xAxis.MaxValue;
 
 				Debug.WriteLine("yData.Length: "+yData.Length);
 				// Record the time for each new point added to the chart
 				for(int i=0 ; i<yData.Length ; i++)
-					dataTime[dataPtr+i] = DateTime.Now;
+					dataTime[(dataPtr+i) % dataTime.Length] = DateTime.Now;
 
 				// Add this set of data points to graph's data buffer
 				for(int i=0 ; i < plots[0].DataValue.Length && i < yData.Length ; i++)
@@ -52,6 +55,7 @@ namespace Dratalin.HMI
 					// and a batch longer than the buffer is cut to its length.
 					plots[0].DataValue[dataPtr] = yData[i];
 					dataPtr++;
+					sampleCount++;
 					if(dataPtr >= plots[0].DataValue.Length)
 						dataPtr = 0;
 
@@ -59,6 +63,7 @@ namespace Dratalin.HMI
 					xMin += (1.0 / xAxis.Partition);
 					xMax += (1.0 / xAxis.Partition);
 				}
+				IncrementXAxis();
 
 				// Invalidate graph, but check for redraws attempted to occur within less than RedrawRate period
 				if(redrawDelta >= RedrawRate)
@@ -106,6 +111,7 @@ namespace Dratalin.HMI
 			set
 			{
 				xAxis.DisplaySize = value;
+				displaySize = value;
 			}
 		}
 	
@@ -121,6 +127,7 @@ namespace Dratalin.HMI
 			set
 			{
 				xAxis.StepSize = value;
+				Invalidate();
 			}
 		}
 	
@@ -136,6 +143,7 @@ namespace Dratalin.HMI
 			set
 			{
 				xAxis.BufferSize	= value;
+				BuildDisplayBuffer();
 			}
 		}
 
@@ -252,12 +260,13 @@ namespace Dratalin.HMI
 				xAxis.DisplaySize = displaySize;
 
 				// Properly initialize x-axis min/max
-				xAxis.Min			= 0.0;
-				xAxis.Max			= displaySize;
+				xAxis.MinValue		= 0.0;
+				xAxis.MaxValue		= displaySize;
 				xAxis.Partition		= 10;
 				xAxis.BufferSize	= 1000;
 
 				historyMode = false;
+				BuildDisplayBuffer();
 				Invalidate();
 			}
 		}
@@ -346,8 +355,9 @@ namespace Dratalin.HMI
 		protected void TransitionFromLiveModeToHistoryMode()
 		{
 			// History mode shows the whole buffer from x = 0. The live x position is saved
-			// afterwards in ShowHistory.
-			xAxis.Min = 0.0;
+			// first, to return to.
+			histReturnMinXValue = xAxis.MinValue;
+			xAxis.MinValue = 0.0;
 			xAxis.DisplaySize = xAxis.BufferSize;
 
 			// Save the current data set
@@ -363,7 +373,7 @@ namespace Dratalin.HMI
 		protected void TransitionFromHistoryModeToLiveMode()
 		{
 			// Returns to the x position saved on entering history mode.
-			xAxis.Min = histReturnMinXValue;
+			xAxis.MinValue = histReturnMinXValue;
 			xAxis.DisplaySize = displaySize;
 
 			// Restore the normal live buffer
@@ -406,10 +416,11 @@ namespace Dratalin.HMI
 			if (plots != null) 
 			{
 				// Only the first plot drives auto scaling, and only when it scales the Y axis.
+				plots[0].WaveForm.AutoScale = autoScale == AutoScale.Auto;
 				if (plots[0].WaveForm.AutoScale == true && plots[0].WaveForm.Axis == AxisSelect.Y)
 				{
-					yAxis.MinY = plots[0].WaveForm.Min;
-					yAxis.MaxY = plots[0].WaveForm.Max;
+					yAxis.MinValue = plots[0].WaveForm.Min;
+					yAxis.MaxValue = plots[0].WaveForm.Max;
 				}
 			}
 
@@ -440,6 +451,9 @@ namespace Dratalin.HMI
 			{
 				plots[0].WaveForm.DataBuffer[i + (plots[0].DataValue.Length - dataPtr)] = plots[0].DataValue[i];
 			}
+			// Live, x is the sample number
+			xShift = 0;
+			plots[0].WaveForm.Start = sampleCount - plots[0].DataValue.Length;
 		}
 		
 		/// <summary>
@@ -457,6 +471,9 @@ namespace Dratalin.HMI
 			// assumed to be the same length.
 			for(int i=0 ; i < histDataPtr ; i++)
 				plots[0].WaveForm.DataBuffer[i+(xAxis.BufferSize-histDataPtr)] = plots[0].HistoryValue[i];
+			// In history, x counts from the oldest sample kept
+			xShift = Math.Max(0, sampleCount - plots[0].HistoryValue.Length);
+			plots[0].WaveForm.Start = sampleCount - plots[0].HistoryValue.Length - xShift;
 		}
 		
 		/// <summary>
@@ -481,12 +498,8 @@ namespace Dratalin.HMI
 		/// </summary>
 		protected void ShowHistory()
 		{
-			// The x position is saved after the history display is built, while Min still holds
-			// 0.0 from the transition.
 			UpdateDisplayWithHistory();
 
-			// Remember the x-axis position to return to when leaving history mode
-			histReturnMinXValue = xAxis.Min;
 			// The front end will invalidate this control on it's own
 			// after changing HistoryMode
 		}
@@ -513,6 +526,15 @@ namespace Dratalin.HMI
 		/// </summary>
 		protected void AllocateBuffers()
 		{
+			foreach (Plot plot in plots)
+			{
+				plot.DataValue = new double[xAxis.BufferSize];
+				plot.HistoryValue = new double[xAxis.BufferSize];
+				plot.WaveForm.DataBuffer = new double[xAxis.BufferSize];
+			}
+			dataTime = new DateTime[xAxis.BufferSize];
+			dataPtr = 0;
+			sampleCount = 0;
 		}
 		#endregion
 	}

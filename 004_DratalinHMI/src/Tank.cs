@@ -13,6 +13,19 @@ using Microsoft.CompactFramework.Design;
 [DesktopCompatible(true)]
 public class Tank: System.Windows.Forms.Control
 {
+    private double myValue;
+    private decimal myMinValue = 0, myMaxValue = 10;
+    private LinearScale myScale = new LinearScale();
+    private Caption myCaption = new Caption(false, CaptionPlacement.Top, "", new Font("Arial", 8F), Color.Black);
+    private ReadOnlyDisplay myDisplay = new ReadOnlyDisplay(true, new Font("Arial", 8F), Color.Black, 0);
+    private BorderStyle myBorderStyle = BorderStyle.None;
+    private Color myBorderColor = Color.Black, myBorderShadowColor = Color.LightGray;
+    private short myBorderSize = 1;
+    private int myTankWidth;
+    private Color myFillColor = Color.Aqua, myFillBackColor = Color.Silver, myBackgroundGradientColor = Color.White;
+    private Gradient myBackgroundGradient = Gradient.None;
+    private PaintBuffer myBuffer = new PaintBuffer();
+
     public Tank()
     {
     }
@@ -30,7 +43,7 @@ public class Tank: System.Windows.Forms.Control
 		   "\t\t\t")]
     public object Value
     {
-        set {}
+        set { myValue = Convert.ToDouble(value); Invalidate(); }
     }
 
     #region Overridden controls properties
@@ -39,7 +52,7 @@ public class Tank: System.Windows.Forms.Control
     [Browsable(true)]
     public System.Windows.Forms.BorderStyle BorderStyle
     {
-        set {}
+        set { myBorderStyle = value; Invalidate(); }
     }
 
     [Category("Appearance")]
@@ -47,7 +60,7 @@ public class Tank: System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Color BorderColor
     {
-        set {}
+        set { myBorderColor = value; Invalidate(); }
     }
 
     [Category("Appearance")]
@@ -55,7 +68,7 @@ public class Tank: System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Color BorderShadowColor
     {
-        set {}
+        set { myBorderShadowColor = value; Invalidate(); }
     }
 
     /// <summary>
@@ -67,13 +80,13 @@ public class Tank: System.Windows.Forms.Control
     [DefaultValue(typeof(short), "1")]
     public short BorderSize
     {
-        set {}
+        set { myBorderSize = value; Invalidate(); }
     }
 
     [Browsable(false)]
     public override System.Drawing.Font Font
     {
-        set {}
+        set { base.Font = value; myDisplay.Font = value; myCaption.Font = value; }
     }
 
     [Category("Appearance")]
@@ -81,7 +94,7 @@ public class Tank: System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Color CaptionColor
     {
-        set {}
+        set { myCaption.Color = value; }
     }
    
     [Category("Appearance")]
@@ -89,7 +102,7 @@ public class Tank: System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Font CaptionFont
     {
-        set {}
+        set { myCaption.Font = value; }
     }
 
     [Category("Appearance")]
@@ -97,7 +110,7 @@ public class Tank: System.Windows.Forms.Control
     [Browsable(true)]
     public CaptionPlacement CaptionPlacement
     {
-        set {}
+        set { myCaption.Placement = value; }
     }
 
     [Category("Appearance")]
@@ -105,7 +118,7 @@ public class Tank: System.Windows.Forms.Control
     [Browsable(true)]
     [DefaultValue(typeof(string), "")]
     public string CaptionText {
-        set {}
+        set { myCaption.Text.Text = value; }
     }
 
     [Category("Appearance")]
@@ -114,7 +127,7 @@ public class Tank: System.Windows.Forms.Control
     [DefaultValue(typeof(bool), "false")]
     public bool CaptionVisible
     {
-        set {}
+        set { myCaption.Visible = value; }
     }
    #endregion
 
@@ -125,7 +138,7 @@ public class Tank: System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Color DisplayValueColor
     {
-        set {}
+        set { myDisplay.Color = value; }
     }
 
     [Category("Appearance")]
@@ -133,7 +146,7 @@ public class Tank: System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Font DisplayValueFont
     {
-        set {}
+        set { myDisplay.Font = value; }
     }
 
     /// <summary>
@@ -146,7 +159,7 @@ public class Tank: System.Windows.Forms.Control
     [DefaultValue(typeof(int), "0")]
     public int DisplayValuePrecision
     {
-        set {}
+        set { myDisplay.Precision = value; }
     }
 
     [Category("Appearance")]
@@ -155,7 +168,7 @@ public class Tank: System.Windows.Forms.Control
     [DefaultValue(typeof(bool), "true")]
     public bool DisplayValueVisible
     {
-        set {}
+        set { myDisplay.Visible = value; }
     }
 
     /// <summary>
@@ -168,7 +181,7 @@ public class Tank: System.Windows.Forms.Control
     [DefaultValue(typeof(decimal), "10.0")]
     public decimal MaxValue
     {
-        set {}
+        set { myMaxValue = value; myScale.MaxValue = value; }
     }
 
     [Category("Value")]
@@ -177,7 +190,7 @@ public class Tank: System.Windows.Forms.Control
     [DefaultValue(typeof(decimal), "0.0")]
     public decimal MinValue
     {
-        set {}
+        set { myMinValue = value; myScale.MinValue = value; }
     }
 
     [Category("Appearance")]
@@ -185,7 +198,7 @@ public class Tank: System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Font LabelFont
     {
-        set {}
+        set { myScale.LabelFont = value; }
     }
 
     /// <summary>
@@ -198,7 +211,7 @@ public class Tank: System.Windows.Forms.Control
     [DefaultValue(typeof(int), "0.0")]
     public int LabelPrecision
     {
-        set {}
+        set { myScale.LabelPrecision = value; }
     }
 
     [Category("Appearance")]
@@ -206,7 +219,7 @@ public class Tank: System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Color TickLabelColor
     {
-        set {}
+        set { myScale.TickLabelColor = value; }
     }
 
     /// <summary>
@@ -219,7 +232,7 @@ public class Tank: System.Windows.Forms.Control
     [DefaultValue(typeof(int), "4")]
     public int MajorTickCount
     {
-        set {}
+        set { myScale.MajorTickCount = value; }
     }
 
     [Category("Appearance")]
@@ -228,7 +241,7 @@ public class Tank: System.Windows.Forms.Control
     [DefaultValue(typeof(int), "4")]
     public int MinorTickCount
     {
-        set {}
+        set { myScale.MinorTickCount = value; }
     }
 
     [Category("Appearance")]
@@ -236,7 +249,7 @@ public class Tank: System.Windows.Forms.Control
     [Browsable(true)]
     public Color MajorTickColor
     {
-        set {}
+        set { myScale.MajorTickColor = value; }
     }
 
     [Category("Appearance")]
@@ -244,7 +257,7 @@ public class Tank: System.Windows.Forms.Control
     [Browsable(true)]
     public Color MinorTickColor
     {
-        set {}
+        set { myScale.MinorTickColor = value; }
     }
 
     /// <summary>
@@ -256,7 +269,7 @@ public class Tank: System.Windows.Forms.Control
     [DefaultValue(typeof(int), "0.0")]
     public int TankWidth
     {
-        set {}
+        set { myTankWidth = value; }
     }
 
     [Category("Appearance")]
@@ -264,7 +277,7 @@ public class Tank: System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Color FillColor
     {
-        set {}
+        set { myFillColor = value; }
     }
 
     [Category("Appearance")]
@@ -272,17 +285,17 @@ public class Tank: System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Color FillBackColor
     {
-        set {}
+        set { myFillBackColor = value; }
     }
 
     public System.Drawing.Color BackgroundGradientColor
     {
-	set {}
+	set { myBackgroundGradientColor = value; }
     }
 
     public Gradient BackgroundGradient
     {
-	set {}
+	set { myBackgroundGradient = value; }
     }
     #endregion
 
@@ -290,26 +303,44 @@ public class Tank: System.Windows.Forms.Control
 
     protected override void Dispose(bool disposing)
     {
+        base.Dispose(disposing);
     }
 
     protected override void OnResize(EventArgs e)
     {
+        base.OnResize(e);
+        Invalidate();
     }
 
+    /// <summary>
+    /// Left empty: OnPaint paints the whole client area, background included.
+    /// </summary>
     protected override void OnPaintBackground(PaintEventArgs e)
     {
     }
 
     protected override void OnPaint(PaintEventArgs pe)
     {
+        MeterParts.Paint(myBuffer, pe, this, new Gradient(BackColor, myBackgroundGradientColor, myBackgroundGradient.Direction),
+            myBorderStyle, myBorderColor, myBorderShadowColor, myBorderSize, myCaption, DrawVerticalBar);
     }
 
     #endregion
 
     #region Protected Members
 
+    /// <summary>
+    /// The scale on the left of r and the tank (TankWidth wide, or half of r) on its right, with the
+    /// readout below them.
+    /// </summary>
     protected void DrawVerticalBar(Graphics e, Rectangle r)
     {
+        DrawDisplayValue(e, r);
+        r = MeterParts.Face(r, myDisplay, false);
+        int width = myTankWidth > 0 ? myTankWidth : r.Width / 2;
+        Rectangle scale = new Rectangle(r.X, r.Y, r.Width - width - 4, r.Height);
+        myScale.Draw(e, scale);
+        DrawQuickBarV(e, myScale.BarRectangle(scale, width), MeterParts.Fraction(myValue, myMinValue, myMaxValue), myFillColor);
     }
 
     /// <summary>
@@ -317,10 +348,12 @@ public class Tank: System.Windows.Forms.Control
     /// </summary>
     protected void DrawQuickBarV(Graphics e, Rectangle r, double f, Color c)
     {
+        MeterParts.FillBar(e, r, f, true, new Gradient(myFillBackColor, myFillBackColor, Direction.None), new Gradient(c, c, Direction.None));
     }
 
     protected void DrawDisplayValue(Graphics e, Rectangle r)
     {
+        MeterParts.DrawReadout(e, r, myDisplay, myValue, false);
     }
 
     #endregion

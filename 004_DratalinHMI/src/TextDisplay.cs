@@ -26,6 +26,7 @@ namespace Dratalin.HMI
 		/// </summary>
 		public TextDisplay(bool Visible, string Text, Font F, Color C):base(Visible, F, C, 0)
         {
+			this.Text = Text;
 		}
 
 		// Properties
@@ -36,7 +37,7 @@ namespace Dratalin.HMI
         {
 			set
             {
-
+				myText = value;
 			}
 		}
 

@@ -17,6 +17,8 @@ namespace Dratalin.HMI
 	{
 		public VellaFen()
 		{
+			// Click is raised by OnMouseDown, not again by the control on the button's release.
+			SetStyle(ControlStyles.StandardClick | ControlStyles.StandardDoubleClick, false);
 		}
 
 		/// <summary>
@@ -325,6 +327,8 @@ namespace Dratalin.HMI
 			set
 			{
 				label.Text = value;
+				// base.Text raises OnTextChanged, which splits the labels.
+				base.Text = value;
 			}
 		}
 
@@ -449,11 +453,19 @@ namespace Dratalin.HMI
                 gradient.DrawGradient(backGraphics, halfRectangle);
             }
 
+			// Push button images are moved to where ImageAlignment puts them.
+			AlignImage(backGraphics);
+
 			// In Hover style, an idle button that is enabled, has no focus and has no mouse over
 			// it shows only the filled background and no image.
 			if ((this.style == ButtonStyle.Hover) && (this.indown == false) && (this.focused == false) && (this.Enabled == true) && (this.mouseIn == false))
 			{
 				// Draw a blank button
+			}
+			else if (type == ButtonType.VellaFen && Enabled == false && imageButtonDisabled != null)
+			{
+				// A disabled push button shows ImageButtonDisabled, centred like the other images.
+				DrawImage(backGraphics, this.brightness, imageButtonDisabled, new Rectangle((Width - imageButtonDisabled.Width) / 2, (Height - imageButtonDisabled.Height) / 2, imageButtonDisabled.Width, imageButtonDisabled.Height), transparent ? transparentColor : Color.Empty);
 			}
 			else if (value == true)
 			{
@@ -504,6 +516,9 @@ namespace Dratalin.HMI
             // The whole composed frame is copied to the screen in one call, so the partly drawn
             // state is never shown.
             e.Graphics.DrawImage(this.backBuffer, 0,0);
+
+			if (focused && showFocusRectangle)
+				DrawDottedRect(Rectangle.Inflate(rectangle, -2, -2));
 		}
 
 		/// <summary>
@@ -531,6 +546,7 @@ namespace Dratalin.HMI
 					{
 						cnt = 0;
 					}
+					label.Text = values[cnt];
 					this.Invalidate();
 				}
 			}

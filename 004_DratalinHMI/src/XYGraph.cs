@@ -21,13 +21,28 @@ namespace Dratalin.HMI
 
 	public class XYGraph : BaseGraph
 	{
+		private Graph[] m_Graphs;
+
 		public XYGraph()
 		{
+			XAxis = new Axis(AxisPlacement.Bottom);
+			YAxis = new Axis(AxisPlacement.Left);
+			Graphs = new Graph[] { new Graph(Color.Blue, true) };
+		}
+
+		/// <summary>
+		/// Gives graph i, and those after it, the rows of data from row first on as their Y values.
+		/// </summary>
+		private void SetYRows(double[,] data, int first)
+		{
+			for (int i = 0; i < m_Graphs.Length && i + first < data.GetLength(0); i++)
+				m_Graphs[i].Y = Row(data, i + first);
 		}
 
 
 		/// <summary>
 		/// Typed as object and hidden from designer code, so data arrays are assigned only in code.
+		/// A double[] gives every graph its X values.
 		/// </summary>
 		[
 		Browsable(false),
@@ -38,6 +53,9 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				foreach (Graph graph in m_Graphs)
+					graph.X = (double[])value;
+				RunBlock();
 			}
 		}
 
@@ -49,8 +67,14 @@ namespace Dratalin.HMI
 		]
 		public object YValues
 		{
+			// A double[] holds the first graph's Y values, a double[,] one row for each graph.
 			set
 			{
+				if (value is double[,])
+					SetYRows((double[,])value, 0);
+				else
+					m_Graphs[0].Y = (double[])value;
+				RunBlock();
 			}
 		}
 		
@@ -62,8 +86,14 @@ namespace Dratalin.HMI
 		]
 		public object XYValues
 		{
+			// A double[,]: row 0 holds the X values of all graphs, each further row the Y values of one graph.
 			set
 			{
+				double[,] data = (double[,])value;
+				foreach (Graph graph in m_Graphs)
+					graph.X = Row(data, 0);
+				SetYRows(data, 1);
+				RunBlock();
 			}
 		}
 		
@@ -88,6 +118,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_YAxis = value;
+				Own(value);
 			}
 		}
 
@@ -106,6 +138,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_XAxis = value;
+				ConfigureXAxis();
 			}
 		}
 		
@@ -132,28 +166,76 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_Graphs = value;
+				foreach (Graph graph in value)
+					graph.Owner = this;
+				Invalidate();
 			}
 		}
 
 
 		#region Control overrides
 
-		protected override void Dispose(bool all) {}
-		protected override void RunBlock() {}
+		protected override void Dispose(bool all) { base.Dispose(all); }
+		protected override void RunBlock() { base.RunBlock(); }
 		protected override void OnMouseDown(MouseEventArgs e) {}
 		protected override void OnMouseMove(MouseEventArgs e) {}
-		protected override void DrawPlots(Graphics g) {}
-		protected override void ApplyAutoScaling() {}
+
+		protected override void DrawPlots(Graphics g)
+		{
+			if (DesignMode && m_Graphs.Length > 0 && m_Graphs[0].X.Length == 0)
+				GenerateDesignTimeData();
+			foreach (Graph graph in m_Graphs)
+				graph.Draw(g);
+		}
+
+		/// <summary>
+		/// With AutoScale on, fits the Y axis and then the X axis to the values of all graphs.
+		/// </summary>
+		protected override void ApplyAutoScaling()
+		{
+			if (autoScale != AutoScale.Auto)
+				return;
+			double min = double.MaxValue, max = double.MinValue;
+			foreach (Graph graph in m_Graphs)
+				WaveForm.Range(graph.Y, 0, ref min, ref max);
+			ScaleAxis(m_YAxis, min, max);
+			ApplyXAxisAutoScaling();
+		}
 		#endregion
 
 		#region Public methods
-		protected void ApplyXAxisAutoScaling() {}
+		protected void ApplyXAxisAutoScaling()
+		{
+			double min = double.MaxValue, max = double.MinValue;
+			foreach (Graph graph in m_Graphs)
+				WaveForm.Range(graph.X, 0, ref min, ref max);
+			ScaleAxis(m_XAxis, min, max);
+		}
+
 		/// <summary>
 		/// Supplies sample data so the graph shows something in the designer before real values are
 		/// set.
 		/// </summary>
-		protected void GenerateDesignTimeData() {}
-		protected void ConfigureXAxis() {}
+		protected void GenerateDesignTimeData()
+		{
+			double[,] data = new double[2, 21];
+			for (int i = 0; i <= 20; i++)
+			{
+				data[0, i] = i;
+				data[1, i] = Math.Sin(i * Math.PI / 10);
+			}
+			XYValues = data;
+		}
+
+		/// <summary>
+		/// Puts the X axis below the plot area and makes the graph its owner.
+		/// </summary>
+		protected void ConfigureXAxis()
+		{
+			m_XAxis.Placement = AxisPlacement.Bottom;
+			Own(m_XAxis);
+		}
 		#endregion
 	}
 }

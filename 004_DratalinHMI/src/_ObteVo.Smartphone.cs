@@ -12,6 +12,22 @@ namespace Dratalin.HMI
 	[DesignTimeVisible(true), Microsoft.CompactFramework.Design.DesktopCompatible(true), DefaultProperty("Value")]
 	public class CircularMeter : Control
 	{
+		private double myValue;
+		private AlarmedCircularScale myScale = new AlarmedCircularScale();
+		private Caption myCaption = new Caption(false, CaptionPlacement.Top, "", new Font("Arial", 8F), Color.Black);
+		private ReadOnlyDisplay myDisplay = new ReadOnlyDisplay(true, new Font("Arial", 8F), Color.Black, 0);
+		private BorderStyle myBorderStyle = BorderStyle.None;
+		private Color myBorderColor = Color.Black, myBorderShadowColor = Color.LightGray;
+		private short myBorderSize = 1;
+		private Color myBackgroundGradientColor = Color.White, myMeterFaceTransparentColor = Color.Empty;
+		private Gradient myBackgroundGradient = Gradient.None;
+		private Image myBackgroundImage, myMeterFaceImage;
+		private bool myUseBackColorOnMeterFace;
+		private MeterFaceBorder myMeterFaceBorder = MeterFaceBorder.Thin;
+		private Position myStartPosition = Position.EightOClock, myStopPosition = Position.FourOClock;
+		private int myHorizontalOffset, myVerticalOffset, myScaleStretch;
+		private DisplayAlignment myDisplayValueAlignment = DisplayAlignment.Bottom;
+		private PaintBuffer myBuffer = new PaintBuffer();
        
         /// <summary>
         /// Gauge control with a round dial. Value is mapped onto the arc between StartPosition and
@@ -31,7 +47,7 @@ namespace Dratalin.HMI
 		[DefaultValue(0.0), Browsable(true), Category("Value"), Description("The control's value"), TypeConverter("\r\n\t\t\t\tDratalin.HMI.SimpleObjectConverter, ObteVoEditor, Version=5.0.0.0, Culture=neutral, PublicKeyToken=9F7959BCAA86B17A\r\n\t\t\t")]
 		public object Value
 		{
-			set{}
+			set{myValue = Convert.ToDouble(value); Invalidate();}
 		}
 
 	
@@ -40,37 +56,37 @@ namespace Dratalin.HMI
 		/// </summary>
 		public Color BackgroundGradientColor
 		{
-			set{}
+			set{myBackgroundGradientColor = value;}
 		}
 
 
         public Gradient BackgroundGradient 
         {
-            set{}
+            set{myBackgroundGradient = value;}
         }
 
 
 		public Image BackgroundImage
 		{
-			set{}
+			set{myBackgroundImage = value;}
 		}
 
 
 		public Image MeterFaceImage
 		{
-            set{}
+            set{myMeterFaceImage = value;}
 		}
 
 		
 		public Color MeterFaceTransparentColor
 		{
-			set{}
+			set{myMeterFaceTransparentColor = value;}
 		}
 
 	
 		public bool UseBackColorOnMeterFace
 		{
-			set{}
+			set{myUseBackColorOnMeterFace = value;}
 		}
 
 		/// <summary>
@@ -79,7 +95,7 @@ namespace Dratalin.HMI
 		/// </summary>
 		public MeterFaceBorder MeterFaceBorder
 		{
-			set{}
+			set{myMeterFaceBorder = value;}
 		}
 
         /// <summary>
@@ -89,7 +105,7 @@ namespace Dratalin.HMI
         [Category("Appearance"), Description("The control's border style"), Browsable(true)]
 		public BorderStyle BorderStyle
 		{
-			set{}
+			set{myBorderStyle = value; Invalidate();}
 
 		}
 
@@ -97,7 +113,7 @@ namespace Dratalin.HMI
 		[Description("The color of the control's border, if any. The default is Black"), Browsable(true), Category("Appearance")]
 		public Color BorderColor
 		{
-			set{}
+			set{myBorderColor = value; Invalidate();}
 		}
 
 		/// <summary>
@@ -106,7 +122,7 @@ namespace Dratalin.HMI
 		[Description("The color of the control's border shadow, if border style is Fixed3D. The default is LightGray"), Browsable(true), Category("Appearance")]
 		public Color BorderShadowColor
 		{
-			set{}
+			set{myBorderShadowColor = value; Invalidate();}
 		}
 
 		/// <summary>
@@ -116,7 +132,7 @@ namespace Dratalin.HMI
 		[Category("Appearance"), Description("The control's border width"), Browsable(true), DefaultValue((short)1)]
 		public short BorderSize
 		{
-			set{}
+			set{myBorderSize = value; Invalidate();}
 		}
 
 		/// <summary>
@@ -125,7 +141,7 @@ namespace Dratalin.HMI
 		[Description("The control caption's color. The default is black."), Browsable(true), Category("Appearance")]
 		public Color CaptionColor
 		{
-			set{}
+			set{myCaption.Color = value;}
 		}
 
 
@@ -135,7 +151,7 @@ namespace Dratalin.HMI
         [Browsable(false)]
         public override Font Font
         {
-            set{ }
+            set{base.Font = value; myDisplay.Font = value; myCaption.Font = value;}
         }
 		/// <summary>
 		/// Font used to render text in caption
@@ -143,9 +159,7 @@ namespace Dratalin.HMI
 		[Description("The control caption's font."), Browsable(true), Category("Appearance")]
 		public Font CaptionFont
 		{
-			set
-			{
-			}
+			set{myCaption.Font = value;}
 		}
 
 		/// <summary>
@@ -155,7 +169,7 @@ namespace Dratalin.HMI
 		[Category("Appearance"), Description("The control caption's placement. The default is Top"), Browsable(true)]
 		public CaptionPlacement  CaptionPlacement 
 		{
-			set{}
+			set{myCaption.Placement = value;}
 		}
 
 		/// <summary>
@@ -165,9 +179,7 @@ namespace Dratalin.HMI
 		[Browsable(true), Category("Appearance"), Description("The control caption's text"), DefaultValue("")]
 		public string CaptionText
 		{
-			set
-			{
-			}
+			set{myCaption.Text.Text = value;}
 		}
 
 		/// <summary>
@@ -176,14 +188,14 @@ namespace Dratalin.HMI
 		[Browsable(true), Category("Appearance"), Description("The control caption's visibility. The default is false"), DefaultValue(false)]
 		public bool CaptionVisible
 		{
-			set{}
+			set{myCaption.Visible = value;}
 		}
 
 
 		[Browsable(true), Category("Appearance"), Description("The color of the control's display of its current value. The default is black")]
 		public Color DisplayValueColor
 		{
-			set{}
+			set{myDisplay.Color = value;}
 		}
 
 		/// <summary>
@@ -192,7 +204,7 @@ namespace Dratalin.HMI
 		[Browsable(true), Category("Appearance"), Description("The font used for the control's display of its current value. The default is Arial 8pt")]
 		public Font DisplayValueFont
 		{
-			set{}
+			set{myDisplay.Font = value;}
 		}
 
 		/// <summary>
@@ -202,7 +214,7 @@ namespace Dratalin.HMI
 		[Browsable(true), Category("Appearance"), Description("The precision (number of decimal places) to be used for the control's display of its current value. The default is 0"), DefaultValue(0)]
 		public int DisplayValuePrecision
 		{
-			set{}
+			set{myDisplay.Precision = value;}
 		}
 
 		/// <summary>
@@ -211,7 +223,7 @@ namespace Dratalin.HMI
 		[Browsable(true), Category("Appearance"), Description("The visibility of the control's display of its current value. The default is true"), DefaultValue(true)]
 		public bool DisplayValueVisible
 		{
-			set{}
+			set{myDisplay.Visible = value;}
 		}
 
 		/// <summary>
@@ -220,7 +232,7 @@ namespace Dratalin.HMI
 		[Browsable(true), Category("Value"), Description("The position on the meter for the minimum value. The default is EightOClock")]
 		public Position StartPosition
 		{
-			set{}
+			set{myStartPosition = value;}
 
 		}
 
@@ -230,7 +242,7 @@ namespace Dratalin.HMI
 		[Browsable(true), Description("The position on the meter for the maximum value. The default is FourOClock"), Category("Value")]
 		public Position StopPosition
 		{
-			set{}
+			set{myStopPosition = value;}
 		}
 
 		/// <summary>
@@ -240,7 +252,7 @@ namespace Dratalin.HMI
 		[Category("Value"), Description("The control's maximum value. The default is 10.0"), Browsable(true), DefaultValue(typeof(decimal), "10.0")]
 		public decimal MaxValue
 		{
-			set{}
+			set{myScale.MaxValue = value;}
 		}
 
 		/// <summary>
@@ -249,7 +261,7 @@ namespace Dratalin.HMI
 		[Browsable(true), Category("Value"), Description("The control's minimum value. The default is 0.0"), DefaultValue(typeof(decimal), "0.0")]
 		public decimal MinValue
 		{
-			set{}
+			set{myScale.MinValue = value;}
 		}
 
 		/// <summary>
@@ -258,7 +270,7 @@ namespace Dratalin.HMI
 		[Browsable(true), Category("Appearance"), Description("The font used for tick labels. The default is Arial 8pt")]
 		public Font LabelFont
 		{
-			set{}
+			set{myScale.LabelFont = value;}
 		}
 
 		/// <summary>
@@ -268,7 +280,7 @@ namespace Dratalin.HMI
 		[Category("Appearance"), Description("The number of decimal places displayed by the tick labels. The default is 0"), Browsable(true), DefaultValue(0)]
 		public int LabelPrecision
 		{
-			set{}
+			set{myScale.LabelPrecision = value;}
 		}
 
 
@@ -278,7 +290,7 @@ namespace Dratalin.HMI
 		[Category("Appearance"), Description("The number of major ticks between the two end points. The default is 9"), Browsable(true), DefaultValue(9)]
 		public int MajorTickCount
 		{
-			set{}
+			set{myScale.MajorTickCount = value;}
 		}
 
 		/// <summary>
@@ -288,35 +300,35 @@ namespace Dratalin.HMI
 		[Description("The number of minor ticks between each major tick. The default is 4"), Browsable(true), DefaultValue(4), Category("Appearance")]
 		public int MinorTickCount
 		{
-			set{}
+			set{myScale.MinorTickCount = value;}
 		}
 
         public bool MajorTicksVisible
         {
-            set{}
+            set{myScale.MajorTicksVisible = value;}
         }
 
         public Color TickLabelColor
         {
-            set{}
+            set{myScale.TickLabelColor = value;}
         }
 
 		[Description("The color used for major ticks. The default is Red"), Browsable(true), Category("Appearance")]
 		public Color MajorTickColor
 		{
-			set{}
+			set{myScale.MajorTickColor = value;}
 		}
 
 		[Description("The color used for minor ticks. The default is Black"), Browsable(true), Category("Appearance")]
 		public Color MinorTickColor
 		{
-			set{}
+			set{myScale.MinorTickColor = value;}
 		}
 	
 		[Description("The color used for the meter's pointer. The default is black"), Browsable(true), Category("Appearance")]
 		public Color PointerColor
 		{
-			set{}
+			set{myScale.ArrowColor = value;}
 		}
 
 		/// <summary>
@@ -326,7 +338,7 @@ namespace Dratalin.HMI
 		[Category("Appearance"), Browsable(true), Description("Offsets the scale and pointer horizontally as a percentage of the control's width"), DefaultValue(0)]
 		public int HorizontalOffset
 		{
-			set{}
+			set{myHorizontalOffset = value;}
 		}
 		/// <summary>
 		/// Vertical offset percentage of the scale and pointer location & size
@@ -334,7 +346,7 @@ namespace Dratalin.HMI
 		[DefaultValue(0), Description("Offsets the scale and pointer vertically as a percentage of the control's height"), Category("Appearance"), Browsable(true)]
 		public int VerticalOffset
 		{
-			set{}
+			set{myVerticalOffset = value;}
 		}
 		/// <summary>
 		/// A percentage of the scale size. For example, 10 on a radius of 50 pixels gives 55
@@ -343,7 +355,7 @@ namespace Dratalin.HMI
 		[Description("Increases or decreases the radius of the scale and pointer as a percentage of the scale size"), Category("Appearance"), Browsable(true), DefaultValue(0)]
 		public int ScaleStretch
 		{
-			set{}
+			set{myScaleStretch = value;}
 		}
 
 		/// <summary>
@@ -352,7 +364,7 @@ namespace Dratalin.HMI
 		[Description("Position of display value"), Browsable(true), Category("Appearance")]
 		public DisplayAlignment DisplayValueAlignment
 		{
-			set{}
+			set{myDisplayValueAlignment = value;}
 		}
 
 		/// <summary>
@@ -361,7 +373,7 @@ namespace Dratalin.HMI
 		[Description("Enables or disables the low alarm display"), Browsable(true), Category("Alarms"), DefaultValue(false)]
 		public bool LowAlarmEnable
 		{
-			set{}
+			set{myScale.LowAlarmEnable = value;}
 		}
 
 		/// <summary>
@@ -370,7 +382,7 @@ namespace Dratalin.HMI
 		[DefaultValue(false), Category("Alarms"), Description("Enables or disables the high alarm display. The default is false"), Browsable(true)]
 		public bool HighAlarmEnable
 		{
-			set{}
+			set{myScale.HighAlarmEnable = value;}
 		}
 
 		/// <summary>
@@ -379,7 +391,7 @@ namespace Dratalin.HMI
 		[Category("Alarms"), Description("The value used for the low alarm"), Browsable(true), DefaultValue(2.5)]
 		public double LowAlarmValue
 		{
-			set{}
+			set{myScale.LowAlarmValue = value;}
 		}
 		/// <summary>
 		/// Value used for the high alarm
@@ -389,7 +401,7 @@ namespace Dratalin.HMI
 		[DefaultValue(7.5), Description(""), Category("Alarms"), Browsable(true)]
 		public double HighAlarmValue
 		{
-			set{}
+			set{myScale.HighAlarmValue = value;}
 		}
 		/// <summary>
 		/// Color for objects involved in low alarm display
@@ -399,7 +411,7 @@ namespace Dratalin.HMI
 		[Category("Alarms"), Browsable(true), Description("The color used for the low alarm")]
 		public Color LowAlarmColor
 		{
-			set{}
+			set{myScale.LowAlarmColor = value;}
 
 		}
 		/// <summary>
@@ -410,7 +422,7 @@ namespace Dratalin.HMI
 		[Browsable(true), Category("Alarms"), Description("The color used for the high alarm")]
 		public Color HighAlarmColor
 		{
-			set{}
+			set{myScale.HighAlarmColor = value;}
 		}
 
 
@@ -422,6 +434,25 @@ namespace Dratalin.HMI
         /// </summary>
         protected void DrawMeter(Graphics G, Rectangle Region)
         {
+            // The dial: a square centred in Region, moved by the offsets (percent of Region) and its radius
+            // stretched by ScaleStretch percent; it runs clockwise from StartPosition to StopPosition.
+            int radius = (Math.Min(Region.Width, Region.Height) / 2 - 2) * (100 + myScaleStretch) / 100;
+            Point center = new Point(Region.X + Region.Width / 2 + Region.Width * myHorizontalOffset / 100, Region.Y + Region.Height / 2 + Region.Height * myVerticalOffset / 100);
+            Rectangle dial = new Rectangle(center.X - radius, center.Y - radius, 2 * radius, 2 * radius);
+            int sweep = ((int)myStopPosition - (int)myStartPosition + 12) % 12 * 30;
+            myScale.StartAngle = (int)myStartPosition * 30 - 90;
+            myScale.SweepAngle = sweep == 0 ? 360 : sweep;
+            myScale.Value = myValue;
+            G.FillEllipse(new SolidBrush(myUseBackColorOnMeterFace ? BackColor : Color.White), dial);
+            if(myMeterFaceImage != null)
+            {
+                System.Drawing.Imaging.ImageAttributes transparent = new System.Drawing.Imaging.ImageAttributes();
+                transparent.SetColorKey(myMeterFaceTransparentColor, myMeterFaceTransparentColor);
+                G.DrawImage(myMeterFaceImage, dial, 0, 0, myMeterFaceImage.Width, myMeterFaceImage.Height, GraphicsUnit.Pixel, transparent);
+            }
+            if(myMeterFaceBorder != MeterFaceBorder.None)
+                G.DrawEllipse(new Pen(Color.Black, myMeterFaceBorder == MeterFaceBorder.Thick ? 3 : 1), dial);
+            myScale.Draw(G, Rectangle.Inflate(dial, -2, -2));
         }
 
 
@@ -433,14 +464,18 @@ namespace Dratalin.HMI
         /// </summary>
         protected void DrawDisplayValue(Graphics G, Rectangle Region)
         {
+            MeterParts.DrawReadout(G, Region, myDisplay, myValue, myDisplayValueAlignment == DisplayAlignment.Top);
         }
 
 		protected override void Dispose( bool disposing )
 		{
+			base.Dispose(disposing);
 		}
 
 		protected override void OnResize(EventArgs e)
 		{
+			base.OnResize(e);
+			Invalidate();
 		}
 
 		/// <summary>
@@ -451,6 +486,14 @@ namespace Dratalin.HMI
 		}
 		protected override void OnPaint(PaintEventArgs e)
 		{
+			MeterParts.Paint(myBuffer, e, this, new Gradient(BackColor, myBackgroundGradientColor, myBackgroundGradient.Direction),
+				myBorderStyle, myBorderColor, myBorderShadowColor, myBorderSize, myCaption, delegate(Graphics G, Rectangle Region)
+				{
+					if(myBackgroundImage != null)
+						G.DrawImage(myBackgroundImage, Region);
+					DrawDisplayValue(G, Region);
+					DrawMeter(G, MeterParts.Face(Region, myDisplay, myDisplayValueAlignment == DisplayAlignment.Top));
+				});
 		}
 	}
 
@@ -461,8 +504,30 @@ namespace Dratalin.HMI
 	[DesignTimeVisible(true), Microsoft.CompactFramework.Design.DesktopCompatible(true), DefaultProperty("Value")]
 	public class BarMeter : Control
 	{
+		private double myValue;
+		private decimal myMinValue = 0, myMaxValue = 10;
+		private AlarmedLinearScale myScale = new AlarmedLinearScale();
+		private Caption myCaption = new Caption(false, CaptionPlacement.Top, "", new Font("Arial", 8F), Color.Black);
+		private ReadOnlyDisplay myDisplay = new ReadOnlyDisplay(true, new Font("Arial", 8F), Color.Black, 0);
+		private BorderStyle myBorderStyle = BorderStyle.None;
+		private Color myBorderColor = Color.Black, myBorderShadowColor = Color.LightGray;
+		private short myBorderSize = 1;
+		private bool myQuickDrawMode, myLowAlarmEnable, myHighAlarmEnable;
+		private double myLowAlarmValue = 2.5, myHighAlarmValue = 7.5;
+		private int myBarWidth;
+		private Color myBackgroundGradientColor = Color.White;
+		private Gradient myBackgroundGradient = Gradient.None;
+		/// <summary>
+		/// Fills of the bar, its background and the two alarms: colour to gradient colour in the gradient's direction.
+		/// </summary>
+		private Gradient myBar = new Gradient(Color.Aqua, Color.Aqua, Direction.None), myBarBack = new Gradient(Color.Silver, Color.Silver, Direction.None);
+		private Gradient myLowAlarm = new Gradient(Color.Blue, Color.Blue, Direction.None), myHighAlarm = new Gradient(Color.Red, Color.Red, Direction.None);
+		private PaintBuffer myBuffer = new PaintBuffer();
+
         public BarMeter()
         {
+			LowAlarmValue = 2.5;
+			HighAlarmValue = 7.5;
         }
 	
 		/// <summary>
@@ -472,7 +537,7 @@ namespace Dratalin.HMI
 		[DefaultValue(0.0), Browsable(true), Category("Value"), Description("The control's value"), TypeConverter("\r\n\t\t\t\tDratalin.HMI.SimpleObjectConverter, ObteVoEditor, Version=5.0.0.0, Culture=neutral, PublicKeyToken=9F7959BCAA86B17A\r\n\t\t\t")]
 		public object Value
 		{
-			set{}
+			set{myValue = Convert.ToDouble(value); Invalidate();}
 		}
 
         /// <summary>
@@ -481,7 +546,7 @@ namespace Dratalin.HMI
         [Category("Appearance"), Description("The control's border style"), Browsable(true)]
         public BorderStyle BorderStyle
         {
-            set{}
+            set{myBorderStyle = value; Invalidate();}
         }
 		/// <summary>
 		/// The color of the control's border. Does not set the shadow color in Fixed3D mode.
@@ -489,7 +554,7 @@ namespace Dratalin.HMI
 		[Description("The color of the control's border, if any. The default is Black"), Browsable(true), Category("Appearance")]
 		public Color BorderColor
 		{
-			set{}
+			set{myBorderColor = value; Invalidate();}
 		}
 		/// <summary>
 		/// The shadow color of the meter.
@@ -497,7 +562,7 @@ namespace Dratalin.HMI
 		[Description("The color of the control's border shadow, if border style is Fixed3D. The default is LightGray"), Category("Appearance"), Browsable(true)]
 		public Color BorderShadowColor
 		{
-			set{}
+			set{myBorderShadowColor = value; Invalidate();}
 		}
 
 		/// <summary>
@@ -507,7 +572,7 @@ namespace Dratalin.HMI
 		[Category("Appearance"), Description("The control's border width"), Browsable(true), DefaultValue((short)1)]
 		public short BorderSize
 		{
-			set{}
+			set{myBorderSize = value; Invalidate();}
 		}
 
         /// <summary>
@@ -516,7 +581,7 @@ namespace Dratalin.HMI
         [Browsable(false)]
         public override Font Font
         {
-            set{ }
+            set{base.Font = value; myDisplay.Font = value; myCaption.Font = value;}
         }
 
 		/// <summary>
@@ -525,14 +590,12 @@ namespace Dratalin.HMI
 		[Browsable(true), Category("Appearance"), Description("The control caption's color. The default is black.")]
 		public Color CaptionColor
 		{
-			set{}
+			set{myCaption.Color = value;}
 		}
 		[Category("Appearance"), Browsable(true), Description("The control caption's font.")]
 		public Font CaptionFont
 		{
-			set
-			{
-			}
+			set{myCaption.Font = value;}
 		}
 
 		/// <summary>
@@ -541,7 +604,7 @@ namespace Dratalin.HMI
 		[Description("The control caption's placement. The default is Top"), Browsable(true), Category("Appearance")]
 		public CaptionPlacement  CaptionPlacement 
 		{
-			set{}
+			set{myCaption.Placement = value;}
 		}
 
 		/// <summary>
@@ -551,9 +614,7 @@ namespace Dratalin.HMI
 		[Category("Appearance"), Description("The control caption's text"), DefaultValue(""), Browsable(true)]
 		public string CaptionText
 		{
-			set
-			{
-            }
+			set{myCaption.Text.Text = value;}
 		}
 		/// <summary>
 		/// If true, the caption is visible. If false, the caption is not visible
@@ -561,7 +622,7 @@ namespace Dratalin.HMI
 		[Category("Appearance"), Description("The control caption's visibility. The default is false"), Browsable(true), DefaultValue(false)]
 		public bool CaptionVisible
 		{
-			set{}
+			set{myCaption.Visible = value;}
 		}
 
 		/// <summary>
@@ -570,7 +631,7 @@ namespace Dratalin.HMI
 		[Description("The color of the control's display of its current value. The default is black"), Browsable(true), Category("Appearance")]
 		public Color DisplayValueColor
 		{
-			set{}
+			set{myDisplay.Color = value;}
 		}
 
 		/// <summary>
@@ -579,7 +640,7 @@ namespace Dratalin.HMI
 		[Description("The font used for the control's display of its current value. The default is Arial 8pt"), Category("Appearance"), Browsable(true)]
 		public Font DisplayValueFont
 		{
-			set{}
+			set{myDisplay.Font = value;}
 		}
 
 		/// <summary>
@@ -588,7 +649,7 @@ namespace Dratalin.HMI
 		[Description("The precision (number of decimal places) to be used for the control's display of its current value. The default is 0"), Category("Appearance"), Browsable(true), DefaultValue(0)]
 		public int DisplayValuePrecision
 		{
-			set{}
+			set{myDisplay.Precision = value;}
 		}
 
 		/// <summary>
@@ -597,7 +658,7 @@ namespace Dratalin.HMI
 		[Category("Appearance"), Browsable(true), Description("The visibility of the control's display of its current value. The default is true"), DefaultValue(true)]
 		public bool DisplayValueVisible
 		{
-			set{}
+			set{myDisplay.Visible = value;}
 		}
 
 		/// <summary>
@@ -606,7 +667,7 @@ namespace Dratalin.HMI
         [DefaultValue(typeof(decimal), "10.0"), Description("The control's maximum value. The default is 10.0"), Category("Value"), Browsable(true)]
 		public decimal MaxValue
 		{
-			set{}
+			set{myMaxValue = value; myScale.MaxValue = value;}
 		}
 
 		/// <summary>
@@ -615,7 +676,7 @@ namespace Dratalin.HMI
 		[Description("The control's minimum value. The default is 0.0"), Category("Value"), Browsable(true), DefaultValue(typeof(decimal), "0.0")]
 		public decimal MinValue
 		{
-			set{}
+			set{myMinValue = value; myScale.MinValue = value;}
 		}
 
 		/// <summary>
@@ -624,7 +685,7 @@ namespace Dratalin.HMI
 		[DefaultValue(false), Category("Appearance"), Description("If true, the control will use a simplified graphics approach to increase drawing speed. The default is false"), Browsable(true)]
 		public bool QuickDrawMode
 		{
-			set{}
+			set{myQuickDrawMode = value;}
 		}
 
         /// <summary>
@@ -633,7 +694,7 @@ namespace Dratalin.HMI
         [Browsable(true), Category("Appearance"), Description("The font used for tick labels. The default is Arial 8pt")]
         public Font LabelFont
         {
-            set{}
+            set{myScale.LabelFont = value;}
         }
 
 		/// <summary>
@@ -642,7 +703,7 @@ namespace Dratalin.HMI
 		[Category("Appearance"), Description("The number of decimal places displayed by the tick labels. The default is 0"), Browsable(true), DefaultValue(typeof(int), "0")]
 		public int LabelPrecision
 		{
-			set{}
+			set{myScale.LabelPrecision = value;}
 		}
 		/// <summary>
 		/// Color for the tick labels
@@ -650,7 +711,7 @@ namespace Dratalin.HMI
 		[Category("Appearance"), Browsable(true), Description("The color to be used for the tick labels. The default is black")]
 		public Color TickLabelColor
 		{
-			set{}
+			set{myScale.TickLabelColor = value;}
 		}
 		/// <summary>
 		/// The number of major ticks between the two end points
@@ -658,7 +719,7 @@ namespace Dratalin.HMI
 		[Category("Appearance"), Description("The number of major ticks between the two end points. The default is 4"), Browsable(true), DefaultValue(4)]
 		public int MajorTickCount
 		{
-			set{}
+			set{myScale.MajorTickCount = value;}
 		}
         /// <summary>
         /// The number of minor ticks between each major tick
@@ -666,30 +727,30 @@ namespace Dratalin.HMI
         [Category("Appearance"), Description("The number of minor ticks between each major tick. The default is 4"), Browsable(true), DefaultValue(4)]
         public int MinorTickCount
         {
-            set{}
+            set{myScale.MinorTickCount = value;}
         }
 
         [Category("Appearance"), Description("The color used for major ticks. The default is Red"), Browsable(true)]
         public Color MajorTickColor
         {
-            set{}
+            set{myScale.MajorTickColor = value;}
         }
 
         [Category("Appearance"), Description("The color used for minor ticks. The default is Black"), Browsable(true)]
         public Color MinorTickColor
         {
-            set{}
+            set{myScale.MinorTickColor = value;}
         }
 
 		
 		public Color BackgroundGradientColor
 		{
-			set{}
+			set{myBackgroundGradientColor = value;}
 		}
 
         public Gradient BackgroundGradient 
         {
-            set{}
+            set{myBackgroundGradient = value;}
         }
 
         /// <summary>
@@ -698,7 +759,7 @@ namespace Dratalin.HMI
         [Description("The width of the meter's bar. If zero, the bar will be autosized."), Category("Appearance"), Browsable(true), DefaultValue(typeof(int), "0")]
         public int BarWidth
         {
-            set{}
+            set{myBarWidth = value;}
         }
 
         /// <summary>
@@ -707,7 +768,7 @@ namespace Dratalin.HMI
         [Description("The color used for the meter's bar. The default is Aqua"), Category("Appearance"), Browsable(true)]
         public Color BarColor
         {
-            set{}
+            set{myBar.ColorStart = value;}
         }
 
 		/// <summary>
@@ -715,12 +776,12 @@ namespace Dratalin.HMI
 		/// </summary>
 		public Color BarGradientColor
 		{
-			set{}
+			set{myBar.ColorEnd = value;}
 		}
 
 		public Gradient BarGradient 
 		{
-			set{}
+			set{myBar.Direction = value.Direction;}
 		}
 
         /// <summary>
@@ -730,7 +791,7 @@ namespace Dratalin.HMI
         [Browsable(true), Category("Appearance"), Description("The color used for the meter's bar background. The default is Silver")]
         public Color BarBackColor
         {
-            set{}
+            set{myBarBack.ColorStart = value;}
         }
 
 		/// <summary>
@@ -738,11 +799,11 @@ namespace Dratalin.HMI
 		/// </summary>
 		public Color BarBackGradientColor
 		{
-			set{}
+			set{myBarBack.ColorEnd = value;}
 		}
 		public Gradient BarBackgroundGradient 
 		{
-			set{}
+			set{myBarBack.Direction = value.Direction;}
 		}
 
 		/// <summary>
@@ -751,7 +812,7 @@ namespace Dratalin.HMI
 		[Category("Alarms"), Browsable(true), Description("Enables or disables the low alarm display"), DefaultValue(false)]
 		public bool LowAlarmEnable
 		{
-			set{}
+			set{myLowAlarmEnable = value; myScale.LowAlarmEnable = value;}
 		}
 
 		/// <summary>
@@ -760,7 +821,7 @@ namespace Dratalin.HMI
 		[Category("Alarms"), Browsable(true), DefaultValue(false), Description("Enables or disables the high alarm display. The default is false")]
 		public bool HighAlarmEnable
 		{
-			set{}
+			set{myHighAlarmEnable = value; myScale.HighAlarmEnable = value;}
 		}
 
 		/// <summary>
@@ -769,7 +830,7 @@ namespace Dratalin.HMI
 		[Browsable(true), Category("Alarms"), Description("The value used for the low alarm"), DefaultValue(2.5)]
 		public double LowAlarmValue
 		{
-			set{}
+			set{myLowAlarmValue = value; myScale.LowAlarmValue = value;}
 		}
 		/// <summary>
 		/// Value used for the high alarm
@@ -779,7 +840,7 @@ namespace Dratalin.HMI
 		[DefaultValue(7.5), Browsable(true), Category("Alarms"), Description("")]
 		public double HighAlarmValue
 		{
-			set{}
+			set{myHighAlarmValue = value; myScale.HighAlarmValue = value;}
 		}
 
 		/// <summary>
@@ -790,7 +851,7 @@ namespace Dratalin.HMI
 		[Category("Alarms"), Description("The color used for the low alarm"), Browsable(true)]
 		public Color LowAlarmColor
 		{
-			set{}
+			set{myLowAlarm.ColorStart = value; myScale.LowAlarmColor = value;}
 		}
 
 		/// <summary>
@@ -799,11 +860,11 @@ namespace Dratalin.HMI
 		/// </summary>
 		public Color LowAlarmGradientColor
 		{
-			set{}
+			set{myLowAlarm.ColorEnd = value;}
 		}
 		public Gradient LowAlarmGradient 
 		{
-			set{}
+			set{myLowAlarm.Direction = value.Direction;}
 		}
 
 		/// <summary>
@@ -814,24 +875,56 @@ namespace Dratalin.HMI
 		[Category("Alarms"), Browsable(true), Description("The color used for the high alarm")]
 		public Color HighAlarmColor
 		{
-			set{}
+			set{myHighAlarm.ColorStart = value; myScale.HighAlarmColor = value;}
 		}
 
 		
 		public Color HighAlarmGradientColor
 		{
-			set{}
+			set{myHighAlarm.ColorEnd = value;}
 		}
 		public Gradient HighAlarmGradient 
 		{
-			set{}
+			set{myHighAlarm.Direction = value.Direction;}
 		}
 
 		// vertical meter display handlers
 		//-----------------------------------------------------------------
         protected void DrawVerticalBar(Graphics G, Rectangle bounds)
         {
+            DrawBar(G, bounds, true);
+        }
 
+        /// <summary>
+        /// The readout under the face; in the rest the scale on the left and the bar (BarWidth, or a
+        /// third of the face) on its right, or the scale on top and the bar under it.
+        /// </summary>
+        private void DrawBar(Graphics G, Rectangle bounds, bool vertical)
+        {
+            MeterParts.DrawReadout(G, bounds, myDisplay, myValue, false);
+            Rectangle r = MeterParts.Face(bounds, myDisplay, false);
+            int width = myBarWidth > 0 ? myBarWidth : (vertical ? r.Width : r.Height) / 3;
+            Rectangle scale = vertical ? new Rectangle(r.X, r.Y, r.Width - width - 4, r.Height) : new Rectangle(r.X, r.Y, r.Width, r.Height - width - 4);
+            Rectangle bar = myScale.BarRectangle(scale, width);
+            Gradient fill = Fill(myValue, false);
+            myScale.Draw(G, scale);
+            if(myQuickDrawMode && vertical)
+                DrawQuickBarV(G, bar, myValue);
+            else if(myQuickDrawMode)
+                DrawQuickBarH(G, bar, myValue);
+            else if(vertical)
+                DrawBarV(G, bar, myValue, fill.ColorStart, fill.ColorEnd, myBarBack.ColorStart);
+            else
+                DrawBarH(G, bar, myValue, fill.ColorStart, fill.ColorEnd, myBarBack.ColorStart);
+        }
+
+        /// <summary>
+        /// The fill for BarValue, in the bar's (or an alarm's) colour, flat in quick draw mode.
+        /// </summary>
+        private Gradient Fill(double BarValue, bool quick)
+        {
+            Gradient fill = MeterParts.AlarmFill(BarValue, myLowAlarmEnable, myLowAlarmValue, myLowAlarm, myHighAlarmEnable, myHighAlarmValue, myHighAlarm, myBar);
+            return quick ? new Gradient(fill.ColorStart, fill.ColorStart, Direction.None) : fill;
         }
 
         /// <summary>
@@ -841,6 +934,8 @@ namespace Dratalin.HMI
         protected void DrawBarV(Graphics G, Rectangle bounds, 
             double BarValue, Color FaceColor1, Color FaceColor2, Color ShadowColor)
         {
+            MeterParts.FillBar(G, bounds, MeterParts.Fraction(BarValue, myMinValue, myMaxValue), true,
+                new Gradient(ShadowColor, myBarBack.ColorEnd, myBarBack.Direction), new Gradient(FaceColor1, FaceColor2, myBar.Direction));
         }
 
 
@@ -849,16 +944,21 @@ namespace Dratalin.HMI
         /// </summary>
         protected void DrawQuickBarV(Graphics G, Rectangle BarRegion, double BarValue)
         {
+            MeterParts.FillBar(G, BarRegion, MeterParts.Fraction(BarValue, myMinValue, myMaxValue), true,
+                new Gradient(myBarBack.ColorStart, myBarBack.ColorStart, Direction.None), Fill(BarValue, true));
         }
 
 		// horizontal meter display handlers
 		//-----------------------------------------------------------------
         protected void DrawHorizontalBar(Graphics G, Rectangle bounds)
         {
+            DrawBar(G, bounds, false);
         }
 
         protected void DrawBarH(Graphics G, Rectangle bounds, double BarValue, Color FaceColor1, Color FaceColor2, Color ShadowColor)
         {
+            MeterParts.FillBar(G, bounds, MeterParts.Fraction(BarValue, myMinValue, myMaxValue), false,
+                new Gradient(ShadowColor, myBarBack.ColorEnd, myBarBack.Direction), new Gradient(FaceColor1, FaceColor2, myBar.Direction));
         }
 
         /// <summary>
@@ -866,21 +966,35 @@ namespace Dratalin.HMI
         /// </summary>
         protected void DrawQuickBarH(Graphics G, Rectangle BarRegion, double BarValue)
         {
+            MeterParts.FillBar(G, BarRegion, MeterParts.Fraction(BarValue, myMinValue, myMaxValue), false,
+                new Gradient(myBarBack.ColorStart, myBarBack.ColorStart, Direction.None), Fill(BarValue, true));
         }
 
         protected override void Dispose(bool disposing)
         {
+            base.Dispose(disposing);
         }
 
+        /// <summary>
+        /// A meter wider than tall is horizontal, with its scale above the bar.
+        /// </summary>
         protected override void OnResize(EventArgs e)
         {
+            base.OnResize(e);
+            myScale.Placement = Width > Height ? AxisPlacement.Top : AxisPlacement.Left;
+            Invalidate();
         }
 
+		/// <summary>
+		/// Left empty: OnPaint paints the whole client area, background included.
+		/// </summary>
 		protected override void OnPaintBackground(PaintEventArgs e)
 		{
 		}
         protected override void OnPaint(PaintEventArgs e)
         {
+            MeterParts.Paint(myBuffer, e, this, new Gradient(BackColor, myBackgroundGradientColor, myBackgroundGradient.Direction),
+                myBorderStyle, myBorderColor, myBorderShadowColor, myBorderSize, myCaption, Width > Height ? (Action<Graphics, Rectangle>)DrawHorizontalBar : DrawVerticalBar);
         }
     }
 }
@@ -900,14 +1014,19 @@ namespace Dratalin.HMI
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), Browsable(false)]
         public Control ControlRef
         {
-            set { }
+            set { myControlRef = value; }
         }
+        private Control myControlRef;
 
 		/// <summary>
 		/// Notifies the control held in ControlRef.
 		/// </summary>
 		public void NotifyControl()
 		{
+			if (myControlRef is BaseGraph)
+				((BaseGraph)myControlRef).SubComponentChanged(GetType());
+			else if (myControlRef != null)
+				myControlRef.Invalidate();
 		}
 	}
 }

@@ -18,8 +18,21 @@ namespace Dratalin.HMI
 	]
 	public class MwTextBox : System.Windows.Forms.Control
 	{
+		private MwBaseTextBox textBox = new MwBaseTextBox();
+		private Dratalin.HMI.MwBorderStyle borderStyle = Dratalin.HMI.MwBorderStyle.Fixed3d;
+		private Color borderColor = Color.Black;
+		private Color borderShadowColor = Color.LightGray;
+		private short borderSize = 1;
+		private bool autoSize = true;
+		private bool selectAll;
+		private double maxLimit;
+		private double minLimit;
+
 		public MwTextBox()
 		{
+			textBox.BorderStyle = System.Windows.Forms.BorderStyle.None;
+			textBox.GotFocus += delegate { if (selectAll) textBox.SelectAll(); };
+			Controls.Add(textBox);
 		}
 
 		#region additional designer properties
@@ -32,8 +45,13 @@ namespace Dratalin.HMI
 		]
 		public override string Text
 		{
+			get
+			{
+				return textBox.Text;
+			}
 			set
 			{
+				textBox.Text = value;
 			}
 		}
 
@@ -46,6 +64,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				textBox.TextAlign = MwLabel.Column(value);
 			}
 		}
 
@@ -58,6 +77,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				base.BackColor = value;
+				textBox.BackColor = value;
 			}
 		}
 
@@ -70,6 +91,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				base.ForeColor = value;
+				textBox.ForeColor = value;
 			}
 		}
 
@@ -82,6 +105,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				borderStyle = value;
+				LayoutControls(null);
 			}
 		}
 
@@ -94,6 +119,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				borderColor = value;
+				Invalidate();
 			}
 		}
 
@@ -106,6 +133,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				borderShadowColor = value;
+				Invalidate();
 			}
 		}
 
@@ -119,6 +148,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				borderSize = value;
+				SizeControl(null);
 			}
 		}
 
@@ -132,6 +163,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				autoSize = value;
+				SizeControl(null);
 			}
 		}
 
@@ -145,6 +178,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				textBox.AcceptsReturn = value;
 			}
 		}
 
@@ -158,6 +192,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				textBox.AcceptsTab = value;
 			}
 		}
 
@@ -171,6 +206,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				textBox.MaxLength = value;
 			}
 		}
 
@@ -184,6 +220,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				textBox.Multiline = value;
+				SizeControl(null);
 			}
 		}
 
@@ -197,6 +235,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				textBox.PasswordChar = value;
 			}
 		}
 
@@ -210,6 +249,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				textBox.ReadOnlyText = value;
 			}
 		}
 
@@ -222,6 +262,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				textBox.ScrollBars = value;
 			}
 		}
 
@@ -235,6 +276,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				textBox.WordWrap = value;
 			}
 		}
 
@@ -249,8 +291,13 @@ namespace Dratalin.HMI
 		]
 		public bool Modified
 		{
+			get
+			{
+				return textBox.Modified;
+			}
 			set
 			{
+				textBox.Modified = value;
 			}
 		}
 
@@ -265,8 +312,13 @@ namespace Dratalin.HMI
 		]
 		public string SelectedText
 		{
+			get
+			{
+				return textBox.SelectedText;
+			}
 			set
 			{
+				textBox.SelectedText = value;
 			}
 		}
 
@@ -277,8 +329,13 @@ namespace Dratalin.HMI
 		]
 		public int SelectionLength
 		{
+			get
+			{
+				return textBox.SelectionLength;
+			}
 			set
 			{
+				textBox.SelectionLength = value;
 			}
 		}
 
@@ -289,8 +346,13 @@ namespace Dratalin.HMI
 		]
 		public int SelectionStart
 		{
+			get
+			{
+				return textBox.SelectionStart;
+			}
 			set
 			{
+				textBox.SelectionStart = value;
 			}
 		}
 		[
@@ -302,8 +364,7 @@ namespace Dratalin.HMI
 		{
 			get
 			{
-				// The getter always returns 0, whatever Text was set to.
-				return 0;
+				return textBox.TextLength;
 			}
 		}
 		[
@@ -316,6 +377,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				selectAll = value;
 			}
 		}
 
@@ -334,6 +396,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				textBox.Font = value;
+				SizeControl(null);
 			}
 		}
 		[
@@ -344,8 +408,7 @@ namespace Dratalin.HMI
 		{
 			get
 			{
-				// The getter always returns false, so focus cannot be read through this member.
-				return false;
+				return textBox.Focused;
 			}
 		}
 		/// <summary>
@@ -366,6 +429,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				base.Tag = value;
 			}
 		}
 
@@ -381,6 +445,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				maxLimit = value;
 			}
 		}
 
@@ -393,6 +458,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				minLimit = value;
 			}
 		}
 		#endregion
@@ -400,54 +466,55 @@ namespace Dratalin.HMI
 		#region extra event handlers
 		/// <summary>
 		/// The new keyword hides the base event. Handlers added here are not added to the base
-		/// Control event, and this accessor body stores nothing.
+		/// Control event but to the inner MwBaseTextBox.
 		/// </summary>
 		public new event EventHandler TextChanged
 		{
-			add{}
-			remove{}
+			add{textBox.TextChanged += value;}
+			remove{textBox.TextChanged -= value;}
 		}
 		protected override void OnGotFocus(EventArgs a)
 		{
+			textBox.Focus();
 		}
 		/// <summary>
-		/// This hides the base GotFocus. This accessor keeps no handler, and the same holds for the
-		/// other event accessors below.
+		/// This hides the base GotFocus. The handler goes to the inner text box, and the same holds
+		/// for the other event accessors below.
 		/// </summary>
 		public new event EventHandler GotFocus
 		{
-			add{}
-			remove{}
+			add{textBox.GotFocus += value;}
+			remove{textBox.GotFocus -= value;}
 		}
 		public new event EventHandler LostFocus
 		{
-			add{}
-			remove{}
+			add{textBox.LostFocus += value;}
+			remove{textBox.LostFocus -= value;}
 		}
 		public new event KeyEventHandler KeyDown
 		{
-			add{}
-			remove{}
+			add{textBox.KeyDown += value;}
+			remove{textBox.KeyDown -= value;}
 		}
 		public new event KeyEventHandler KeyUp
 		{
-			add{}
-			remove{}
+			add{textBox.KeyUp += value;}
+			remove{textBox.KeyUp -= value;}
 		}
 		public new event KeyPressEventHandler KeyPress
 		{
-			add{}
-			remove{}
+			add{textBox.KeyPress += value;}
+			remove{textBox.KeyPress -= value;}
 		}
 		public new event System.ComponentModel.CancelEventHandler Validating
 		{
-			add{}
-			remove{}
+			add{textBox.Validating += value;}
+			remove{textBox.Validating -= value;}
 		}
 		public new event EventHandler Validated
 		{
-			add{}
-			remove{}
+			add{textBox.Validated += value;}
+			remove{textBox.Validated -= value;}
 		}
 		#endregion
 
@@ -455,42 +522,55 @@ namespace Dratalin.HMI
 		/// The first argument is the start position and the second the selection length, matching
 		/// SelectionStart and SelectionLength.
 		/// </summary>
-		public void SelectText(int a, int b){}
-		public void Focus(){}
+		public void SelectText(int a, int b){textBox.Select(a, b);}
+		public void Focus(){textBox.Focus();}
 
 		#region sizing/layout
 		protected void SizeControl(Graphics a)
 		{
+			if (autoSize && !textBox.Multiline)
+				Height = textBox.PreferredHeight + 2 * borderSize;
+			LayoutControls(a);
 		}
 		protected void LayoutControls(Graphics a)
 		{
+			textBox.Bounds = new Rectangle(borderSize, borderSize, Width - 2 * borderSize, Height - 2 * borderSize);
+			Invalidate();
 		}
 		#endregion
         
 		protected override void Dispose(bool a)
 		{
+			base.Dispose(a);
 		}
 		#region event handlers
 		protected override void OnPaintBackground(PaintEventArgs a)
 		{
+			a.Graphics.Clear(BackColor);
 		}
 		protected override void OnPaint(PaintEventArgs a)
 		{
+			DrawPanel.DrawBorder(a.Graphics, ClientRectangle, (BorderStyle)borderStyle, borderColor, borderShadowColor, borderSize);
 		}
 		protected override void OnResize(EventArgs a)
 		{
+			SizeControl(null);
 		}
 		protected override void OnEnabledChanged(EventArgs a)
 		{
+			base.OnEnabledChanged(a);
+			Invalidate();
 		}
 		#endregion
 
 		public void ScrollToCaret()
 		{
+			textBox.ScrollToCaret();
 		}
 
 		public void SelectAll()
 		{
+			textBox.SelectAll();
 		}
 	}
 	#endregion
@@ -505,19 +585,24 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				ReadOnly = value;
 			}
 		}
 		protected override void OnKeyDown(KeyEventArgs a)
 		{
+			base.OnKeyDown(a);
 		}
 		protected override void OnKeyUp(KeyEventArgs a)
 		{
+			base.OnKeyUp(a);
 		}
 		protected override void OnKeyPress(KeyPressEventArgs a)
 		{
+			base.OnKeyPress(a);
 		}
 		protected override void OnTextChanged(System.EventArgs a)
 		{
+			base.OnTextChanged(a);
 		}
 	}
 	#endregion
@@ -535,6 +620,10 @@ namespace Dratalin.HMI
 	]
 	public class AlarmedLinearScale : Dratalin.HMI.LinearScale
 	{
+		private bool lowAlarmEnable, highAlarmEnable;
+		private double lowAlarmValue, highAlarmValue;
+		private Color lowAlarmColor = Color.Blue, highAlarmColor = Color.Red;
+
 		/// <summary>
 		/// A parameterless constructor lets the visual designer create the control from the
 		/// toolbox.
@@ -548,6 +637,7 @@ namespace Dratalin.HMI
 		/// <param name="placement">The axis placement</param>
 		public AlarmedLinearScale(Dratalin.HMI.AxisPlacement placement) 
 		{
+			this.Placement = placement;
 		}
 		/// <summary>
 		/// Creates an AlarmedLinearScale control with the specified properties
@@ -581,6 +671,16 @@ namespace Dratalin.HMI
 			System.Drawing.Color alarmHighColor
 			)
 		{
+			this.MinValue = minValue;
+			this.MaxValue = maxValue;
+			this.MinorTickCount = numMinorDivs;
+			this.MajorTickCount = numMajorDivs;
+			this.MajorTickColor = this.MinorTickColor = this.TickLabelColor = color;
+			this.LabelFont = font;
+			this.lowAlarmValue = alarmLowVal;
+			this.highAlarmValue = alarmHighVal;
+			this.lowAlarmColor = alarmLowColor;
+			this.highAlarmColor = alarmHighColor;
 		}
 		//device properties
 
@@ -592,6 +692,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				this.lowAlarmEnable = value;
 			}
 		}
 	
@@ -603,6 +704,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				this.highAlarmEnable = value;
 			}
 		}
 
@@ -614,6 +716,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				this.lowAlarmValue = value;
 			}
 		}
 
@@ -625,6 +728,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				this.highAlarmValue = value;
 			}
 		}
 
@@ -636,6 +740,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				this.lowAlarmColor = value;
 			}
 		}
 
@@ -647,6 +752,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				this.highAlarmColor = value;
 			}
 		}
 
@@ -655,9 +761,33 @@ namespace Dratalin.HMI
 		/// </summary>
 		protected override void DrawLeft(Graphics a, Rectangle b)
 		{
+			base.DrawLeft(a, b);
+			this.DrawAlarms(a, b, new Rectangle(b.Right - 4, 0, 4, 0));
 		}
 		protected override void DrawTop(Graphics a, Rectangle b)
 		{
+			base.DrawTop(a, b);
+			this.DrawAlarms(a, b, new Rectangle(0, b.Bottom - 4, 0, 4));
+		}
+		/// <summary>
+		/// Draws the enabled alarm bands (MinValue to LowAlarmValue, HighAlarmValue to MaxValue) into the
+		/// strip along the ticks; the strip's zero extent is the scale's direction.
+		/// </summary>
+		private void DrawAlarms(Graphics g, Rectangle r, Rectangle strip)
+		{
+			float min = this.ValueToPixel(r, (double)this.myMinValue), max = this.ValueToPixel(r, (double)this.myMaxValue);
+			float low = this.ValueToPixel(r, this.lowAlarmValue), high = this.ValueToPixel(r, this.highAlarmValue);
+			if(this.lowAlarmEnable)
+				this.DrawBand(g, strip, min, low, this.lowAlarmColor);
+			if(this.highAlarmEnable)
+				this.DrawBand(g, strip, high, max, this.highAlarmColor);
+		}
+		private void DrawBand(Graphics g, Rectangle strip, float from, float to, Color color)
+		{
+			if(strip.Width > 0)
+				g.FillRectangle(new SolidBrush(color), strip.X, Math.Min(from, to), strip.Width, Math.Abs(to - from));
+			else
+				g.FillRectangle(new SolidBrush(color), Math.Min(from, to), strip.Y, Math.Abs(to - from), strip.Height);
 		}
 	}
 	#endregion
@@ -673,6 +803,16 @@ namespace Dratalin.HMI
 	]
 	public class MwLabel : System.Windows.Forms.Control{
 
+		private ContentAlignment textAlign = ContentAlignment.TopLeft;
+		private BorderStyle borderStyle = BorderStyle.Fixed3D;
+		private Color borderColor = Color.Black;
+		private Color borderShadowColor = Color.LightGray;
+		private short borderSize = 1;
+		private bool autoSize;
+		private double maxLimit;
+		private double minLimit;
+		private bool transparent;
+
 		public MwLabel(){}
 
 		#region additional designer properties
@@ -686,6 +826,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				textAlign = value;
+				Invalidate();
 			}
 		}
 
@@ -698,6 +840,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				borderStyle = value;
+				Invalidate();
 			}
 		}
 
@@ -710,6 +854,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				borderColor = value;
+				Invalidate();
 			}
 		}
 
@@ -722,6 +868,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				borderShadowColor = value;
+				Invalidate();
 			}
 		}
 
@@ -735,6 +883,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				borderSize = value;
+				Invalidate();
 			}
 		}
 
@@ -748,6 +898,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				autoSize = value;
+				SizeControl();
 			}
 		}
 		[
@@ -763,6 +915,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				base.Tag = value;
 			}
 		}
 
@@ -778,6 +931,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				maxLimit = value;
 			}
 		}
 
@@ -790,6 +944,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				minLimit = value;
 			}
 		}
 
@@ -801,46 +956,96 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				transparent = value;
+				Invalidate();
 			}
 		}
 		#endregion
         
 		protected override void Dispose(bool a)
 		{
+			base.Dispose(a);
 		}
 
 		#region event handlers
 		protected override void OnTextChanged(EventArgs a)
 		{
+			SizeControl();
+			Invalidate();
+			base.OnTextChanged(a);
 		}
 		protected override void OnPaintBackground(PaintEventArgs a)
 		{
+			if (!transparent)
+				a.Graphics.Clear(BackColor);
 		}
 		protected override void OnPaint(PaintEventArgs a)
 		{
+			DrawText(a.Graphics, this, textAlign, DrawPanel.DrawBorder(a.Graphics, ClientRectangle, borderStyle, borderColor, borderShadowColor, borderSize), DrawStringLeft, DrawStringCenter, DrawStringRight);
 		}
 		protected override void OnResize(EventArgs a)
 		{
+			Invalidate();
 		}
 		#endregion
 
 		#region sizing/layout
 		protected void SizeControl()
 		{
+			if (autoSize)
+				Size = LabelSize(this, borderSize);
 		}
 		#endregion
+
+		/// <summary>
+		/// The column of a content alignment as a text box's alignment.
+		/// </summary>
+		internal static HorizontalAlignment Column(ContentAlignment align)
+		{
+			if ((align & (ContentAlignment.TopCenter | ContentAlignment.MiddleCenter | ContentAlignment.BottomCenter)) != 0)
+				return HorizontalAlignment.Center;
+			return (align & (ContentAlignment.TopRight | ContentAlignment.MiddleRight | ContentAlignment.BottomRight)) != 0 ? HorizontalAlignment.Right : HorizontalAlignment.Left;
+		}
+
+		/// <summary>
+		/// The size that fits a label's text inside its border.
+		/// </summary>
+		internal static Size LabelSize(Control label, int borderSize)
+		{
+			Size text = TextRenderer.MeasureText(label.Text, label.Font);
+			return new Size(text.Width + 2 * borderSize, text.Height + 2 * borderSize);
+		}
+
+		/// <summary>
+		/// Draws a label's text in rect: the row of align moves the rectangle down, the column picks
+		/// the left, centre or right helper.
+		/// </summary>
+		internal static void DrawText(Graphics g, Control label, ContentAlignment align, Rectangle rect, Action<Graphics, SolidBrush, Rectangle, string, Font> left, Action<Graphics, SolidBrush, Rectangle, string, Font> center, Action<Graphics, SolidBrush, Rectangle, string, Font> right)
+		{
+			int height = (int)g.MeasureString(label.Text, label.Font).Height;
+			if ((align & (ContentAlignment.MiddleLeft | ContentAlignment.MiddleCenter | ContentAlignment.MiddleRight)) != 0)
+				rect.Y += (rect.Height - height) / 2;
+			else if ((align & (ContentAlignment.BottomLeft | ContentAlignment.BottomCenter | ContentAlignment.BottomRight)) != 0)
+				rect.Y = rect.Bottom - height;
+			HorizontalAlignment column = Column(align);
+			using (SolidBrush brush = new SolidBrush(label.ForeColor))
+				(column == HorizontalAlignment.Center ? center : column == HorizontalAlignment.Right ? right : left)(g, brush, rect, label.Text, label.Font);
+		}
 
 		/// <summary>
 		/// These three helpers align a string left, right or centred inside the given rectangle.
 		/// </summary>
 		protected void DrawStringLeft(Graphics a, SolidBrush b, Rectangle c, string d, Font e)
 		{
+			a.DrawString(d, e, b, c.X, c.Y);
 		}
 		protected void DrawStringRight(Graphics a, SolidBrush b, Rectangle c, string d, Font e)
 		{
+			a.DrawString(d, e, b, c.Right - a.MeasureString(d, e).Width, c.Y);
 		}
 		protected void DrawStringCenter(Graphics a, SolidBrush b, Rectangle c, string d, Font e)
 		{
+			a.DrawString(d, e, b, c.X + (c.Width - a.MeasureString(d, e).Width) / 2, c.Y);
 		}
 	}
 	#endregion
@@ -856,6 +1061,24 @@ namespace Dratalin.HMI
 	]
 	public class PieChart : System.Windows.Forms.Control
 	{
+		private double[] m_Values = new double[0];
+		private Color m_BackgroundGradientColor = Color.White, m_BorderColor = Color.Black, m_BorderShadowColor = Color.LightGray, m_LabelColor = Color.Black;
+		private Gradient m_BackgroundGradient = Gradient.None;
+		private BorderStyle m_BorderStyle = BorderStyle.FixedSingle;
+		private short m_BorderSize = 1;
+		private Caption m_Caption = new Caption(false, CaptionPlacement.Top, "", Control.DefaultFont, Color.Black);
+		private Font m_LabelFont = Control.DefaultFont;
+		private Color[] m_SliceColors = BaseGraph.DefaultColors;
+		private string[] m_DataLabels;
+		private bool m_ShowDataLabels, m_ShowPercentValues = true, m_ShowValues;
+		private PaintBuffer m_Buffer = new PaintBuffer();
+		private int m_SliceIndex = -1;
+		private EventHandler m_SliceClicked;
+		// Where the pie was drawn last; the selected slice is drawn SliceOffset pixels out of it
+		private Point m_Centre;
+		private int m_Radius;
+		private const int SliceOffset = 6;
+
 		public PieChart()
 		{
 		}
@@ -873,6 +1096,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_Values = value;
+				Invalidate();
 			}
 		}
 
@@ -884,6 +1109,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_BackgroundGradientColor = value;
+				Invalidate();
 			}
 		}
 
@@ -891,6 +1118,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_BackgroundGradient = value;
+				Invalidate();
 			}
 		}
 
@@ -903,6 +1132,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_BorderStyle = value;
+				Invalidate();
 			}
 		}
 
@@ -915,6 +1146,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_BorderColor = value;
+				Invalidate();
 			}
 		}
 
@@ -927,6 +1160,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_BorderShadowColor = value;
+				Invalidate();
 			}
 		}
 
@@ -940,6 +1175,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_BorderSize = value;
+				Invalidate();
 			}
 		}
 		/// <summary>
@@ -951,6 +1188,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				base.Font = value;
+				Invalidate();
 			}
 		}
 		[
@@ -962,6 +1201,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_Caption.Color = value;
+				Invalidate();
 			}
 		}
 		[
@@ -973,6 +1214,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_Caption.Font = value;
+				Invalidate();
 			}
 		}
 		[
@@ -984,6 +1227,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_Caption.Placement = value;
+				Invalidate();
 			}
 		}
 		[
@@ -996,6 +1241,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_Caption.Text.Text = value;
+				Invalidate();
 			}
 		}
 		[
@@ -1008,6 +1255,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_Caption.Visible = value;
+				Invalidate();
 			}
 		}
 		[
@@ -1019,6 +1268,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_LabelFont = value;
+				Invalidate();
 			}
 		}
 		[
@@ -1030,6 +1281,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_LabelColor = value;
+				Invalidate();
 			}
 		}
 		/// <summary>
@@ -1053,6 +1306,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_SliceColors = value;
+				Invalidate();
 			}
 		}
 
@@ -1076,6 +1331,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_DataLabels = value;
+				Invalidate();
 			}
 		}
 
@@ -1089,6 +1346,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_ShowDataLabels = value;
+				Invalidate();
 			}
 		}
 
@@ -1102,6 +1361,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_ShowPercentValues = value;
+				Invalidate();
 			}
 		}
 
@@ -1115,6 +1376,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_ShowValues = value;
+				Invalidate();
 			}
 		}
 
@@ -1131,43 +1394,97 @@ namespace Dratalin.HMI
 		{
 			get
 			{
-				// The getter always returns 0.
-				return 0;
+				return m_SliceIndex;
 			}
 		}
 		#endregion
 
 		#region extra event handler
 		/// <summary>
-		/// SliceClicked is this control's own event. Its accessors keep no handler.
+		/// SliceClicked is this control's own event.
 		/// </summary>
 		public event System.EventHandler SliceClicked
 		{
 			add{}
-			remove{}
+			remove{m_SliceClicked -= value;}
 		}
 		#endregion
         
 		protected override void Dispose(bool a)
 		{
+			base.Dispose(a);
 		}
 		#region event handlers
 		protected override void OnResize(EventArgs a)
 		{
+			Invalidate();
 		}
 		protected override void OnPaintBackground(PaintEventArgs a)
 		{
 		}
 		protected override void OnPaint(PaintEventArgs a)
 		{
+			if (Width <= 0 || Height <= 0)
+				return;
+			m_Buffer.Init(a.Graphics, ClientRectangle);
+			Graphics g = m_Buffer.Graphics;
+			new Gradient(BackColor, m_BackgroundGradientColor, m_BackgroundGradient.Direction).DrawGradient(g, ClientRectangle);
+			Rectangle r = DrawPanel.DrawBorder(g, ClientRectangle, m_BorderStyle, m_BorderColor, m_BorderShadowColor, m_BorderSize);
+			DrawChart(g, m_Caption.Draw(g, r));
+			m_Buffer.Flush();
 		}
+
+		/// <summary>
+		/// A click inside the pie selects the slice under it and raises SliceClicked.
+		/// </summary>
 		protected override void OnMouseDown(MouseEventArgs a)
 		{
+			base.OnMouseDown(a);
+			double dx = a.X - m_Centre.X, dy = a.Y - m_Centre.Y, total = 0, angle = 0;
+			if (dx * dx + dy * dy > (m_Radius + SliceOffset) * (m_Radius + SliceOffset))
+				return;
+			foreach (double v in m_Values)
+				total += v;
+			// Degrees clockwise from twelve o'clock, where the first slice starts
+			double click = (Math.Atan2(dy, dx) * 180 / Math.PI + 450) % 360;
+			for (int i = 0; i < m_Values.Length; i++)
+			{
+				angle += 360 * m_Values[i] / total;
+				if (click < angle)
+				{
+					m_SliceIndex = i;
+					if (m_SliceClicked != null)
+						m_SliceClicked(this, EventArgs.Empty);
+					Invalidate();
+					return;
+				}
+			}
 		}
 		#endregion
 
 		protected void DrawChart(Graphics a, Rectangle b)
 		{
+			// Slices clockwise from twelve o'clock, each with its text half way out
+			double total = 0, start = -90;
+			foreach (double v in m_Values)
+				total += v;
+			m_Centre = new Point(b.Left + b.Width / 2, b.Top + b.Height / 2);
+			m_Radius = Math.Min(b.Width, b.Height) / 2 - SliceOffset - 1;
+			if (total == 0 || m_Radius <= 0)
+				return;
+			StringFormat f = new StringFormat();
+			f.Alignment = f.LineAlignment = StringAlignment.Center;
+			using (Pen pen = new Pen(m_LabelColor))
+			using (Brush text = new SolidBrush(m_LabelColor))
+				for (int i = 0; i < m_Values.Length; i++)
+				{
+					double sweep = 360 * m_Values[i] / total, mid = (start + sweep / 2) * Math.PI / 180;
+					using (SolidBrush brush = new SolidBrush(m_SliceColors[i % m_SliceColors.Length]))
+						FillSlice(a, brush, pen, m_Centre, m_Radius, start, sweep, i == m_SliceIndex ? SliceOffset : 0);
+					a.DrawString(PercentBarChart.DataText(m_DataLabels, m_ShowDataLabels, m_ShowValues, m_ShowPercentValues, m_Values, i, total), m_LabelFont, text,
+						(float)(m_Centre.X + m_Radius * 0.6 * Math.Cos(mid)), (float)(m_Centre.Y + m_Radius * 0.6 * Math.Sin(mid)), f);
+					start += sweep;
+				}
 		}
 
 		/// <summary>
@@ -1175,6 +1492,12 @@ namespace Dratalin.HMI
 		/// </summary>
 		protected void FillSlice(Graphics a, SolidBrush b, Pen c, Point d, int e, double f, double g, int h)
 		{
+			// d: centre, e: radius, f: start and g: sweep angle (degrees clockwise from three o'clock),
+			// h: distance the slice is moved out from the centre
+			double mid = (f + g / 2) * Math.PI / 180;
+			Rectangle r = new Rectangle(d.X + (int)(h * Math.Cos(mid)) - e, d.Y + (int)(h * Math.Sin(mid)) - e, 2 * e, 2 * e);
+			a.FillPie(b, r, (float)f, (float)g);
+			a.DrawPie(c, r, (float)f, (float)g);
 		}
 	}
 	#endregion
@@ -1186,22 +1509,28 @@ namespace Dratalin.HMI
 	/// </summary>
 	public class ExceptionNotification
 	{
+		private Exception exception;
+		private bool flag;
+
 		public bool Flag
 		{
 			get
 			{
-				// The getter always returns false.
-				return false;
+				return flag;
 			}
 		}
 		public Exception Exception
 		{
 			set
 			{
+				exception = value;
+				flag = true;
 			}
 		}
 		public void Clear()
 		{
+			exception = null;
+			flag = false;
 		}
 	}
 	#endregion
@@ -1221,12 +1550,24 @@ namespace Dratalin.HMI
 	]
 	public class ScrollableAxis : Axis
 	{
+		private int m_DisplaySize = 100;
+		private Color m_BackColor = Color.Empty;
+		internal int BufferSize = 1000;
+		internal double StepSize = 1.0;
+		internal bool DateTimeMode;
+
+		/// <summary>
+		/// Gives the label of an x value in date/time mode.
+		/// </summary>
+		internal Func<double, string> TimeLabel;
+
 		public ScrollableAxis() 
 		{
 		}
 
 		public ScrollableAxis(AxisPlacement placement) 
 		{
+			m_Placement = placement;
 		}
 
 		/// <summary>
@@ -1245,6 +1586,33 @@ namespace Dratalin.HMI
 			AxisPlacement layout
 			)
 		{
+			m_MinorTickCount = numMinorDivs;
+			Partition = numMajorDivs;
+			m_TickLabelColor = color;
+			m_MajorTickColor = m_MinorTickColor = pen;
+			m_BackColor = backColor;
+			m_LabelFont = font;
+			DisplaySize = axisSize;
+			m_Units = stamp;
+			m_Placement = layout;
+		}
+
+		/// <summary>
+		/// The number of labelled divisions of the axis.
+		/// </summary>
+		internal int Partition
+		{
+			get { return m_MajorTickCount; }
+			set { m_MajorTickCount = value; }
+		}
+
+		/// <summary>
+		/// The number of samples the axis shows: MaxValue stays DisplaySize above MinValue.
+		/// </summary>
+		internal int DisplaySize
+		{
+			get { return m_DisplaySize; }
+			set { m_DisplaySize = value; MaxValue = m_MinValue + value; }
 		}
 
 		#region Overridden settings
@@ -1259,6 +1627,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				m_MaxValue = value + m_DisplaySize;
+				base.MinValue = value;
 			}
 		}
 
@@ -1273,12 +1643,31 @@ namespace Dratalin.HMI
 		{
 			set
 			{
+				base.MaxValue = value;
 			}
 		}
 		#endregion
 
+		/// <summary>
+		/// The label at x: the sample number divided by StepSize, or its time in date/time mode.
+		/// </summary>
+		private string Label(double x)
+		{
+			return DateTimeMode && TimeLabel != null ? TimeLabel(x) : (x / StepSize).ToString("F" + m_LabelPrecision);
+		}
+
 		protected override void DrawBottom(Graphics a, Rectangle b)
 		{
+			// Partition divisions across the window, labelled as far as the labels fit
+			Hashtable major = new Hashtable(), minor = new Hashtable();
+			double[] ticks = TickValues(false);
+			float fit = Math.Max(1, b.Width / (a.MeasureString(Label(m_MinValue), m_LabelFont).Width + 10));
+			int every = (int)Math.Ceiling(Partition / fit);
+			for (int i = 0; i < ticks.Length; i++)
+				major[ticks[i]] = i % every == 0 ? Label(ticks[i]) : null;
+			foreach (double x in TickValues(true))
+				minor[x] = null;
+			DrawBottom(a, b, major, minor);
 		}
 		/// <summary>
 		/// This overload takes two hashtables in addition to the base DrawBottom's graphics and
@@ -1286,6 +1675,14 @@ namespace Dratalin.HMI
 		/// </summary>
 		protected virtual void DrawBottom(Graphics a, Rectangle b, System.Collections.Hashtable c, System.Collections.Hashtable d)
 		{
+			// c: the major ticks' x values with their labels; d: the minor ticks' x values
+			if (m_BackColor != Color.Empty)
+				using (Brush brush = new SolidBrush(m_BackColor))
+					a.FillRectangle(brush, b);
+			foreach (double x in d.Keys)
+				DrawTick(a, b, x, false, null);
+			foreach (DictionaryEntry e in c)
+				DrawTick(a, b, (double)e.Key, true, (string)e.Value);
 		}
 	}
 	#endregion
