@@ -33,11 +33,11 @@ static class Program
 		var xy = Add(new XYGraph(), 250, 200);
 		xy.XYValues = new double[,] { { 0, 1, 2, 3 }, { 1, 3, 2, 4 } };
 		var bars = Add(new BarChart(), 250, 200);
-		bars.Value = new double[] { 3, 5, 2 };
+		bars.Value = new double[,] { { 0, 1, 2 }, { 3, 5, 2 } };
 		Add(new PercentBarChart(), 200, 200).Values = new double[] { 20, 30, 50 };
 		Add(new PieChart(), 200, 200).Values = new double[] { 20, 30, 50 };
 
-		Add(new VellaFen(), 90, 40).Text = "Start,Stop";
+		Add(new VellaFen { Type = ButtonType.Switch }, 90, 40).Text = "Start,Stop";
 		var keypad = Add(new Keypad { Columns = 3 }, 120, 120);
 		foreach (string key in new[] { "1", "2", "3", "4", "5", "6" })
 			keypad.Buttons.Insert(keypad.Buttons.Count, new KeypadButton { Text = key });

@@ -951,6 +951,7 @@ namespace Dratalin.GI
 		/// <summary>
 		/// Event fired when cursor has changed after mouse down.
 		/// </summary>
+		/// <remarks>The sender is an object[] of the Y values (one per plot) of the record at the cursor.</remarks>
 		public event System.EventHandler CursorChanged
 		{
 			// Explicit add and remove accessors. Handler storage is decided here rather than by a

@@ -239,6 +239,31 @@ namespace Dratalin.HMI {
       protected void DrawMinorTicks(
          Graphics g,int r,Rectangle rect,Point center,int i)
       {
+         int count = (majorTickCount - 1) * (minorTickCount + 1);
+         DrawTick(g, r, rect, center, TickLength(rect, 16), TickColor((double)(minValue + (maxValue - minValue) * i / count), minorTickColor));
+      }
+
+      /// <summary>
+      /// The ticks in an enabled alarm range take the alarm's colour.
+      /// </summary>
+      protected override void DrawMinorTicks(Graphics g, int ticksweep, Rectangle r, Point center, Color color)
+      {
+         int count = (majorTickCount - 1) * (minorTickCount + 1);
+         for(int i = 0; i <= count; i++)
+            DrawMinorTicks(g, startAngle + ticksweep * i / count, r, center, i);
+      }
+
+      protected override void DrawMajorTicks(Graphics g, int ticksweep, Rectangle r, Point center, Color color)
+      {
+         for(int i = 0; i < majorTickCount; i++)
+            DrawMajorTicks(g, startAngle + ticksweep * i / (majorTickCount - 1), r, center, i);
+      }
+
+      private Color TickColor(double value, Color color)
+      {
+         if(lowAlarmEnable && value < lowAlarmValue)
+            return lowAlarmColor;
+         return highAlarmEnable && value > highAlarmValue ? highAlarmColor : color;
       }
 
       /// <summary>
@@ -254,6 +279,7 @@ namespace Dratalin.HMI {
       protected void DrawMajorTicks(
          Graphics g,int r,Rectangle rect,Point center,int i)
       {
+         DrawTick(g, r, rect, center, TickLength(rect, 8), TickColor((double)(minValue + (maxValue - minValue) * i / (majorTickCount - 1)), majorTickColor));
       }
 
       /// <summary>

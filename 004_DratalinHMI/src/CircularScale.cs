@@ -18,56 +18,24 @@ namespace Dratalin.HMI
     {
         #region Fields
         protected decimal minValue = 0, maxValue = 10;
-        protected int majorTickCount = 9, minorTickCount = 4, labelPrecision, startAngle = 150, sweepAngle = 240;
+        protected int majorTickCount = 9, minorTickCount = 4, labelPrecision;
+        /// <summary>
+        /// The angle of MinValue (degrees clockwise from 3 o'clock), the sweep to MaxValue, the value
+        /// the arrow points at and its colour; the owning meter sets them.
+        /// </summary>
+        protected internal int startAngle = 150, sweepAngle = 240;
+        protected internal double value;
+        protected internal Color arrowColor = Color.Black;
+        protected internal bool majorTicksVisible = true;
         protected Font labelFont = new Font("Arial", 8F);
-        protected Color majorTickColor = Color.Red, minorTickColor = Color.Black, labelColor = Color.Black, arrowColor = Color.Black;
-        protected bool circleEnable, arrowEnable = true, majorTicksVisible = true;
-        protected double value;
+        protected Color majorTickColor = Color.Red, minorTickColor = Color.Black, labelColor = Color.Black;
+        protected bool circleEnable, arrowEnable = true;
         protected string[] labels;
         #endregion
 
         public CircularScale()
         {
             UpdateLabels();
-        }
-
-        /// <summary>
-        /// Angle of MinValue in degrees clockwise from 3 o'clock.
-        /// </summary>
-        [Browsable(false)]
-        public int StartAngle
-        {
-            set{this.startAngle = value;}
-        }
-
-        /// <summary>
-        /// Degrees clockwise from StartAngle to the angle of MaxValue.
-        /// </summary>
-        [Browsable(false)]
-        public int SweepAngle
-        {
-            set{this.sweepAngle = value;}
-        }
-
-        /// <summary>
-        /// The value the arrow points at.
-        /// </summary>
-        [Browsable(false)]
-        public double Value
-        {
-            set{this.value = value;}
-        }
-
-        [Browsable(false)]
-        public Color ArrowColor
-        {
-            set{this.arrowColor = value;}
-        }
-
-        [Browsable(false)]
-        public bool MajorTicksVisible
-        {
-            set{this.majorTicksVisible = value;}
         }
 
         #region Properties
@@ -307,12 +275,16 @@ namespace Dratalin.HMI
         /// </summary>
         private void DrawTicks(Graphics g, int ticksweep, Rectangle r, Point center, Color color, int count, float length)
         {
-            Pen pen = new Pen(color);
             for(int i = 0; i <= count; i++)
-            {
-                double angle = this.startAngle + (double)ticksweep * i / count;
-                g.DrawLine(pen, OnCircle(center, angle, Radius(r) - length), OnCircle(center, angle, Radius(r)));
-            }
+                DrawTick(g, this.startAngle + (double)ticksweep * i / count, r, center, length, color);
+        }
+
+        /// <summary>
+        /// One tick of the given length at angle, inward from the edge of the dial r.
+        /// </summary>
+        protected static void DrawTick(Graphics g, double angle, Rectangle r, Point center, float length, Color color)
+        {
+            g.DrawLine(new Pen(color), OnCircle(center, angle, Radius(r) - length), OnCircle(center, angle, Radius(r)));
         }
         #endregion
         #endregion

@@ -56,9 +56,9 @@ namespace Dratalin.HMI {
       [DefaultValue(typeof(double), "0.0")]
       [Description("The control's value. This is the value that will be displayed by the display. If it is greater than the display's resolution, \"OL\" will be displayed. The default = 0.0")]
       public double Value {
-         // This setter is the only accessor and its body is empty, so the value is not stored. The
-         // DefaultValue attribute above tells the designer to emit an assignment only when the
-         // value differs from 0.0. Keep that literal in step with the summary text.
+         // This setter is the only accessor. The DefaultValue attribute above tells the designer
+         // to emit an assignment only when the value differs from 0.0. Keep that literal in step
+         // with the summary text.
          set {
             m_Value = value;
             Invalidate();

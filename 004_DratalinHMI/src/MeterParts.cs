@@ -10,23 +10,6 @@ namespace Dratalin.HMI
 	internal static class MeterParts
 	{
 		/// <summary>
-		/// Paints a meter through its buffer: the background, the border and the caption, then the face
-		/// into the area they leave.
-		/// </summary>
-		internal static void Paint(PaintBuffer buffer, PaintEventArgs e, Control control, Gradient background, BorderStyle style,
-			Color color, Color shadow, short size, Caption caption, Action<Graphics, Rectangle> face)
-		{
-			Rectangle client = control.ClientRectangle;
-			if(client.Width <= 0 || client.Height <= 0)
-				return;
-			buffer.Init(e.Graphics, client);
-			Graphics g = buffer.Graphics;
-			background.DrawGradient(g, client);
-			face(g, caption.Draw(g, DrawPanel.DrawBorder(g, client, style, color, shadow, size)));
-			buffer.Flush();
-		}
-
-		/// <summary>
 		/// The part of r left beside the value readout's band at its top or bottom.
 		/// </summary>
 		internal static Rectangle Face(Rectangle r, ReadOnlyDisplay display, bool top)
@@ -62,16 +45,47 @@ namespace Dratalin.HMI
 			face.DrawGradient(g, vertical ? new Rectangle(bar.X, bar.Bottom - filled, bar.Width, filled) : new Rectangle(bar.X, bar.Y, filled, bar.Height));
 			g.DrawRectangle(Pens.Gray, bar);
 		}
+	}
+
+	/// <summary>
+	/// What a meter has around its face: background (BackColor into BackgroundGradientColor), border,
+	/// caption and value readout, and the buffer it paints through.
+	/// </summary>
+	internal class MeterFrame
+	{
+		internal Caption Caption = new Caption(false, CaptionPlacement.Top, "", new Font("Arial", 8F), Color.Black);
+		internal ReadOnlyDisplay Display = new ReadOnlyDisplay(true, new Font("Arial", 8F), Color.Black, 0);
+		internal BorderStyle BorderStyle = BorderStyle.None;
+		internal Color BorderColor = Color.Black, BorderShadowColor = Color.LightGray, BackgroundGradientColor = Color.White;
+		internal short BorderSize = 1;
+		internal Gradient BackgroundGradient = Gradient.None;
+		private PaintBuffer buffer = new PaintBuffer();
 
 		/// <summary>
-		/// The bar's fill for value: high above an enabled HighAlarmValue, low below an enabled
-		/// LowAlarmValue, else normal.
+		/// Paints the control: background, border and caption, then the face into the area they leave.
 		/// </summary>
-		internal static Gradient AlarmFill(double value, bool lowEnable, double lowValue, Gradient low, bool highEnable, double highValue, Gradient high, Gradient normal)
+		internal void Paint(PaintEventArgs e, Control control, Action<Graphics, Rectangle> face)
 		{
-			if(highEnable && value > highValue)
-				return high;
-			return lowEnable && value < lowValue ? low : normal;
+			Rectangle client = control.ClientRectangle;
+			if(client.Width <= 0 || client.Height <= 0)
+				return;
+			buffer.Init(e.Graphics, client);
+			Graphics g = buffer.Graphics;
+			new Gradient(control.BackColor, BackgroundGradientColor, BackgroundGradient.Direction).DrawGradient(g, client);
+			face(g, Caption.Draw(g, DrawPanel.DrawBorder(g, client, BorderStyle, BorderColor, BorderShadowColor, BorderSize)));
+			buffer.Flush();
+		}
+
+		/// <summary>
+		/// Sets the font of the caption and the readout.
+		/// </summary>
+		internal Font Font
+		{
+			set
+			{
+				Caption.Font = value;
+				Display.Font = value;
+			}
 		}
 	}
 }

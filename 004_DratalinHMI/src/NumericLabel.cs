@@ -8,8 +8,7 @@ using System.ComponentModel;
 namespace Dratalin.HMI
 {
 	/// <summary>
-	/// Design-time description of a label that shows a double; members are empty and only
-	/// attributes matter.
+	/// A label that shows a double with Precision decimal places.
 	/// </summary>
 	[
 	DefaultProperty("Value"),

@@ -154,6 +154,7 @@ namespace Dratalin.HMI
 				if (editWindow != null)
 					editWindow.BackColor = Color.FromArgb(Math.Min((this.BackColor.R & 0x000000f8) + 8, 255),Math.Min((this.BackColor.G & 0x000000f8) + 8, 255),Math.Min((this.BackColor.B & 0x000000f8) + 8, 255));
 				readOnlyEditWindow.BackColor = editWindow.BackColor;
+				SizeControl(backGraphics);
 			}
 		}
 		
@@ -210,6 +211,7 @@ namespace Dratalin.HMI
 				}
 
 				// Invalidate so that control is refreshed when updated
+				SizeControl(backGraphics);
 				this.Invalidate();
 			}
 		}
@@ -766,8 +768,10 @@ namespace Dratalin.HMI
                 this.backGraphics.FillRectangle(backBrush,0, 0, this.ClientRectangle.Width, this.ClientRectangle.Height);
             }
 
-            // Redraw drawing area according to rectangle
-            this.SizeControl(backGraphics);
+            // Redraw drawing area according to rectangle (only for a new buffer: SizeControl
+            // invalidates, so calling it on every paint would paint forever)
+            if (repaintBackground == true)
+                this.SizeControl(backGraphics);
 
 			// Create a quick drawing buffer - much faster look
 			e.Graphics.DrawImage(this.backBuffer,0,0);

@@ -9,8 +9,7 @@ using Microsoft.WindowsCE.Forms;
 namespace Dratalin.HMI
 {
 	/// <summary>
-	/// Design-time description only: every member body is empty, so this file carries attributes
-	/// for the designer and nothing runs here.
+	/// Bars of the Values, each as high as its share of their total.
 	/// </summary>
 	[
 	DesignTimeVisible(true),

@@ -16,6 +16,7 @@ namespace Dratalin.HMI
     public class Slider : System.Windows.Forms.Control
     {
 		private double myValue;
+		private MeterFrame myFrame = new MeterFrame();
 		private decimal myMinValue = 0, myMaxValue = 10;
 		private double myStepSize = 1;
 		/// <summary>
@@ -24,14 +25,6 @@ namespace Dratalin.HMI
 		private double[] myValues;
 		private Movement myMovement = Movement.Vertical;
 		private LinearScale myScale = new LinearScale();
-		private Caption myCaption = new Caption(false, CaptionPlacement.Top, "", new Font("Arial", 8F), Color.Black);
-		private ReadOnlyDisplay myDisplay = new ReadOnlyDisplay(true, new Font("Arial", 8F), Color.Black, 0);
-		private BorderStyle myBorderStyle = BorderStyle.None;
-		private Color myBorderColor = Color.Black, myBorderShadowColor = Color.LightGray;
-		private short myBorderSize = 1;
-		private Color myBackgroundGradientColor = Color.White;
-		private Gradient myBackgroundGradient = Gradient.None;
-		private PaintBuffer myBuffer = new PaintBuffer();
 		/// <summary>
 		/// The area the scale was last drawn in; mouse positions are read against it.
 		/// </summary>
@@ -71,40 +64,40 @@ namespace Dratalin.HMI
 		/// </summary>
 		public Color BackgroundGradientColor
         {
-			set{myBackgroundGradientColor = value;}
+			set{myFrame.BackgroundGradientColor = value;}
 		}
 
 		public Gradient BackgroundGradient
         {
-			set{myBackgroundGradient = value;}
+			set{myFrame.BackgroundGradient = value;}
 		}
 
         [Category("Appearance"), Description("The control's border style")]
 		[Browsable(true)]
 		public BorderStyle BorderStyle
         {
-			set{myBorderStyle = value; Invalidate();}
+			set{myFrame.BorderStyle = value; Invalidate();}
 		}
 
 		[Category("Appearance"), Description("The color of the control's border, if any. The default is Black")]
 		[Browsable(true)]
 		public Color BorderColor
         {
-			set{myBorderColor = value; Invalidate();}
+			set{myFrame.BorderColor = value; Invalidate();}
 		}
 
 		[Category("Appearance"), Description("The color of the control's border shadow, if border style is Fixed3D. The default is LightGray")]
 		[Browsable(true)]
 		public Color BorderShadowColor
         {
-			set{myBorderShadowColor = value; Invalidate();}
+			set{myFrame.BorderShadowColor = value; Invalidate();}
 		}
 
 		[DefaultValue((short)1), Category("Appearance"), Description("The control's border width")]
 		[Browsable(true)]
 		public short BorderSize
         {
-			set{myBorderSize = value; Invalidate();}
+			set{myFrame.BorderSize = value; Invalidate();}
 		}
 
 		/// <summary>
@@ -114,70 +107,70 @@ namespace Dratalin.HMI
 		[Browsable(false)]
 		public override Font Font
         {
-			set{base.Font = value; myDisplay.Font = value; myCaption.Font = value;}
+			set{base.Font = value; myFrame.Font = value;}
 		}
 
 		[Category("Appearance"), Description("The control caption's color. The default is black.")]
 		[Browsable(true)]
 		public Color CaptionColor
         {
-			set{myCaption.Color = value;}
+			set{myFrame.Caption.Color = value;}
 		}
 
 		[Category("Appearance"), Description("The control caption's font.")]
 		[Browsable(true)]
 		public Font CaptionFont
         {
-			set{myCaption.Font = value;}
+			set{myFrame.Caption.Font = value;}
 		}
 
 		[Category("Appearance"), Description("The control caption's placement. The default is Top")]
 		[Browsable(true)]
 		public CaptionPlacement CaptionPlacement
         {
-			set{myCaption.Placement = value;}
+			set{myFrame.Caption.Placement = value;}
 		}
 
 		[DefaultValue(""), Category("Appearance"), Description("The control caption's text")]
 		[Browsable(true)]
 		public string CaptionText
         {
-			set{myCaption.Text.Text = value;}
+			set{myFrame.Caption.Text.Text = value;}
 		}
 
 		[DefaultValue(false), Category("Appearance"), Description("The control caption's visibility. The default is false")]
 		[Browsable(true)]
 		public bool CaptionVisible
         {
-			set{myCaption.Visible = value;}
+			set{myFrame.Caption.Visible = value;}
 		}
 
 		[Category("Appearance"), Description("The color of the control's display of its current value. The default is black")]
 		[Browsable(true)]
 		public Color DisplayValueColor
         {
-			set{myDisplay.Color = value;}
+			set{myFrame.Display.Color = value;}
 		}
 
 		[Category("Appearance"), Description("The font used for the control's display of its current value. The default is Arial 8pt")]
 		[Browsable(true)]
 		public Font DisplayValueFont
         {
-			set{myDisplay.Font = value;}
+			set{myFrame.Display.Font = value;}
 		}
 
 		[DefaultValue(0), Category("Appearance"), Description("The precision (number of decimal places) to be used for the control's display of its current value. The default is 0")]
 		[Browsable(true)]
 		public int DisplayValuePrecision
         {
-			set{myDisplay.Precision = value;}
+			set{myFrame.Display.Precision = value;}
 		}
 
 		[DefaultValue(true), Category("Appearance"), Description("The visibility of the control's display of its current value. The default is true")]
 		[Browsable(true)]
 		public bool DisplayValueVisible
         {
-			set{myDisplay.Visible = value;}
+			set{myFrame.Display.Visible = value;}
 		}
 
 		/// <summary>
@@ -357,8 +350,7 @@ namespace Dratalin.HMI
 		protected override void OnPaintBackground(PaintEventArgs Args) {}
 		protected override void OnPaint(PaintEventArgs Args)
 		{
-			MeterParts.Paint(myBuffer, Args, this, new Gradient(BackColor, myBackgroundGradientColor, myBackgroundGradient.Direction),
-				myBorderStyle, myBorderColor, myBorderShadowColor, myBorderSize, myCaption, myMovement == Movement.Vertical ? (Action<Graphics, Rectangle>)DrawVerticalSlider : DrawHorizontalSlider);
+			myFrame.Paint(Args, this, myMovement == Movement.Vertical ? (Action<Graphics, Rectangle>)DrawVerticalSlider : DrawHorizontalSlider);
 		}
 		protected override void OnMouseDown(MouseEventArgs Args) {base.OnMouseDown(Args); MoveMouse(Args.Location);}
 		protected override void OnMouseMove(MouseEventArgs Args)
@@ -408,8 +400,8 @@ namespace Dratalin.HMI
 		/// </summary>
 		private void DrawSlider(Graphics G, Rectangle R)
 		{
-			MeterParts.DrawReadout(G, R, myDisplay, myValue, false);
-			myFace = MeterParts.Face(R, myDisplay, false);
+			MeterParts.DrawReadout(G, R, myFrame.Display, myValue, false);
+			myFace = MeterParts.Face(R, myFrame.Display, false);
 			myScale.SliderValue = myValue;
 			myScale.Draw(G, myFace);
 			RaiseEvent(PointerPainting, G, myScale.PointerRectangle(myFace));

@@ -443,7 +443,7 @@ namespace Dratalin.HMI
 			Debug.WriteLine(string.Format("DisplaySize {0}",displaySize));
 			// Copies the ring buffer oldest first. The slots from dataPtr to the end come first,
 			// then those before it. With length 5 and dataPtr 2, the order is 2, 3, 4, 0, 1.
-			for (int i=dataPtr ; i < plots[0].DataValue.Length && i < xAxis.DisplaySize; i++) 
+			for (int i=dataPtr ; i < plots[0].DataValue.Length; i++) 
 			{
 				plots[0].WaveForm.DataBuffer[i - dataPtr] = plots[0].DataValue[i];
 			}

@@ -14,17 +14,11 @@ using Microsoft.CompactFramework.Design;
 public class Tank: System.Windows.Forms.Control
 {
     private double myValue;
+    private MeterFrame myFrame = new MeterFrame();
     private decimal myMinValue = 0, myMaxValue = 10;
     private LinearScale myScale = new LinearScale();
-    private Caption myCaption = new Caption(false, CaptionPlacement.Top, "", new Font("Arial", 8F), Color.Black);
-    private ReadOnlyDisplay myDisplay = new ReadOnlyDisplay(true, new Font("Arial", 8F), Color.Black, 0);
-    private BorderStyle myBorderStyle = BorderStyle.None;
-    private Color myBorderColor = Color.Black, myBorderShadowColor = Color.LightGray;
-    private short myBorderSize = 1;
     private int myTankWidth;
-    private Color myFillColor = Color.Aqua, myFillBackColor = Color.Silver, myBackgroundGradientColor = Color.White;
-    private Gradient myBackgroundGradient = Gradient.None;
-    private PaintBuffer myBuffer = new PaintBuffer();
+    private Color myFillColor = Color.Aqua, myFillBackColor = Color.Silver;
 
     public Tank()
     {
@@ -52,7 +46,7 @@ public class Tank: System.Windows.Forms.Control
     [Browsable(true)]
     public System.Windows.Forms.BorderStyle BorderStyle
     {
-        set { myBorderStyle = value; Invalidate(); }
+        set { myFrame.BorderStyle = value; Invalidate(); }
     }
 
     [Category("Appearance")]
@@ -60,7 +54,7 @@ public class Tank: System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Color BorderColor
     {
-        set { myBorderColor = value; Invalidate(); }
+        set { myFrame.BorderColor = value; Invalidate(); }
     }
 
     [Category("Appearance")]
@@ -68,7 +62,7 @@ public class Tank: System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Color BorderShadowColor
     {
-        set { myBorderShadowColor = value; Invalidate(); }
+        set { myFrame.BorderShadowColor = value; Invalidate(); }
     }
 
     /// <summary>
@@ -80,13 +74,13 @@ public class Tank: System.Windows.Forms.Control
     [DefaultValue(typeof(short), "1")]
     public short BorderSize
     {
-        set { myBorderSize = value; Invalidate(); }
+        set { myFrame.BorderSize = value; Invalidate(); }
     }
 
     [Browsable(false)]
     public override System.Drawing.Font Font
     {
-        set { base.Font = value; myDisplay.Font = value; myCaption.Font = value; }
+        set { base.Font = value; myFrame.Font = value; }
     }
 
     [Category("Appearance")]
@@ -94,7 +88,7 @@ public class Tank: System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Color CaptionColor
     {
-        set { myCaption.Color = value; }
+        set { myFrame.Caption.Color = value; }
     }
    
     [Category("Appearance")]
@@ -102,7 +96,7 @@ public class Tank: System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Font CaptionFont
     {
-        set { myCaption.Font = value; }
+        set { myFrame.Caption.Font = value; }
     }
 
     [Category("Appearance")]
@@ -110,7 +104,7 @@ public class Tank: System.Windows.Forms.Control
     [Browsable(true)]
     public CaptionPlacement CaptionPlacement
     {
-        set { myCaption.Placement = value; }
+        set { myFrame.Caption.Placement = value; }
     }
 
     [Category("Appearance")]
@@ -118,7 +112,7 @@ public class Tank: System.Windows.Forms.Control
     [Browsable(true)]
     [DefaultValue(typeof(string), "")]
     public string CaptionText {
-        set { myCaption.Text.Text = value; }
+        set { myFrame.Caption.Text.Text = value; }
     }
 
     [Category("Appearance")]
@@ -127,7 +121,7 @@ public class Tank: System.Windows.Forms.Control
     [DefaultValue(typeof(bool), "false")]
     public bool CaptionVisible
     {
-        set { myCaption.Visible = value; }
+        set { myFrame.Caption.Visible = value; }
     }
    #endregion
 
@@ -138,7 +132,7 @@ public class Tank: System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Color DisplayValueColor
     {
-        set { myDisplay.Color = value; }
+        set { myFrame.Display.Color = value; }
     }
 
     [Category("Appearance")]
@@ -146,7 +140,7 @@ public class Tank: System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Font DisplayValueFont
     {
-        set { myDisplay.Font = value; }
+        set { myFrame.Display.Font = value; }
     }
 
     /// <summary>
@@ -159,7 +153,7 @@ public class Tank: System.Windows.Forms.Control
     [DefaultValue(typeof(int), "0")]
     public int DisplayValuePrecision
     {
-        set { myDisplay.Precision = value; }
+        set { myFrame.Display.Precision = value; }
     }
 
     [Category("Appearance")]
@@ -168,7 +162,7 @@ public class Tank: System.Windows.Forms.Control
     [DefaultValue(typeof(bool), "true")]
     public bool DisplayValueVisible
     {
-        set { myDisplay.Visible = value; }
+        set { myFrame.Display.Visible = value; }
     }
 
     /// <summary>
@@ -290,12 +284,12 @@ public class Tank: System.Windows.Forms.Control
 
     public System.Drawing.Color BackgroundGradientColor
     {
-	set { myBackgroundGradientColor = value; }
+	set { myFrame.BackgroundGradientColor = value; }
     }
 
     public Gradient BackgroundGradient
     {
-	set { myBackgroundGradient = value; }
+	set { myFrame.BackgroundGradient = value; }
     }
     #endregion
 
@@ -321,8 +315,7 @@ public class Tank: System.Windows.Forms.Control
 
     protected override void OnPaint(PaintEventArgs pe)
     {
-        MeterParts.Paint(myBuffer, pe, this, new Gradient(BackColor, myBackgroundGradientColor, myBackgroundGradient.Direction),
-            myBorderStyle, myBorderColor, myBorderShadowColor, myBorderSize, myCaption, DrawVerticalBar);
+        myFrame.Paint(pe, this, DrawVerticalBar);
     }
 
     #endregion
@@ -336,7 +329,7 @@ public class Tank: System.Windows.Forms.Control
     protected void DrawVerticalBar(Graphics e, Rectangle r)
     {
         DrawDisplayValue(e, r);
-        r = MeterParts.Face(r, myDisplay, false);
+        r = MeterParts.Face(r, myFrame.Display, false);
         int width = myTankWidth > 0 ? myTankWidth : r.Width / 2;
         Rectangle scale = new Rectangle(r.X, r.Y, r.Width - width - 4, r.Height);
         myScale.Draw(e, scale);
@@ -353,7 +346,7 @@ public class Tank: System.Windows.Forms.Control
 
     protected void DrawDisplayValue(Graphics e, Rectangle r)
     {
-        MeterParts.DrawReadout(e, r, myDisplay, myValue, false);
+        MeterParts.DrawReadout(e, r, myFrame.Display, myValue, false);
     }
 
     #endregion

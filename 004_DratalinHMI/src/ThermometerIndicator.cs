@@ -21,23 +21,15 @@ public struct TickLabel {
  [DesktopCompatible( true)]   
 public class Thermometer : Control {
  private double myValue;
+ private MeterFrame myFrame = new MeterFrame();
  private decimal myMinValue = 0, myMaxValue = 100;
  private AlarmedLinearScale myScale = new AlarmedLinearScale();
- private Caption myCaption = new Caption(false, CaptionPlacement.Top, "", new Font("Arial", 8F), Color.Black);
- private ReadOnlyDisplay myDisplay = new ReadOnlyDisplay(true, new Font("Arial", 8F), Color.Black, 0);
- private BorderStyle myBorderStyle = BorderStyle.None;
- private Color myBorderColor = Color.Black, myBorderShadowColor = Color.LightGray;
- private short myBorderSize = 1;
- private bool myQuickDrawMode, myLowAlarmEnable, myHighAlarmEnable;
- private double myLowAlarmValue = 30, myHighAlarmValue = 70;
- private Color myBackgroundGradientColor = Color.White;
- private Gradient myBackgroundGradient = Gradient.None;
+ private bool myQuickDrawMode;
  /// <summary>
  /// Fills of the bar, its background and the two alarms: colour to gradient colour in the gradient's direction.
  /// </summary>
  private Gradient myBar = new Gradient(Color.Aqua, Color.Aqua, Direction.None), myBarBack = new Gradient(Color.Silver, Color.Silver, Direction.None);
  private Gradient myLowAlarm = new Gradient(Color.Blue, Color.Blue, Direction.None), myHighAlarm = new Gradient(Color.Red, Color.Red, Direction.None);
- private PaintBuffer myBuffer = new PaintBuffer();
  public Thermometer(){ MaxValue = 100; LowAlarmValue = 30; HighAlarmValue = 70; }
  /// <summary>
  /// The converter is named by a string, so it is resolved only when the designer loads it. The
@@ -47,30 +39,30 @@ public class Thermometer : Control {
  /// </summary>
  [Browsable( true), DefaultValue( typeof(Double), "0.0"), Category("Value"), Description("The control's value"),
 TypeConverter("\r\n\t\t\t\tDratalin.HMI.SimpleObjectConverter, ObteVoEditor, Version=5.0.0.0, Culture=neutral, PublicKeyToken=9F7959BCAA86B17A\r\n\t\t\t")]public Object Value{set{myValue = Convert.ToDouble(value); Invalidate();}}
- [Browsable( true), Category("Appearance"), Description("The control's border style")]public BorderStyle BorderStyle{set{myBorderStyle = value; Invalidate();}}
- [Browsable( true), Category("Appearance"), Description("The color of the control's border, if any. The default is Black")]public Color BorderColor{set{myBorderColor = value; Invalidate();}}
- [Browsable( true), Category("Appearance"), Description("The color of the control's border shadow, if border style is Fixed3D. The default is LightGray")]public Color BorderShadowColor{set{myBorderShadowColor = value; Invalidate();}}
- [Browsable( true), DefaultValue( typeof(short), "1"), Category("Appearance"), Description("The control's border width")]public short BorderSize{set{myBorderSize = value; Invalidate();}}
+ [Browsable( true), Category("Appearance"), Description("The control's border style")]public BorderStyle BorderStyle{set{myFrame.BorderStyle = value; Invalidate();}}
+ [Browsable( true), Category("Appearance"), Description("The color of the control's border, if any. The default is Black")]public Color BorderColor{set{myFrame.BorderColor = value; Invalidate();}}
+ [Browsable( true), Category("Appearance"), Description("The color of the control's border shadow, if border style is Fixed3D. The default is LightGray")]public Color BorderShadowColor{set{myFrame.BorderShadowColor = value; Invalidate();}}
+ [Browsable( true), DefaultValue( typeof(short), "1"), Category("Appearance"), Description("The control's border width")]public short BorderSize{set{myFrame.BorderSize = value; Invalidate();}}
  /// <summary>
  /// Hidden because the caption, value readout and tick labels each take their own font property, so
  /// the inherited Font is not offered for editing.
  /// </summary>
- [Browsable( false)]public override Font Font{set{base.Font = value; myDisplay.Font = value; myCaption.Font = value;}}
- [Browsable( true), Category("Appearance"), Description("The control caption's color. The default is black.")]public Color CaptionColor{set{myCaption.Color = value;}}
- [Browsable( true), Category("Appearance"), Description("The control caption's font.")]public Font CaptionFont{set{myCaption.Font = value;}}
- [Browsable( true), Category("Appearance"), Description("The control caption's placement. The default is Top")]public CaptionPlacement CaptionPlacement{set{myCaption.Placement = value;}}
+ [Browsable( false)]public override Font Font{set{base.Font = value; myFrame.Font = value;}}
+ [Browsable( true), Category("Appearance"), Description("The control caption's color. The default is black.")]public Color CaptionColor{set{myFrame.Caption.Color = value;}}
+ [Browsable( true), Category("Appearance"), Description("The control caption's font.")]public Font CaptionFont{set{myFrame.Caption.Font = value;}}
+ [Browsable( true), Category("Appearance"), Description("The control caption's placement. The default is Top")]public CaptionPlacement CaptionPlacement{set{myFrame.Caption.Placement = value;}}
  /// <summary>
  /// An empty caption is the default, so the designer writes no assignment until text is entered.
  /// </summary>
- [Browsable( true), DefaultValue( typeof(String), ""), Category("Appearance"), Description("The control caption's text")]public string CaptionText{set{myCaption.Text.Text = value;}}
- [Browsable( true), DefaultValue( typeof(Boolean), "false"), Category("Appearance"), Description("The control caption's visibility. The default is false")]public bool CaptionVisible{set{myCaption.Visible = value;}}
- [Browsable( true), Category("Appearance"), Description("The color of the control's display of its current value. The default is black")]public Color DisplayValueColor{set{myDisplay.Color = value;}}
- [Browsable( true), Category("Appearance"), Description("The font used for the control's display of its current value. The default is Arial 8pt")]public Font DisplayValueFont{set{myDisplay.Font = value;}}
+ [Browsable( true), DefaultValue( typeof(String), ""), Category("Appearance"), Description("The control caption's text")]public string CaptionText{set{myFrame.Caption.Text.Text = value;}}
+ [Browsable( true), DefaultValue( typeof(Boolean), "false"), Category("Appearance"), Description("The control caption's visibility. The default is false")]public bool CaptionVisible{set{myFrame.Caption.Visible = value;}}
+ [Browsable( true), Category("Appearance"), Description("The color of the control's display of its current value. The default is black")]public Color DisplayValueColor{set{myFrame.Display.Color = value;}}
+ [Browsable( true), Category("Appearance"), Description("The font used for the control's display of its current value. The default is Arial 8pt")]public Font DisplayValueFont{set{myFrame.Display.Font = value;}}
  /// <summary>
  /// This counts decimal places in the readout. For example, 2 shows 21.456 as 21.46.
  /// </summary>
- [Browsable( true), DefaultValue( typeof(Int32), "0"), Category("Appearance"), Description("The precision (number of decimal places) to be used for the control's display of its current value. The default is 0")]public int DisplayValuePrecision{set{myDisplay.Precision = value;}}
- [Browsable( true), DefaultValue( typeof(Boolean), "true"), Category("Appearance"), Description("The visibility of the control's display of its current value. The default is true")]public bool DisplayValueVisible{set{myDisplay.Visible = value;}}
+ [Browsable( true), DefaultValue( typeof(Int32), "0"), Category("Appearance"), Description("The precision (number of decimal places) to be used for the control's display of its current value. The default is 0")]public int DisplayValuePrecision{set{myFrame.Display.Precision = value;}}
+ [Browsable( true), DefaultValue( typeof(Boolean), "true"), Category("Appearance"), Description("The visibility of the control's display of its current value. The default is true")]public bool DisplayValueVisible{set{myFrame.Display.Visible = value;}}
  /// <summary>
  /// DefaultValue decides when the designer serializes the property. Only values other than 100.0
  /// are written to the form code, whatever the description text says.
@@ -105,8 +97,8 @@ TypeConverter("\r\n\t\t\t\tDratalin.HMI.SimpleObjectConverter, ObteVoEditor, Ver
  /// The gradient colour and style pairs have no attributes, so they keep the grid's default
  /// browsability and are serialized every time.
  /// </summary>
- public Color BackgroundGradientColor{set{myBackgroundGradientColor = value;}}
- public Gradient BackgroundGradient{set{myBackgroundGradient = value;}}
+ public Color BackgroundGradientColor{set{myFrame.BackgroundGradientColor = value;}}
+ public Gradient BackgroundGradient{set{myFrame.BackgroundGradient = value;}}
  [Browsable( true), Category("Appearance"), Description("The color used for the meter's bar. The default is Aqua")]public Color BarColor{set{myBar.ColorStart = value;}}
  public Color BarGradientColor{set{myBar.ColorEnd = value;}}
  public Gradient BarGradient{set{myBar.Direction = value.Direction;}}
@@ -117,14 +109,14 @@ TypeConverter("\r\n\t\t\t\tDratalin.HMI.SimpleObjectConverter, ObteVoEditor, Ver
  /// The alarm bands are drawn only while their enable flag is set. The default of false means a new
  /// control shows no bands.
  /// </summary>
- [Browsable( true), DefaultValue( typeof(Boolean), "false"), Category("Alarms"), Description("Enables or disables the low alarm display")]public bool LowAlarmEnable{set{myLowAlarmEnable = value; myScale.LowAlarmEnable = value;}}
- [Browsable( true), DefaultValue( typeof(Boolean), "false"), Category("Alarms"), Description("Enables or disables the high alarm display. The default is false")]public bool HighAlarmEnable{set{myHighAlarmEnable = value; myScale.HighAlarmEnable = value;}}
+ [Browsable( true), DefaultValue( typeof(Boolean), "false"), Category("Alarms"), Description("Enables or disables the low alarm display")]public bool LowAlarmEnable{set{myScale.LowAlarmEnable = value;}}
+ [Browsable( true), DefaultValue( typeof(Boolean), "false"), Category("Alarms"), Description("Enables or disables the high alarm display. The default is false")]public bool HighAlarmEnable{set{myScale.HighAlarmEnable = value;}}
  /// <summary>
  /// The defaults 30 and 70 sit inside the default range of 0 to 100, so enabling an alarm shows a
  /// visible band at once.
  /// </summary>
- [Browsable( true), DefaultValue( typeof(Double), "30.0"), Category("Alarms"), Description("The value used for the low alarm")]public double LowAlarmValue{set{myLowAlarmValue = value; myScale.LowAlarmValue = value;}}
- [Browsable( true), DefaultValue( typeof(Double), "70.0"), Category("Alarms"), Description("The value used for the high alarm. The default is 70.0")]public double HighAlarmValue{set{myHighAlarmValue = value; myScale.HighAlarmValue = value;}}
+ [Browsable( true), DefaultValue( typeof(Double), "30.0"), Category("Alarms"), Description("The value used for the low alarm")]public double LowAlarmValue{set{myScale.LowAlarmValue = value;}}
+ [Browsable( true), DefaultValue( typeof(Double), "70.0"), Category("Alarms"), Description("The value used for the high alarm. The default is 70.0")]public double HighAlarmValue{set{myScale.HighAlarmValue = value;}}
  [Browsable( true), Category("Alarms"), Description("The color used for the low alarm")]public Color LowAlarmColor{set{myLowAlarm.ColorStart = value; myScale.LowAlarmColor = value;}}
  public Color LowAlarmGradientColor{set{myLowAlarm.ColorEnd = value;}}
  public Gradient LowAlarmGradient{set{myLowAlarm.Direction = value.Direction;}}
@@ -140,11 +132,11 @@ protected void DrawVerticalBar( Graphics graph, Rectangle rect_ctrl)
 {
  // The tube (a sixth of the face wide) stands right of the scale; the bulb, twice as wide, hangs under it.
  DrawDisplayValue(graph, rect_ctrl);
- Rectangle r = MeterParts.Face(rect_ctrl, myDisplay, false);
+ Rectangle r = MeterParts.Face(rect_ctrl, myFrame.Display, false);
  int width = Math.Max(4, r.Width / 6);
  Rectangle scale = new Rectangle(r.X, r.Y, r.Width - 3 * width / 2 - 4, r.Height - 2 * width);
  Rectangle tube = myScale.BarRectangle(scale, width);
- Gradient fill = MeterParts.AlarmFill(myValue, myLowAlarmEnable, myLowAlarmValue, myLowAlarm, myHighAlarmEnable, myHighAlarmValue, myHighAlarm, myBar);
+ Gradient fill = myScale.AlarmFill(myValue, myLowAlarm, myHighAlarm, myBar);
  myScale.Draw(graph, scale);
  graph.FillEllipse(new SolidBrush(fill.ColorStart), tube.X - width / 2, tube.Bottom - 2, 2 * width, 2 * width);
  if(myQuickDrawMode) DrawQuickBarV(graph, tube, myValue);
@@ -164,11 +156,11 @@ protected void DrawBarV( Graphics graph, Rectangle rect_ctrl, double value, Colo
 /// </summary>
 protected void DrawQuickBarV( Graphics graph, Rectangle rect_ctrl, double value)
 {
- Color c = MeterParts.AlarmFill(value, myLowAlarmEnable, myLowAlarmValue, myLowAlarm, myHighAlarmEnable, myHighAlarmValue, myHighAlarm, myBar).ColorStart;
+ Color c = myScale.AlarmFill(value, myLowAlarm, myHighAlarm, myBar).ColorStart;
  MeterParts.FillBar(graph, rect_ctrl, MeterParts.Fraction(value, myMinValue, myMaxValue), true,
   new Gradient(myBarBack.ColorStart, myBarBack.ColorStart, Direction.None), new Gradient(c, c, Direction.None));
 }
-protected void DrawDisplayValue( Graphics graph, Rectangle rect_ctrl){MeterParts.DrawReadout(graph, rect_ctrl, myDisplay, myValue, false);}
+protected void DrawDisplayValue( Graphics graph, Rectangle rect_ctrl){MeterParts.DrawReadout(graph, rect_ctrl, myFrame.Display, myValue, false);}
 protected override void  Dispose( bool disposing){base.Dispose(disposing);}
 protected override void  OnResize( EventArgs e){base.OnResize(e); Invalidate();}
 /// <summary>
@@ -178,8 +170,7 @@ protected override void  OnResize( EventArgs e){base.OnResize(e); Invalidate();}
 protected override void  OnPaintBackground( PaintEventArgs pe){}
 protected override void  OnPaint( PaintEventArgs pe)
 {
- MeterParts.Paint(myBuffer, pe, this, new Gradient(BackColor, myBackgroundGradientColor, myBackgroundGradient.Direction),
-  myBorderStyle, myBorderColor, myBorderShadowColor, myBorderSize, myCaption, DrawVerticalBar);
+ myFrame.Paint(pe, this, DrawVerticalBar);
 }
 }
 // =============================================================

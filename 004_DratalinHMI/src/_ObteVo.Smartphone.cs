@@ -13,21 +13,15 @@ namespace Dratalin.HMI
 	public class CircularMeter : Control
 	{
 		private double myValue;
+		private MeterFrame myFrame = new MeterFrame();
 		private AlarmedCircularScale myScale = new AlarmedCircularScale();
-		private Caption myCaption = new Caption(false, CaptionPlacement.Top, "", new Font("Arial", 8F), Color.Black);
-		private ReadOnlyDisplay myDisplay = new ReadOnlyDisplay(true, new Font("Arial", 8F), Color.Black, 0);
-		private BorderStyle myBorderStyle = BorderStyle.None;
-		private Color myBorderColor = Color.Black, myBorderShadowColor = Color.LightGray;
-		private short myBorderSize = 1;
-		private Color myBackgroundGradientColor = Color.White, myMeterFaceTransparentColor = Color.Empty;
-		private Gradient myBackgroundGradient = Gradient.None;
+		private Color myMeterFaceTransparentColor = Color.Empty;
 		private Image myBackgroundImage, myMeterFaceImage;
 		private bool myUseBackColorOnMeterFace;
 		private MeterFaceBorder myMeterFaceBorder = MeterFaceBorder.Thin;
 		private Position myStartPosition = Position.EightOClock, myStopPosition = Position.FourOClock;
 		private int myHorizontalOffset, myVerticalOffset, myScaleStretch;
 		private DisplayAlignment myDisplayValueAlignment = DisplayAlignment.Bottom;
-		private PaintBuffer myBuffer = new PaintBuffer();
        
         /// <summary>
         /// Gauge control with a round dial. Value is mapped onto the arc between StartPosition and
@@ -56,13 +50,13 @@ namespace Dratalin.HMI
 		/// </summary>
 		public Color BackgroundGradientColor
 		{
-			set{myBackgroundGradientColor = value;}
+			set{myFrame.BackgroundGradientColor = value;}
 		}
 
 
         public Gradient BackgroundGradient 
         {
-            set{myBackgroundGradient = value;}
+            set{myFrame.BackgroundGradient = value;}
         }
 
 
@@ -105,7 +99,7 @@ namespace Dratalin.HMI
         [Category("Appearance"), Description("The control's border style"), Browsable(true)]
 		public BorderStyle BorderStyle
 		{
-			set{myBorderStyle = value; Invalidate();}
+			set{myFrame.BorderStyle = value; Invalidate();}
 
 		}
 
@@ -113,7 +107,7 @@ namespace Dratalin.HMI
 		[Description("The color of the control's border, if any. The default is Black"), Browsable(true), Category("Appearance")]
 		public Color BorderColor
 		{
-			set{myBorderColor = value; Invalidate();}
+			set{myFrame.BorderColor = value; Invalidate();}
 		}
 
 		/// <summary>
@@ -122,7 +116,7 @@ namespace Dratalin.HMI
 		[Description("The color of the control's border shadow, if border style is Fixed3D. The default is LightGray"), Browsable(true), Category("Appearance")]
 		public Color BorderShadowColor
 		{
-			set{myBorderShadowColor = value; Invalidate();}
+			set{myFrame.BorderShadowColor = value; Invalidate();}
 		}
 
 		/// <summary>
@@ -132,7 +126,7 @@ namespace Dratalin.HMI
 		[Category("Appearance"), Description("The control's border width"), Browsable(true), DefaultValue((short)1)]
 		public short BorderSize
 		{
-			set{myBorderSize = value; Invalidate();}
+			set{myFrame.BorderSize = value; Invalidate();}
 		}
 
 		/// <summary>
@@ -141,7 +135,7 @@ namespace Dratalin.HMI
 		[Description("The control caption's color. The default is black."), Browsable(true), Category("Appearance")]
 		public Color CaptionColor
 		{
-			set{myCaption.Color = value;}
+			set{myFrame.Caption.Color = value;}
 		}
 
 
@@ -151,7 +145,7 @@ namespace Dratalin.HMI
         [Browsable(false)]
         public override Font Font
         {
-            set{base.Font = value; myDisplay.Font = value; myCaption.Font = value;}
+            set{base.Font = value; myFrame.Font = value;}
         }
 		/// <summary>
 		/// Font used to render text in caption
@@ -159,7 +153,7 @@ namespace Dratalin.HMI
 		[Description("The control caption's font."), Browsable(true), Category("Appearance")]
 		public Font CaptionFont
 		{
-			set{myCaption.Font = value;}
+			set{myFrame.Caption.Font = value;}
 		}
 
 		/// <summary>
@@ -169,7 +163,7 @@ namespace Dratalin.HMI
 		[Category("Appearance"), Description("The control caption's placement. The default is Top"), Browsable(true)]
 		public CaptionPlacement  CaptionPlacement 
 		{
-			set{myCaption.Placement = value;}
+			set{myFrame.Caption.Placement = value;}
 		}
 
 		/// <summary>
@@ -179,7 +173,7 @@ namespace Dratalin.HMI
 		[Browsable(true), Category("Appearance"), Description("The control caption's text"), DefaultValue("")]
 		public string CaptionText
 		{
-			set{myCaption.Text.Text = value;}
+			set{myFrame.Caption.Text.Text = value;}
 		}
 
 		/// <summary>
@@ -188,14 +182,14 @@ namespace Dratalin.HMI
 		[Browsable(true), Category("Appearance"), Description("The control caption's visibility. The default is false"), DefaultValue(false)]
 		public bool CaptionVisible
 		{
-			set{myCaption.Visible = value;}
+			set{myFrame.Caption.Visible = value;}
 		}
 
 
 		[Browsable(true), Category("Appearance"), Description("The color of the control's display of its current value. The default is black")]
 		public Color DisplayValueColor
 		{
-			set{myDisplay.Color = value;}
+			set{myFrame.Display.Color = value;}
 		}
 
 		/// <summary>
@@ -204,7 +198,7 @@ namespace Dratalin.HMI
 		[Browsable(true), Category("Appearance"), Description("The font used for the control's display of its current value. The default is Arial 8pt")]
 		public Font DisplayValueFont
 		{
-			set{myDisplay.Font = value;}
+			set{myFrame.Display.Font = value;}
 		}
 
 		/// <summary>
@@ -214,7 +208,7 @@ namespace Dratalin.HMI
 		[Browsable(true), Category("Appearance"), Description("The precision (number of decimal places) to be used for the control's display of its current value. The default is 0"), DefaultValue(0)]
 		public int DisplayValuePrecision
 		{
-			set{myDisplay.Precision = value;}
+			set{myFrame.Display.Precision = value;}
 		}
 
 		/// <summary>
@@ -223,7 +217,7 @@ namespace Dratalin.HMI
 		[Browsable(true), Category("Appearance"), Description("The visibility of the control's display of its current value. The default is true"), DefaultValue(true)]
 		public bool DisplayValueVisible
 		{
-			set{myDisplay.Visible = value;}
+			set{myFrame.Display.Visible = value;}
 		}
 
 		/// <summary>
@@ -305,7 +299,7 @@ namespace Dratalin.HMI
 
         public bool MajorTicksVisible
         {
-            set{myScale.MajorTicksVisible = value;}
+            set{myScale.majorTicksVisible = value;}
         }
 
         public Color TickLabelColor
@@ -328,7 +322,7 @@ namespace Dratalin.HMI
 		[Description("The color used for the meter's pointer. The default is black"), Browsable(true), Category("Appearance")]
 		public Color PointerColor
 		{
-			set{myScale.ArrowColor = value;}
+			set{myScale.arrowColor = value;}
 		}
 
 		/// <summary>
@@ -440,9 +434,9 @@ namespace Dratalin.HMI
             Point center = new Point(Region.X + Region.Width / 2 + Region.Width * myHorizontalOffset / 100, Region.Y + Region.Height / 2 + Region.Height * myVerticalOffset / 100);
             Rectangle dial = new Rectangle(center.X - radius, center.Y - radius, 2 * radius, 2 * radius);
             int sweep = ((int)myStopPosition - (int)myStartPosition + 12) % 12 * 30;
-            myScale.StartAngle = (int)myStartPosition * 30 - 90;
-            myScale.SweepAngle = sweep == 0 ? 360 : sweep;
-            myScale.Value = myValue;
+            myScale.startAngle = (int)myStartPosition * 30 - 90;
+            myScale.sweepAngle = sweep == 0 ? 360 : sweep;
+            myScale.value = myValue;
             G.FillEllipse(new SolidBrush(myUseBackColorOnMeterFace ? BackColor : Color.White), dial);
             if(myMeterFaceImage != null)
             {
@@ -464,7 +458,7 @@ namespace Dratalin.HMI
         /// </summary>
         protected void DrawDisplayValue(Graphics G, Rectangle Region)
         {
-            MeterParts.DrawReadout(G, Region, myDisplay, myValue, myDisplayValueAlignment == DisplayAlignment.Top);
+            MeterParts.DrawReadout(G, Region, myFrame.Display, myValue, myDisplayValueAlignment == DisplayAlignment.Top);
         }
 
 		protected override void Dispose( bool disposing )
@@ -486,13 +480,12 @@ namespace Dratalin.HMI
 		}
 		protected override void OnPaint(PaintEventArgs e)
 		{
-			MeterParts.Paint(myBuffer, e, this, new Gradient(BackColor, myBackgroundGradientColor, myBackgroundGradient.Direction),
-				myBorderStyle, myBorderColor, myBorderShadowColor, myBorderSize, myCaption, delegate(Graphics G, Rectangle Region)
+			myFrame.Paint(e, this, delegate(Graphics G, Rectangle Region)
 				{
 					if(myBackgroundImage != null)
 						G.DrawImage(myBackgroundImage, Region);
 					DrawDisplayValue(G, Region);
-					DrawMeter(G, MeterParts.Face(Region, myDisplay, myDisplayValueAlignment == DisplayAlignment.Top));
+					DrawMeter(G, MeterParts.Face(Region, myFrame.Display, myDisplayValueAlignment == DisplayAlignment.Top));
 				});
 		}
 	}
@@ -505,24 +498,16 @@ namespace Dratalin.HMI
 	public class BarMeter : Control
 	{
 		private double myValue;
+		private MeterFrame myFrame = new MeterFrame();
 		private decimal myMinValue = 0, myMaxValue = 10;
 		private AlarmedLinearScale myScale = new AlarmedLinearScale();
-		private Caption myCaption = new Caption(false, CaptionPlacement.Top, "", new Font("Arial", 8F), Color.Black);
-		private ReadOnlyDisplay myDisplay = new ReadOnlyDisplay(true, new Font("Arial", 8F), Color.Black, 0);
-		private BorderStyle myBorderStyle = BorderStyle.None;
-		private Color myBorderColor = Color.Black, myBorderShadowColor = Color.LightGray;
-		private short myBorderSize = 1;
-		private bool myQuickDrawMode, myLowAlarmEnable, myHighAlarmEnable;
-		private double myLowAlarmValue = 2.5, myHighAlarmValue = 7.5;
+		private bool myQuickDrawMode;
 		private int myBarWidth;
-		private Color myBackgroundGradientColor = Color.White;
-		private Gradient myBackgroundGradient = Gradient.None;
 		/// <summary>
 		/// Fills of the bar, its background and the two alarms: colour to gradient colour in the gradient's direction.
 		/// </summary>
 		private Gradient myBar = new Gradient(Color.Aqua, Color.Aqua, Direction.None), myBarBack = new Gradient(Color.Silver, Color.Silver, Direction.None);
 		private Gradient myLowAlarm = new Gradient(Color.Blue, Color.Blue, Direction.None), myHighAlarm = new Gradient(Color.Red, Color.Red, Direction.None);
-		private PaintBuffer myBuffer = new PaintBuffer();
 
         public BarMeter()
         {
@@ -546,7 +531,7 @@ namespace Dratalin.HMI
         [Category("Appearance"), Description("The control's border style"), Browsable(true)]
         public BorderStyle BorderStyle
         {
-            set{myBorderStyle = value; Invalidate();}
+            set{myFrame.BorderStyle = value; Invalidate();}
         }
 		/// <summary>
 		/// The color of the control's border. Does not set the shadow color in Fixed3D mode.
@@ -554,7 +539,7 @@ namespace Dratalin.HMI
 		[Description("The color of the control's border, if any. The default is Black"), Browsable(true), Category("Appearance")]
 		public Color BorderColor
 		{
-			set{myBorderColor = value; Invalidate();}
+			set{myFrame.BorderColor = value; Invalidate();}
 		}
 		/// <summary>
 		/// The shadow color of the meter.
@@ -562,7 +547,7 @@ namespace Dratalin.HMI
 		[Description("The color of the control's border shadow, if border style is Fixed3D. The default is LightGray"), Category("Appearance"), Browsable(true)]
 		public Color BorderShadowColor
 		{
-			set{myBorderShadowColor = value; Invalidate();}
+			set{myFrame.BorderShadowColor = value; Invalidate();}
 		}
 
 		/// <summary>
@@ -572,7 +557,7 @@ namespace Dratalin.HMI
 		[Category("Appearance"), Description("The control's border width"), Browsable(true), DefaultValue((short)1)]
 		public short BorderSize
 		{
-			set{myBorderSize = value; Invalidate();}
+			set{myFrame.BorderSize = value; Invalidate();}
 		}
 
         /// <summary>
@@ -581,7 +566,7 @@ namespace Dratalin.HMI
         [Browsable(false)]
         public override Font Font
         {
-            set{base.Font = value; myDisplay.Font = value; myCaption.Font = value;}
+            set{base.Font = value; myFrame.Font = value;}
         }
 
 		/// <summary>
@@ -590,12 +575,12 @@ namespace Dratalin.HMI
 		[Browsable(true), Category("Appearance"), Description("The control caption's color. The default is black.")]
 		public Color CaptionColor
 		{
-			set{myCaption.Color = value;}
+			set{myFrame.Caption.Color = value;}
 		}
 		[Category("Appearance"), Browsable(true), Description("The control caption's font.")]
 		public Font CaptionFont
 		{
-			set{myCaption.Font = value;}
+			set{myFrame.Caption.Font = value;}
 		}
 
 		/// <summary>
@@ -604,7 +589,7 @@ namespace Dratalin.HMI
 		[Description("The control caption's placement. The default is Top"), Browsable(true), Category("Appearance")]
 		public CaptionPlacement  CaptionPlacement 
 		{
-			set{myCaption.Placement = value;}
+			set{myFrame.Caption.Placement = value;}
 		}
 
 		/// <summary>
@@ -614,7 +599,7 @@ namespace Dratalin.HMI
 		[Category("Appearance"), Description("The control caption's text"), DefaultValue(""), Browsable(true)]
 		public string CaptionText
 		{
-			set{myCaption.Text.Text = value;}
+			set{myFrame.Caption.Text.Text = value;}
 		}
 		/// <summary>
 		/// If true, the caption is visible. If false, the caption is not visible
@@ -622,7 +607,7 @@ namespace Dratalin.HMI
 		[Category("Appearance"), Description("The control caption's visibility. The default is false"), Browsable(true), DefaultValue(false)]
 		public bool CaptionVisible
 		{
-			set{myCaption.Visible = value;}
+			set{myFrame.Caption.Visible = value;}
 		}
 
 		/// <summary>
@@ -631,7 +616,7 @@ namespace Dratalin.HMI
 		[Description("The color of the control's display of its current value. The default is black"), Browsable(true), Category("Appearance")]
 		public Color DisplayValueColor
 		{
-			set{myDisplay.Color = value;}
+			set{myFrame.Display.Color = value;}
 		}
 
 		/// <summary>
@@ -640,7 +625,7 @@ namespace Dratalin.HMI
 		[Description("The font used for the control's display of its current value. The default is Arial 8pt"), Category("Appearance"), Browsable(true)]
 		public Font DisplayValueFont
 		{
-			set{myDisplay.Font = value;}
+			set{myFrame.Display.Font = value;}
 		}
 
 		/// <summary>
@@ -649,7 +634,7 @@ namespace Dratalin.HMI
 		[Description("The precision (number of decimal places) to be used for the control's display of its current value. The default is 0"), Category("Appearance"), Browsable(true), DefaultValue(0)]
 		public int DisplayValuePrecision
 		{
-			set{myDisplay.Precision = value;}
+			set{myFrame.Display.Precision = value;}
 		}
 
 		/// <summary>
@@ -658,7 +643,7 @@ namespace Dratalin.HMI
 		[Category("Appearance"), Browsable(true), Description("The visibility of the control's display of its current value. The default is true"), DefaultValue(true)]
 		public bool DisplayValueVisible
 		{
-			set{myDisplay.Visible = value;}
+			set{myFrame.Display.Visible = value;}
 		}
 
 		/// <summary>
@@ -745,12 +730,12 @@ namespace Dratalin.HMI
 		
 		public Color BackgroundGradientColor
 		{
-			set{myBackgroundGradientColor = value;}
+			set{myFrame.BackgroundGradientColor = value;}
 		}
 
         public Gradient BackgroundGradient 
         {
-            set{myBackgroundGradient = value;}
+            set{myFrame.BackgroundGradient = value;}
         }
 
         /// <summary>
@@ -812,7 +797,7 @@ namespace Dratalin.HMI
 		[Category("Alarms"), Browsable(true), Description("Enables or disables the low alarm display"), DefaultValue(false)]
 		public bool LowAlarmEnable
 		{
-			set{myLowAlarmEnable = value; myScale.LowAlarmEnable = value;}
+			set{myScale.LowAlarmEnable = value;}
 		}
 
 		/// <summary>
@@ -821,7 +806,7 @@ namespace Dratalin.HMI
 		[Category("Alarms"), Browsable(true), DefaultValue(false), Description("Enables or disables the high alarm display. The default is false")]
 		public bool HighAlarmEnable
 		{
-			set{myHighAlarmEnable = value; myScale.HighAlarmEnable = value;}
+			set{myScale.HighAlarmEnable = value;}
 		}
 
 		/// <summary>
@@ -830,7 +815,7 @@ namespace Dratalin.HMI
 		[Browsable(true), Category("Alarms"), Description("The value used for the low alarm"), DefaultValue(2.5)]
 		public double LowAlarmValue
 		{
-			set{myLowAlarmValue = value; myScale.LowAlarmValue = value;}
+			set{myScale.LowAlarmValue = value;}
 		}
 		/// <summary>
 		/// Value used for the high alarm
@@ -840,7 +825,7 @@ namespace Dratalin.HMI
 		[DefaultValue(7.5), Browsable(true), Category("Alarms"), Description("")]
 		public double HighAlarmValue
 		{
-			set{myHighAlarmValue = value; myScale.HighAlarmValue = value;}
+			set{myScale.HighAlarmValue = value;}
 		}
 
 		/// <summary>
@@ -901,8 +886,8 @@ namespace Dratalin.HMI
         /// </summary>
         private void DrawBar(Graphics G, Rectangle bounds, bool vertical)
         {
-            MeterParts.DrawReadout(G, bounds, myDisplay, myValue, false);
-            Rectangle r = MeterParts.Face(bounds, myDisplay, false);
+            MeterParts.DrawReadout(G, bounds, myFrame.Display, myValue, false);
+            Rectangle r = MeterParts.Face(bounds, myFrame.Display, false);
             int width = myBarWidth > 0 ? myBarWidth : (vertical ? r.Width : r.Height) / 3;
             Rectangle scale = vertical ? new Rectangle(r.X, r.Y, r.Width - width - 4, r.Height) : new Rectangle(r.X, r.Y, r.Width, r.Height - width - 4);
             Rectangle bar = myScale.BarRectangle(scale, width);
@@ -923,7 +908,7 @@ namespace Dratalin.HMI
         /// </summary>
         private Gradient Fill(double BarValue, bool quick)
         {
-            Gradient fill = MeterParts.AlarmFill(BarValue, myLowAlarmEnable, myLowAlarmValue, myLowAlarm, myHighAlarmEnable, myHighAlarmValue, myHighAlarm, myBar);
+            Gradient fill = myScale.AlarmFill(BarValue, myLowAlarm, myHighAlarm, myBar);
             return quick ? new Gradient(fill.ColorStart, fill.ColorStart, Direction.None) : fill;
         }
 
@@ -993,8 +978,7 @@ namespace Dratalin.HMI
 		}
         protected override void OnPaint(PaintEventArgs e)
         {
-            MeterParts.Paint(myBuffer, e, this, new Gradient(BackColor, myBackgroundGradientColor, myBackgroundGradient.Direction),
-                myBorderStyle, myBorderColor, myBorderShadowColor, myBorderSize, myCaption, Width > Height ? (Action<Graphics, Rectangle>)DrawHorizontalBar : DrawVerticalBar);
+            myFrame.Paint(e, this, Width > Height ? (Action<Graphics, Rectangle>)DrawHorizontalBar : DrawVerticalBar);
         }
     }
 }

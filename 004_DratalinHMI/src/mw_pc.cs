@@ -782,6 +782,16 @@ namespace Dratalin.HMI
 			if(this.highAlarmEnable)
 				this.DrawBand(g, strip, high, max, this.highAlarmColor);
 		}
+		/// <summary>
+		/// The fill of a bar beside the scale at value: high above an enabled HighAlarmValue, low below an
+		/// enabled LowAlarmValue, else normal.
+		/// </summary>
+		internal Gradient AlarmFill(double value, Gradient low, Gradient high, Gradient normal)
+		{
+			if(this.highAlarmEnable && value > this.highAlarmValue)
+				return high;
+			return this.lowAlarmEnable && value < this.lowAlarmValue ? low : normal;
+		}
 		private void DrawBand(Graphics g, Rectangle strip, float from, float to, Color color)
 		{
 			if(strip.Width > 0)
@@ -1405,7 +1415,7 @@ namespace Dratalin.HMI
 		/// </summary>
 		public event System.EventHandler SliceClicked
 		{
-			add{}
+			add{m_SliceClicked += value;}
 			remove{m_SliceClicked -= value;}
 		}
 		#endregion

@@ -197,8 +197,9 @@ public class MeterTests
 	[Fact]
 	public void LinearScaleCustomLabelsStayWhileAutoLabelsFollowTheRange()
 	{
-		var scale = new LinearScale { LabelFont = new Font("Arial", 8F), TickLabelColor = Color.Blue, MajorTickColor = Color.White, MinorTickColor = Color.White };
-		Func<Bitmap> draw = () =>
+		// White ticks on white: only the labels leave ink.
+		var scale = new LinearScale { TickLabelColor = Color.Blue, MajorTickColor = Color.White, MinorTickColor = Color.White };
+		Func<Rectangle, int> ink = area =>
 		{
 			var b = new Bitmap(60, 200);
 			using (var g = Graphics.FromImage(b))
@@ -206,24 +207,21 @@ public class MeterTests
 				g.Clear(Color.White);
 				scale.Draw(g, new Rectangle(0, 0, 60, 200));
 			}
-			return b;
+			int n = 0;
+			for (int x = area.Left; x < area.Right; x++)
+				for (int y = area.Top; y < area.Bottom; y++)
+					if (b.GetPixel(x, y).ToArgb() != Color.White.ToArgb())
+						n++;
+			return n;
 		};
-		int auto = Count(draw(), Color.Blue);
+		Rectangle top = new Rectangle(0, 0, 60, 150), all = new Rectangle(0, 0, 60, 200);
+		int auto = ink(all);
+		Assert.True(ink(top) > 0);
 		scale.LabelFormat = LabelFormat.Custom;
 		scale.Labels = new System.Collections.ArrayList { new TickLabel(5, "mid") };
 		scale.MaxValue = 100;
-		Bitmap custom = draw();
-		Assert.InRange(Count(custom, Color.Blue), 1, auto - 1);
-		// "mid" (value 5 of 0..100) stands near the bottom.
-		Assert.True(Count(custom, Color.Blue) > 0 && !Has(custom, Color.Blue, new Rectangle(0, 0, 60, 150)));
-	}
-
-	static bool Has(Bitmap b, Color color, Rectangle r)
-	{
-		for (int x = r.Left; x < r.Right; x++)
-			for (int y = r.Top; y < r.Bottom; y++)
-				if (b.GetPixel(x, y).ToArgb() == color.ToArgb())
-					return true;
-		return false;
+		// "mid" (5 of 0..100) is the only label left and stands near the bottom.
+		Assert.InRange(ink(all), 1, auto - 1);
+		Assert.Equal(0, ink(top));
 	}
 }
