@@ -56,19 +56,20 @@ static class Program
 		Add(new NumericTextBox { Text = "42" }, 80, 25);
 		Add(new MwTextBox { Text = "Text" }, 100, 25);
 		var rotary = Add(new RotaryMeter(), 200, 80);
-		var circular = Add(new CircularMeter(), 160, 160);
-		var barMeter = Add(new BarMeter(), 60, 160);
-		var tank = Add(new Tank(), 80, 160);
-		var thermometer = Add(new Thermometer(), 60, 160);
-		Add(new Slider(), 60, 160).Value = 40;
+		var circular = Add(new CircularMeter { MaxValue = 100 }, 160, 160);
+		var barMeter = Add(new BarMeter { MaxValue = 100 }, 60, 160);
+		var tank = Add(new Tank { MaxValue = 100 }, 80, 160);
+		var thermometer = Add(new Thermometer { MaxValue = 100 }, 60, 160);
+		Add(new Slider { MaxValue = 100 }, 60, 160).Value = 40;
 
 		var random = new Random(1);
+		double x = 4;
 		var timer = new Timer { Interval = 500 };
 		timer.Tick += (s, e) =>
 		{
 			double value = random.NextDouble() * 100;
 			strip.Value = new double[] { value };
-			graph.AddPoint(DateTime.Now, new double[] { value / 20 });
+			graph.AddPoint(++x, new double[] { value / 20 });
 			rotary.Value = value;
 			circular.Value = value;
 			barMeter.Value = value;
