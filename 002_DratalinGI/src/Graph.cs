@@ -1402,8 +1402,8 @@ namespace Dratalin.GI
 		/// <param name="pPaintGraphics">Graphics object to draw on</param>
 		protected virtual void DrawYAxis(System.Drawing.Graphics pPaintGraphics)
 		{
-			m_YLeftAxis.DrawLeft(pPaintGraphics, m_LeftYAxisRect);
-			m_YRightAxis.DrawRight(pPaintGraphics, m_RightYAxisRect);
+			m_YLeftAxis.Draw(pPaintGraphics, m_LeftYAxisRect);
+			m_YRightAxis.Draw(pPaintGraphics, m_RightYAxisRect);
 		}//DrawYAxis
 		
 		/// <summary>

@@ -227,6 +227,28 @@ public class Axis: ViComponent
     }
 
     /// <summary>
+    /// Autoscale: fits the axis to min..max, widened to MajorTickCount steps of 1, 2 or 5 times a
+    /// power of ten, no finer than LabelPrecision shows, so the ticks fall on the values their
+    /// labels read. An empty range (no data) leaves the axis as it is.
+    /// </summary>
+    internal void Fit(double min, double max)
+    {
+        if (min > max)
+            return;
+        double step = Math.Max(NiceStep((max - min) / m_MajorTickCount), Math.Pow(10, -m_LabelPrecision));
+        while (Math.Floor(min / step) * step + step * m_MajorTickCount < max)
+            step = NiceStep(step * 1.5);
+        MinValue = Math.Floor(min / step) * step;
+        MaxValue = MinValue + step * m_MajorTickCount;
+    }
+
+    static double NiceStep(double step)
+    {
+        double power = Math.Pow(10, Math.Floor(Math.Log10(step))), f = step / power;
+        return (f <= 1 ? 1 : f <= 2 ? 2 : f <= 5 ? 5 : 10) * power;
+    }
+
+    /// <summary>
     /// The pixel of v within r: left to right along a bottom axis, bottom to top along a side axis.
     /// An empty range puts every value in the middle.
     /// </summary>
@@ -248,10 +270,18 @@ public class Axis: ViComponent
         int size = MajorTickSize + 2 + (m_Units != "" ? m_LabelFont.Height : 0);
         if (m_Placement != AxisPlacement.Left && m_Placement != AxisPlacement.Right)
             return size + m_LabelFont.Height;
-        int widest = 0;
+        return size + (int)Math.Ceiling(LabelWidth(g));
+    }
+
+    /// <summary>
+    /// The width of the widest tick label; a bottom axis's end labels take half of it beside the plot.
+    /// </summary>
+    internal virtual float LabelWidth(Graphics g)
+    {
+        float widest = 0;
         foreach (TickLabel l in m_Labels)
-            widest = Math.Max(widest, (int)Math.Ceiling(g.MeasureString(l.Text, m_LabelFont).Width));
-        return size + widest;
+            widest = Math.Max(widest, g.MeasureString(l.Text, m_LabelFont).Width);
+        return widest;
     }
 
     /// <summary>

@@ -138,7 +138,7 @@ namespace Dratalin.HMI
 				return;
 			double min = 0, max = 0;
 			WaveForm.Range(Row(m_Value, 1), 0, ref min, ref max);
-			ScaleAxis(m_YAxis, min, max);
+			m_YAxis.Fit(min, max);
 		}
 
 		// Functions

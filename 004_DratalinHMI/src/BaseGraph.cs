@@ -59,17 +59,6 @@ namespace Dratalin.HMI
 		}
 
 		/// <summary>
-		/// Fits the axis to min..max; an empty range (no data) leaves it as it is.
-		/// </summary>
-		protected static void ScaleAxis(Axis axis, double min, double max)
-		{
-			if (min > max)
-				return;
-			axis.MinValue = min;
-			axis.MaxValue = max;
-		}
-
-		/// <summary>
 		/// A row of a data set.
 		/// </summary>
 		protected static double[] Row(double[,] data, int row)
@@ -267,8 +256,10 @@ namespace Dratalin.HMI
 			g.Clear(BackColor);
 			m_Area = DrawPanel.DrawBorder(g, ClientRectangle, m_BorderStyle, m_BorderColor, m_BorderShadowColor, m_BorderSize);
 			DrawCaption(g);
-			int left = m_YAxis.GetSize(g), bottom = m_XAxis.GetSize(g), margin = Font.Height;
-			Rectangle plotRect = new Rectangle(m_Area.Left + left + 2, m_Area.Top + margin, m_Area.Width - left - 2 - margin, m_Area.Height - bottom - margin - 2);
+			// the X axis's end labels reach half their width beside the plot
+			int half = (int)Math.Ceiling(m_XAxis.LabelWidth(g) / 2), margin = Font.Height;
+			int left = Math.Max(m_YAxis.GetSize(g), half), bottom = m_XAxis.GetSize(g), right = Math.Max(margin, half);
+			Rectangle plotRect = new Rectangle(m_Area.Left + left + 2, m_Area.Top + margin, m_Area.Width - left - 2 - right, m_Area.Height - bottom - margin - 2);
 			m_YAxis.Bounds = new Rectangle(m_Area.Left + 2, plotRect.Top, left, plotRect.Height);
 			m_XAxis.Bounds = new Rectangle(plotRect.Left, plotRect.Bottom, plotRect.Width, bottom);
 			using (Brush b = new SolidBrush(m_PlotBackgroundColor))

@@ -24,9 +24,10 @@ namespace Dratalin.HMI
 		private Rectangle rectangle, textRect;
 
 		/// <summary>
-		/// Keypad buttons are drawn as switches: a gradient face with the text.
+		/// A button with an ImageButtonUp shows that image; the others are drawn as switches: a
+		/// gradient face with the text.
 		/// </summary>
-		private ButtonType type = ButtonType.Switch;
+		private ButtonType type { get { return imageButtonUp != null ? ButtonType.VellaFen : ButtonType.Switch; } }
 		private Color BackColor = SystemColors.Control;
 		private SolidBrush backBrush = new SolidBrush(SystemColors.Control);
 		private Color[] colors = { SystemColors.Control, SystemColors.Control };

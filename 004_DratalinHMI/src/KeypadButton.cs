@@ -290,9 +290,8 @@ namespace Dratalin.HMI
 				g.FillRectangle(backBrush,rectangle);
 				if (!transparent)
 				{
-					// The image is centred on Width and Height, not on the button's rectangle
-					// inside the keypad.
-					g.DrawImage(imageButtonUp, (Width - imageButtonUp.Width) / 2, (Height - imageButtonUp.Height) / 2, imageButtonUp.Width, imageButtonUp.Height);
+					// The image is centred in the button's rectangle inside the keypad.
+					g.DrawImage(imageButtonUp, rectangle.X + (Width - imageButtonUp.Width) / 2, rectangle.Y + (Height - imageButtonUp.Height) / 2, imageButtonUp.Width, imageButtonUp.Height);
 				}
 			}
 			else if(type == ButtonType.Switch)
@@ -301,10 +300,6 @@ namespace Dratalin.HMI
 				this.DrawSwitch(g, rectangle, this.value);
 			}
 			
-			// This second DrawSwitch call runs for every type after the branch above, so its
-			// output lies on top of anything drawn above.
-			this.DrawSwitch(g, rectangle, false);
-
 			textRect = new Rectangle(rectangle.Left,rectangle.Top,rectangle.Width,rectangle.Height);
 		}
 		

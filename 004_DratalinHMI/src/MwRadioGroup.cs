@@ -206,6 +206,18 @@ namespace Dratalin.HMI
 			this.Invalidate();
 		}
 		protected override void OnKeyPress(KeyPressEventArgs Args) { base.OnKeyPress(Args); }
+		/// <summary>
+		/// Up/Left and Down/Right on a focused button of the group select the previous or next item.
+		/// </summary>
+		protected override bool ProcessDialogKey(Keys KeyData)
+		{
+			int step = KeyData == Keys.Down || KeyData == Keys.Right ? 1 : KeyData == Keys.Up || KeyData == Keys.Left ? -1 : 0;
+			if(step == 0 || this.buttons.Length == 0)
+				return base.ProcessDialogKey(KeyData);
+			this.SelectButton((this.mySelectedIndex + step + this.buttons.Length) % this.buttons.Length);
+			this.Focus();
+			return true;
+		}
 
 		/// <summary>
 		/// Declared without override or new, so it hides the inherited Focus method and is called

@@ -905,8 +905,8 @@ namespace Dratalin.HMI
             if (autoSize == true)
             {
                 // With auto size the box is centred vertically instead of sitting just under the
-                // top border.
-                tmpLocation.Y = (this.Height - tmpSize.Height) / 2;
+                // top border; an auto-sized edit box is as high as its font needs.
+                tmpLocation.Y = (this.Height - editWindow.PreferredHeight) / 2;
             }
 
             editWindow.Location = tmpLocation;

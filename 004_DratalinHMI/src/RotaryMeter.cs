@@ -102,6 +102,7 @@ namespace Dratalin.HMI
 					// text from the last time it was visible until Value is set again.
 					this.myDisplayValue.Text.Text = myPointer.pointerValue.ToString("F" + this.myDisplayValue.Precision);
 				}
+				this.Invalidate();
 			}
 		}
 
@@ -120,7 +121,11 @@ namespace Dratalin.HMI
 		[Browsable(true)]
 		public Orientation Orientation
 		{
-			set{this.rotaryScale.Orientation = value;}
+			set
+			{
+				this.rotaryScale.Orientation = value;
+				this.OnBoundsChanged();
+			}
 		}
 
 		[Category("Appearance")]
@@ -150,6 +155,7 @@ namespace Dratalin.HMI
                 this.rotaryScale = value;
                 this.rotaryScale.RotaryMeter = this;
                 this.myPointer.Range = value.Sweep;
+                this.OnBoundsChanged();
             }
 		}
 
@@ -161,6 +167,7 @@ namespace Dratalin.HMI
 				base.Font = value;
 				this.myDisplayValue.Font = value;
 				this.myCaption.Font = value;
+				this.OnBoundsChanged();
 			}
 		}
 
@@ -177,7 +184,11 @@ namespace Dratalin.HMI
 		[Browsable(true)]
         public ReadOnlyDisplay DisplayValue
 		{
-			set{this.myDisplayValue = value;}
+			set
+			{
+				this.myDisplayValue = value;
+				this.OnBoundsChanged();
+			}
 		}
 
 		[Category("Appearance")]
@@ -241,14 +252,24 @@ namespace Dratalin.HMI
 		}
 
 		/// <summary>
-		/// Places the readout just inside the dial's pivot for the new size: above it on a horizontal
-		/// meter, left of it on a vertical one.
+		/// Room the scale leaves beside the dial's pivot for the readout, where the pointer never
+		/// turns: the size of the readout showing Max, or none while the readout is hidden.
+		/// </summary>
+		internal Size ReadoutRoom
+		{
+			get{return this.myDisplayValue.Visible ? new Size(TextRenderer.MeasureText(this.myPointer.Max.ToString("F" + this.myDisplayValue.Precision), this.Font).Width, this.myDisplayValue.Height) : Size.Empty;}
+		}
+
+		/// <summary>
+		/// Places the readout in that room for the new size, 4 pixels off the edge: under the pivot
+		/// on a horizontal meter, right of it on a vertical one.
 		/// </summary>
 		private void OnBoundsChanged()
 		{
+			Size room = this.ReadoutRoom;
 			bool vertical = this.rotaryScale.Orientation == Orientation.Vertical;
-			this.myDisplayValue.X = vertical ? this.Width / 2 - this.myDisplayValue.Width / 2 - 12 : 0;
-			this.myDisplayValue.Y = vertical ? 0 : this.Height / 2 - this.myDisplayValue.Height / 2 - 12;
+			this.myDisplayValue.X = vertical ? this.Width / 2 - 4 - room.Width / 2 : 0;
+			this.myDisplayValue.Y = vertical ? 0 : this.Height / 2 - 4 - room.Height / 2;
 		}
 
 		protected override void OnResize(System.EventArgs e)

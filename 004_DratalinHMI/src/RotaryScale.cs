@@ -262,7 +262,8 @@ namespace Dratalin.HMI
 
 		/// <summary>
 		/// Horizontal: a half dial over the bottom edge, 0 at the left; Vertical: a half dial beside the
-		/// right edge, 0 at the bottom. Orientation.Origin is the angle of 0.
+		/// right edge, 0 at the bottom; the meter's readout sits between the pivot and that edge.
+		/// Orientation.Origin is the angle of 0.
 		/// </summary>
 		[BrowsableAttribute(true)]
 		[NotifyParentProperty(true)]
@@ -347,7 +348,8 @@ namespace Dratalin.HMI
 		/// <param name="outline">The control's outline rectangle</param>
 		protected void DrawVertical(Graphics g, Rectangle outline, double ticksweep, Pointer pointer)
 		{
-			this.DrawDial(g, new Point(outline.Right - 14, outline.Y + outline.Height / 2), Math.Min(outline.Height / 2, outline.Width - 10) - 6, ticksweep, pointer);
+			Size room = this.RotaryMeter.ReadoutRoom;
+			this.DrawDial(g, new Point(outline.Right - 10 - room.Width, outline.Y + outline.Height / 2), Math.Min(outline.Height / 2, outline.Width - 6 - room.Width) - 6, ticksweep, pointer);
 		}
 
 		/// <summary>
@@ -357,7 +359,8 @@ namespace Dratalin.HMI
 		/// <param name="outline">The control's outline rectangle.</param>		
 		protected void DrawHorizontal(Graphics g, Rectangle outline, double ticksweep, Pointer pointer)
 		{
-			this.DrawDial(g, new Point(outline.X + outline.Width / 2, outline.Bottom - 8), Math.Min(outline.Width / 2, outline.Height - 4) - 6, ticksweep, pointer);
+			Size room = this.RotaryMeter.ReadoutRoom;
+			this.DrawDial(g, new Point(outline.X + outline.Width / 2, outline.Bottom - 10 - room.Height), Math.Min(outline.Width / 2, outline.Height - 6 - room.Height) - 6, ticksweep, pointer);
 		}
 		#endregion
 	}

@@ -419,8 +419,7 @@ namespace Dratalin.HMI
 				plots[0].WaveForm.AutoScale = autoScale == AutoScale.Auto;
 				if (plots[0].WaveForm.AutoScale == true && plots[0].WaveForm.Axis == AxisSelect.Y)
 				{
-					yAxis.MinValue = plots[0].WaveForm.Min;
-					yAxis.MaxValue = plots[0].WaveForm.Max;
+					yAxis.Fit(plots[0].WaveForm.Min, plots[0].WaveForm.Max);
 				}
 			}
 

@@ -112,6 +112,7 @@ namespace Dratalin.HMI
 		DefaultValue(typeof(bool), "false")]
 		public bool Value 
 		{
+			get{return this.value;}
 			set
 			{
 				if (value != this.value)
@@ -731,9 +732,8 @@ namespace Dratalin.HMI
                 pbHistogrammer = new Bitmap(rect.Width, rect.Height);
                 Graphics tGraphics = Graphics.FromImage(pbHistogrammer);            // Obtain Graphics for back buffer bitmap
 
-                // Each half of the switch is two thirds of the given width, so the two halves
-                // together reach 4/3 of it. Drawing past the bitmap's right edge is clipped.
-                rect = new Rectangle(0, 0, 2 * rect.Width / 3, rect.Height);
+                // Each half of the switch is half of the given width.
+                rect = new Rectangle(0, 0, rect.Width / 2, rect.Height);
 
                 // Draw flat switch image
                 this.DrawFlatSwitch(tGraphics, rect, on);
@@ -773,25 +773,25 @@ namespace Dratalin.HMI
                 GraphicsUnit.Pixel);
 
                 // The second half is drawn one half-width to the right, showing the opposite
-                // state.
+                // state; its erase steps below copy from that half itself.
                 rect.Offset(rect.Width, 0);
 
                 // Draw flat switch image on right of switch box
                 DrawFlatSwitch(tGraphics, rect, !on);
 
                 // Erase Bottom left two lines 
-                tGraphics.DrawImage(pbHistogrammer, new Rectangle(rect.Width, 0, 2 * rect.Width, rect.Height),
-                new Rectangle(1, 0, rect.Width, rect.Height - (2 + this.borderSize)),
+                tGraphics.DrawImage(pbHistogrammer, new Rectangle(rect.X, 0, rect.Width, rect.Height),
+                new Rectangle(rect.X + 1, 0, rect.Width, rect.Height - (2 + this.borderSize)),
                 GraphicsUnit.Pixel);
 
                 // Erase Bottom right two lines 
-                tGraphics.DrawImage(pbHistogrammer, new Rectangle(rect.Width - this.borderSize, 0, 2 * rect.Width, rect.Height),
-                new Rectangle(1, 0, rect.Width, rect.Height - (1 + this.borderSize)),
+                tGraphics.DrawImage(pbHistogrammer, new Rectangle(rect.X, 0, rect.Width, rect.Height),
+                new Rectangle(rect.X + 1, 0, rect.Width, rect.Height - (1 + this.borderSize)),
                 GraphicsUnit.Pixel);
 
                 // Erase Top right two lines 
-                tGraphics.DrawImage(pbHistogrammer, new Rectangle(rect.Width - this.borderSize, 0, 2 * rect.Width, rect.Height),
-                new Rectangle(1, 1, rect.Width, rect.Height - (1 + this.borderSize)),
+                tGraphics.DrawImage(pbHistogrammer, new Rectangle(rect.X, 0, rect.Width, rect.Height),
+                new Rectangle(rect.X + 1, 1, rect.Width, rect.Height - (1 + this.borderSize)),
                 GraphicsUnit.Pixel);
 
                 // Erase the right side of the switch box - replaced after the switch has been drawn

@@ -199,7 +199,7 @@ namespace Dratalin.HMI
 			double min = double.MaxValue, max = double.MinValue;
 			foreach (Graph graph in m_Graphs)
 				WaveForm.Range(graph.Y, 0, ref min, ref max);
-			ScaleAxis(m_YAxis, min, max);
+			m_YAxis.Fit(min, max);
 			ApplyXAxisAutoScaling();
 		}
 		#endregion
@@ -210,7 +210,7 @@ namespace Dratalin.HMI
 			double min = double.MaxValue, max = double.MinValue;
 			foreach (Graph graph in m_Graphs)
 				WaveForm.Range(graph.X, 0, ref min, ref max);
-			ScaleAxis(m_XAxis, min, max);
+			m_XAxis.Fit(min, max);
 		}
 
 		/// <summary>

@@ -988,6 +988,15 @@ namespace Dratalin.HMI
 		{
 			if (!transparent)
 				a.Graphics.Clear(BackColor);
+			else if (Parent != null)
+			{
+				// The parent paints its background and picture into the label's area.
+				System.Drawing.Drawing2D.GraphicsState state = a.Graphics.Save();
+				a.Graphics.TranslateTransform(-Left, -Top);
+				InvokePaintBackground(Parent, new PaintEventArgs(a.Graphics, Bounds));
+				InvokePaint(Parent, new PaintEventArgs(a.Graphics, Bounds));
+				a.Graphics.Restore(state);
+			}
 		}
 		protected override void OnPaint(PaintEventArgs a)
 		{
@@ -1666,12 +1675,23 @@ namespace Dratalin.HMI
 			return DateTimeMode && TimeLabel != null ? TimeLabel(x) : (x / StepSize).ToString("F" + m_LabelPrecision);
 		}
 
+		/// <summary>
+		/// The widest label at the major ticks; it decides how many labels fit.
+		/// </summary>
+		internal override float LabelWidth(Graphics g)
+		{
+			float widest = 0;
+			foreach (double x in TickValues(false))
+				widest = Math.Max(widest, g.MeasureString(Label(x), m_LabelFont).Width);
+			return widest;
+		}
+
 		protected override void DrawBottom(Graphics a, Rectangle b)
 		{
 			// Partition divisions across the window, labelled as far as the labels fit
 			Hashtable major = new Hashtable(), minor = new Hashtable();
 			double[] ticks = TickValues(false);
-			float fit = Math.Max(1, b.Width / (a.MeasureString(Label(m_MinValue), m_LabelFont).Width + 10));
+			float fit = Math.Max(1, b.Width / (LabelWidth(a) + 10));
 			int every = (int)Math.Ceiling(Partition / fit);
 			for (int i = 0; i < ticks.Length; i++)
 				major[ticks[i]] = i % every == 0 ? Label(ticks[i]) : null;

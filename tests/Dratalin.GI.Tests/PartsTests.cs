@@ -3,6 +3,7 @@ using System.Collections;
 using System.Drawing;
 using System.Globalization;
 using System.Threading;
+using System.Windows.Forms;
 using Dratalin.GI;
 using Xunit;
 
@@ -184,5 +185,78 @@ public class PartsTests
 		sender = null;
 		m.RaiseMarkerChanged(values);
 		Assert.Null(sender);
+	}
+
+	static Bitmap Paint(Graph g)
+	{
+		Bitmap bmp = new Bitmap(g.Width, g.Height);
+		g.DrawToBitmap(bmp, new Rectangle(0, 0, g.Width, g.Height));
+		return bmp;
+	}
+
+	// Bounding box of the pixels close to c (text is antialiased).
+	static Rectangle Bounds(Bitmap b, Color c)
+	{
+		return InkBounds(Render(b.Width, b.Height, g => {
+			for (int x = 0; x < b.Width; x++)
+				for (int y = 0; y < b.Height; y++)
+					if (Math.Abs(b.GetPixel(x, y).R - c.R) + Math.Abs(b.GetPixel(x, y).G - c.G) + Math.Abs(b.GetPixel(x, y).B - c.B) < 150)
+						g.FillRectangle(Brushes.Black, x, y, 1, 1);
+		}));
+	}
+
+	[Fact]
+	public void GraphDrawsBorderTitleLegendAndGridParts()
+	{
+		Graph graph = new Graph();
+		graph.Size = new Size(300, 200);
+		graph.Border = new Border(BorderStyle.Fixed3D, Color.Red, Color.Lime, 2);
+		graph.Title = new Title(true, "TITLE", new Font("Arial", 14, FontStyle.Bold), Color.Blue);
+		graph.Legend = new Legend(true, new Font("Arial", 8), Color.Black, Color.Yellow, LegendPlacement.Left);
+		graph.MajorGrid = new Dratalin.GI.Grid(true, false, Color.Magenta, 1);
+		Plot p = new Plot();
+		p.Name = "Series";
+		graph.Plots = new Plot[] { p };
+		Bitmap b = Paint(graph);
+		Assert.Equal(Color.Red.ToArgb(), b.GetPixel(1, 1).ToArgb());
+		Assert.Equal(Color.Lime.ToArgb(), b.GetPixel(298, 198).ToArgb());
+		Assert.True(Bounds(b, Color.Blue).Bottom < 30);
+		Rectangle legend = Bounds(b, Color.Yellow);
+		Assert.True(legend.Right < graph.PlotRectangle.Left);
+		Rectangle grid = Bounds(b, Color.Magenta);
+		Assert.True(Rectangle.Inflate(graph.PlotRectangle, 1, 1).Contains(grid) && grid.Width > graph.PlotRectangle.Width - 3);
+		for (int x = grid.Left + 1; x < grid.Right - 1; x++)   // horizontal lines only
+			Assert.NotEqual(Color.Magenta.ToArgb(), b.GetPixel(x, grid.Top + 3).ToArgb());
+
+		graph.Legend = new Legend(true, new Font("Arial", 8), Color.Black, Color.Yellow, LegendPlacement.Bottom);
+		Assert.True(Bounds(Paint(graph), Color.Yellow).Top > graph.PlotRectangle.Bottom);
+	}
+
+	[Fact]
+	public void PartChangesRepaintTheGraph()
+	{
+		Graph graph = new Graph();
+		Title title = new Title();
+		graph.Title = title;
+		graph.CreateControl();
+		bool repainted = false;
+		graph.Invalidated += delegate { repainted = true; };
+		title.Visible = true;
+		Assert.True(repainted);
+	}
+
+	[Fact]
+	public void YAxisPlacementPicksTheSideOfItsTicksAndLabels()
+	{
+		Graph graph = new Graph();
+		graph.Size = new Size(300, 200);
+		YAxis y = new YAxis();
+		y.TickLabelColor = Color.Blue;
+		graph.YLeftAxis = y;
+		Rectangle left = Bounds(Paint(graph), Color.Blue);
+		Assert.True(left.Right < graph.LeftYAxisRectangle.Right - 5);
+		y.Placement = AxisPlacement.Right;
+		Rectangle right = Bounds(Paint(graph), Color.Blue);
+		Assert.True(right.Right > left.Right + 3);
 	}
 }

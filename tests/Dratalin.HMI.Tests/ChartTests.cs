@@ -52,9 +52,10 @@ public class ChartTests
 		Assert.Equal(50, x.MinValue);
 		Assert.Equal(150, x.MaxValue);
 
+		// autoscale widens 0..19 to five whole steps, so the 0-decimal labels read 0, 5, .. 25
 		chart.Operate();
 		Assert.Equal(0, y.MinValue);
-		Assert.Equal(19, y.MaxValue);
+		Assert.Equal(25, y.MaxValue);
 		Assert.True(Count(Paint(chart), Color.Red) > 200);
 
 		chart.HistoryMode = true;
@@ -120,10 +121,15 @@ public class ChartTests
 		Bitmap times = Paint(chart);
 		chart.DateTimeFormat = DateLabelFormat.Date;
 		Bitmap dates = Paint(chart);
-		// only the label row under the plot changes
-		Assert.False(Differ(numbers, times, 0, 150));
+		// the label row under the plot changes
 		Assert.True(Differ(numbers, times, 150, 200));
 		Assert.True(Differ(times, dates, 150, 200));
+
+		// the widest labels (date and time) still end inside the control
+		chart.DateTimeFormat = DateLabelFormat.DateAndTime;
+		Bitmap both = Paint(chart);
+		for (int y = 150; y < 200; y++)
+			Assert.True(both.GetPixel(0, y).GetBrightness() > 0.5 && both.GetPixel(399, y).GetBrightness() > 0.5);
 	}
 
 	[Fact]
@@ -136,19 +142,19 @@ public class ChartTests
 		chart.YAxis = y;
 		chart.Graphs = new[] { new Graph(Color.Red, true), new Graph(Color.Blue, true) };
 		chart.XYValues = new double[,] { { 1, 2, 3 }, { 5, 6, 7 }, { -4, 0, 9 } };
-		Assert.Equal(new[] { 1.0, 3, -4, 9 }, new[] { x.MinValue, x.MaxValue, y.MinValue, y.MaxValue });
+		Assert.Equal(new[] { 1.0, 6, -5, 20 }, new[] { x.MinValue, x.MaxValue, y.MinValue, y.MaxValue });
 		Bitmap bmp = Paint(chart);
 		Assert.True(Count(bmp, Color.Red) > 50);
 		Assert.True(Count(bmp, Color.Blue) > 50);
 
 		chart.XValues = new double[] { 10, 20, 30 };
 		chart.YValues = new double[,] { { 1, 1, 1 }, { 2, 2, 12 } };
-		Assert.Equal(new[] { 10.0, 30, 1, 12 }, new[] { x.MinValue, x.MaxValue, y.MinValue, y.MaxValue });
+		Assert.Equal(new[] { 10.0, 35, 0, 25 }, new[] { x.MinValue, x.MaxValue, y.MinValue, y.MaxValue });
 
 		chart.AutoScale = AutoScale.None;
 		chart.XValues = new double[] { 0, 100, 200 };
 		Assert.Equal(10, x.MinValue);
-		Assert.Equal(30, x.MaxValue);
+		Assert.Equal(35, x.MaxValue);
 	}
 
 	[Fact]

@@ -60,6 +60,14 @@ public class KeypadTests
 		Assert.Equal("5", pad.Value);
 		Assert.Equal(1, pad.Clicks);
 		Assert.Equal(raised.ToArgb(), pad.Paint().GetPixel(five.X, five.Y + 10).ToArgb());
+
+		// A button with an image shows it in the middle of its own place.
+		var image = new Bitmap(8, 8);
+		using (var g = Graphics.FromImage(image))
+			g.Clear(Color.Blue);
+		pad.Buttons[8].ImageButtonUp = image;
+		Rectangle nine = pad.Buttons[8].Rectangle;
+		Assert.Equal(Color.Blue.ToArgb(), pad.Paint().GetPixel(nine.X + nine.Width / 2, nine.Y + nine.Height / 2).ToArgb());
 	}
 
 	[Fact]

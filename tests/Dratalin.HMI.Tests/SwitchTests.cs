@@ -214,12 +214,18 @@ public class SwitchTests
 		Assert.Equal(2, group.SelectedIndex);
 		Assert.False(buttons[1].Checked);
 		Assert.Equal(2, changed);
+		// An arrow key on the focused button goes through the window's key handling to the group.
+		var up = Message.Create(buttons[2].Handle, 0x100, (IntPtr)Keys.Up, IntPtr.Zero);
+		Assert.True(buttons[2].PreProcessMessage(ref up));
+		Assert.Equal(1, group.SelectedIndex);
+		Assert.False(buttons[2].Checked);
+		Assert.Equal(3, changed);
 		group.SelectedIndex = 0;
 		Assert.True(buttons[0].Checked);
 		Assert.False(buttons[2].Checked);
 		group.SelectedIndex = -1;
 		Assert.DoesNotContain(buttons, button => button.Checked);
-		Assert.Equal(4, changed);
+		Assert.Equal(5, changed);
 	}
 
 	[Fact]

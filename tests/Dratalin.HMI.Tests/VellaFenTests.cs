@@ -102,6 +102,9 @@ public class VellaFenTests
 		Assert.Equal("Low", label.Text);
 		Color off = button.Paint().GetPixel(10, 20);
 		Assert.True(off.R == off.G && off.R > 100, off.ToString());
+		// The right half shows the other state, inside the control.
+		Color other = button.Paint().GetPixel(105, 12);
+		Assert.True(other.R > 200 && other.G > 200 && other.B < 50, other.ToString());
 
 		button.Press();
 		button.Release();
@@ -109,6 +112,9 @@ public class VellaFenTests
 		Assert.Equal(1, button.Changes);
 		Color on = button.Paint().GetPixel(10, 20);
 		Assert.True(on.R > 200 && on.G > 200 && on.B < 50, on.ToString());
+		Assert.True(button.Value);
+		other = button.Paint().GetPixel(105, 12);
+		Assert.True(other.R == other.G && other.R > 100, other.ToString());
 
 		// Only presses into the on state move to the next label; after the last it wraps.
 		button.Press(); button.Release();
