@@ -37,7 +37,7 @@ static class Program
 		Add(new PercentBarChart(), 200, 200).Values = new double[] { 20, 30, 50 };
 		Add(new PieChart(), 200, 200).Values = new double[] { 20, 30, 50 };
 
-		Add(new VellaFen { Type = ButtonType.Switch }, 90, 40).Text = "Start,Stop";
+		Add(new VellaFen { Type = ButtonType.Switch }, 120, 40).Text = "Start,Stop";
 		var keypad = Add(new Keypad { Columns = 3 }, 120, 120);
 		foreach (string key in new[] { "1", "2", "3", "4", "5", "6" })
 			keypad.Buttons.Insert(keypad.Buttons.Count, new KeypadButton { Text = key });
@@ -45,7 +45,7 @@ static class Program
 		Add(new LedSwitch(), 60, 90).Value = true;
 		Add(new SliderSwitch(), 120, 90).TickLabels = new[] { "Off", "Low", "High" };
 		Add(new MwCheckBox { Text = "Check" }, 100, 30).Checked = true;
-		Add(new MwRadioButton { Text = "Radio" }, 100, 30);
+		Add(new MwRadioButton(), 24, 24);
 		var group = Add(new MwRadioGroup { NumberOfColumns = 2 }, 150, 60);
 		group.Items.Insert(0, new MwListItem { Name = "A" });
 		group.Items.Insert(1, new MwListItem { Name = "B" });

@@ -61,6 +61,7 @@ namespace Dratalin.GI
 		private bool m_Zooming;
 		private Point m_ZoomStart;
 		private Rectangle m_ZoomRect;
+		private ContextMenu m_ZoomMenu;	// the zoom menu the graph gave itself, taken away again once AllowZoomMenu is off
 		private int m_DragMarker = -1;
 		private int m_CursorIndex = -1;
 		private ScrollBar m_XScroll = new HScrollBar();
@@ -1238,19 +1239,28 @@ namespace Dratalin.GI
 		/// </summary>
 		protected void ApplyAutoScaling()
 		{
-			// A zoomed graph keeps its ranges until ZoomNormal or the last ZoomOut.
+			// A zoomed or scrolled graph keeps its ranges until ZoomNormal or the last ZoomOut.
 			if (Count == 0 || m_ZoomStack.Count > 0)
 				return;
 			if (m_XAxisAutoScale)
 				ApplyXAxisAutoScaling();
 			for (int a = 0; a < 2; a++)
 			{
+				Axis axis = a == 0 ? m_YLeftAxis : m_YRightAxis;
 				double min = double.MaxValue, max = double.MinValue;
 				for (int p = 0; p < m_Plots.Length; p++)
 					if (m_Plots[p].Visible && (m_Plots[p].YAxisIndex == 1) == (a == 1))
+					{
 						GetYMinMax(p, ref min, ref max);
+						// a bar stands on 0 (DrawPlotSet), so a linear axis under bars reaches 0
+						if (m_Plots[p].PlotType == PlotType.Bar && min <= max)
+						{
+							min = Math.Min(min, 0);
+							max = Math.Max(max, 0);
+						}
+					}
 				if (min <= max && (a == 0 ? m_YLeftAxisAutoScale : m_YRightAxisAutoScale))
-					ApplyYAxisAutoScaling(a == 0 ? m_YLeftAxis : m_YRightAxis, min, max);
+					ApplyYAxisAutoScaling(axis, min, max);
 			}
 		}//ApplyAutoScaling
 		
@@ -1677,8 +1687,8 @@ namespace Dratalin.GI
 		protected override void OnMouseDown(System.Windows.Forms.MouseEventArgs e)
 		{
 			base.OnMouseDown(e);
-			if (e.Button == MouseButtons.Right && m_AllowZoomMenu)
-				ContextMenu = new ContextMenu(new MenuItem[] { new MenuItem(m_ZoomNormalMenu, delegate { ZoomNormal(); }), new MenuItem(m_ZoomOutMenu, delegate { ZoomOut(); }) });
+			if (e.Button == MouseButtons.Right && (m_AllowZoomMenu || ContextMenu == m_ZoomMenu))
+				ContextMenu = m_ZoomMenu = !m_AllowZoomMenu ? null : new ContextMenu(new MenuItem[] { new MenuItem(m_ZoomNormalMenu, delegate { ZoomNormal(); }), new MenuItem(m_ZoomOutMenu, delegate { ZoomOut(); }) });
 			if (e.Button != MouseButtons.Left || !m_PlotRect.Contains(e.X, e.Y))
 				return;
 			// A press on a marker drags it, elsewhere it starts the zoom rectangle.
@@ -2008,6 +2018,8 @@ namespace Dratalin.GI
 			AxisScrollbar scrollbar = sender == m_XScroll ? m_XAxisScrollbar : sender == m_LeftYScroll ? m_YLeftAxisScrollbar : m_YRightAxisScrollbar;
 			Axis axis = sender == m_XScroll ? (Axis)m_XAxis : sender == m_LeftYScroll ? m_YLeftAxis : m_YRightAxis;
 			double f = (double)(sender == m_XScroll ? e.NewValue : ScrollResolution - e.NewValue) / ScrollResolution;
+			if (m_ZoomStack.Count == 0)
+				m_ZoomStack.Push(GetRanges());	// the pan holds like a zoom: new data does not autoscale it away
 			scrollbar.XAxis.Value = scrollbar.MinValue + f * (scrollbar.MaxValue - scrollbar.MinValue - scrollbar.XAxis.RulerRange);
 			axis.SetRange(scrollbar.XAxis.Value, scrollbar.XAxis.Value + scrollbar.XAxis.RulerRange);
 			Invalidate();

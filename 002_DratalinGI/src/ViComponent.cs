@@ -18,7 +18,7 @@ namespace Dratalin.GI
 		/// </summary>
 		[	DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden),
 			Browsable(false)]
-		public Control ControlRef {get{return m_ControlRef;}set{m_ControlRef = value;}}
+		public Control ControlRef {set{m_ControlRef = value;}}
 
 		/// <summary>
 		/// Lets a part tell its owning control that something changed.

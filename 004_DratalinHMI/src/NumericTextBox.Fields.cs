@@ -36,7 +36,6 @@ namespace Dratalin.HMI
 		private bool readOnlyText;
 		private bool selectAll;
 		private bool allowHex;
-		private object tag;
 		private EventHandler textChangedEvent;
 
 		/// <summary>

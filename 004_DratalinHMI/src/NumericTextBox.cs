@@ -506,7 +506,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				tag = value;
+				base.Tag = value;
 			}
 		}
 		

@@ -22,7 +22,7 @@ public class ConverterTests
 		object fresh = Activator.CreateInstance(part.GetType());
 		foreach (PropertyInfo pi in part.GetType().GetProperties())
 		{
-			if (!pi.CanRead || pi.Name == "ControlRef")
+			if (!pi.CanRead)
 				continue;
 			object v = pi.GetValue(part, null);
 			Assert.Equal(v, pi.GetValue(copy, null));

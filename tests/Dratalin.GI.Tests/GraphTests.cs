@@ -189,8 +189,12 @@ public class GraphTests
 		Assert.Equal(8, g.XAxis.MaxValue);
 		Assert.Equal(0, g.YLeftAxis.MinValue);
 		Assert.Equal(100, g.YLeftAxis.MaxValue);
+		g.YValues = new double[,] { { 20, 30, 40 } };
+		Assert.Equal(20, g.YLeftAxis.MinValue);
+		g.Plots = new Plot[] { NewPlot(Color.Blue, PlotType.Bar, 0) };
+		Assert.Equal(0, g.YLeftAxis.MinValue);   // bars stand on 0
 		g.YLeftAxis.AxisType = AxisType.Logarithmic;
-		Assert.Equal(1, g.YLeftAxis.MinValue);
+		Assert.Equal(10, g.YLeftAxis.MinValue);
 		Assert.Equal(100, g.YLeftAxis.MaxValue);
 
 		g.YLeftAxisAutoScale = false;
@@ -265,6 +269,9 @@ public class GraphTests
 		g.Mouse("down", 200, 150, MouseButtons.Right);
 		Assert.Equal("Zoom Normal", g.ContextMenu.MenuItems[0].Text);
 		Assert.Equal("Back", g.ContextMenu.MenuItems[1].Text);
+		g.AllowZoomMenu = false;
+		g.Mouse("down", 200, 150, MouseButtons.Right);
+		Assert.Null(g.ContextMenu);
 
 		g.AllowZoom = false;
 		g.Mouse("down", PX(g, 0), PY(g, 10));
@@ -293,6 +300,11 @@ public class GraphTests
 			.Invoke(bar, new object[] { new ScrollEventArgs(ScrollEventType.ThumbPosition, 500) });
 		Assert.Equal(450, g.XAxis.MinValue, 6);
 		Assert.Equal(550, g.XAxis.MaxValue, 6);
+		g.XAxisAutoScale = true;
+		g.AddPoint(3.0, new double[] { 4 });   // the pan holds while data comes in, until ZoomNormal
+		Assert.Equal(550, g.XAxis.MaxValue, 6);
+		g.ZoomNormal();
+		Assert.Equal(3, g.XAxis.MaxValue);
 	}
 
 	[Fact]

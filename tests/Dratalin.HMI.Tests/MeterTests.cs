@@ -46,26 +46,47 @@ public class MeterTests
 	[Fact]
 	public void RotaryMeterPointerFollowsValueClampedToTheScale()
 	{
-		// Horizontal half dial over the bottom edge, pivot (100, 72): 0 points left, 100 (25 x 4) right.
+		// Horizontal half dial over the bottom edge, pivot (100, 57) above the 13 high readout band:
+		// 0 points left, 100 (25 x 4) right.
 		var meter = new RotaryMeter { Size = new Size(200, 80) };
 		meter.Caption = new Caption(true, CaptionPlacement.Top, "RPM", new Font("Arial", 8F), Color.Red);
+		meter.DisplayValue = new ReadOnlyDisplay(true, Control.DefaultFont, Color.Blue, 0);
+		int invalidated = 0;
+		meter.Invalidated += (s, e) => invalidated++;
+		meter.CreateControl();
 		meter.Value = 25;
+		Assert.Equal(1, invalidated);
 		Bitmap quarter = Paint(meter);
-		Assert.True(Dark(quarter, 79, 51));
-		Assert.False(Dark(quarter, 130, 72));
+		Assert.True(Dark(quarter, 79, 36));
+		Assert.False(Dark(quarter, 130, 57));
 		Assert.True(Count(quarter, Color.Red) > 0);
 		meter.Value = 140;
 		Bitmap full = Paint(meter);
-		Assert.True(Dark(full, 130, 72));
-		Assert.False(Dark(full, 70, 72));
+		Assert.True(Dark(full, 130, 57));
+		Assert.False(Dark(full, 70, 57));
 		meter.Value = -3;
-		Assert.True(Dark(Paint(meter), 70, 72));
-		// Vertical: pivot at the right edge, 0 points down.
+		Assert.True(Dark(Paint(meter), 70, 57));
+		// The readout stands under the pivot, where the needle never turns.
+		meter.Value = 50;
+		Bitmap mid = Paint(meter);
+		int[] blue = new int[2], dark = new int[2];
+		for (int x = 80; x < 120; x++)
+			for (int y = 0; y < 80; y++)
+			{
+				blue[y < 63 ? 0 : 1] += mid.GetPixel(x, y).B > 150 && mid.GetPixel(x, y).R < 100 ? 1 : 0;
+				dark[y < 63 ? 0 : 1] += Dark(mid, x, y) ? 1 : 0;
+			}
+		Assert.Equal(0, blue[0]);
+		Assert.True(blue[1] > 10);
+		Assert.Equal(0, dark[1]);
+		// Vertical without a readout: pivot at the right edge (80, 100), 0 points down.
+		meter.DisplayValue = new ReadOnlyDisplay { Visible = false };
 		meter.Orientation = Orientation.Vertical;
 		meter.Size = new Size(90, 200);
+		meter.Value = 0;
 		Bitmap vertical = Paint(meter);
-		Assert.True(Dark(vertical, 76, 130));
-		Assert.False(Dark(vertical, 76, 70));
+		Assert.True(Dark(vertical, 80, 130));
+		Assert.False(Dark(vertical, 80, 70));
 	}
 
 	[Fact]

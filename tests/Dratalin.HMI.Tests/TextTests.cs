@@ -137,10 +137,12 @@ public class TextTests
 		Bitmap b = Paint(label, Color.Empty);
 		Assert.Equal(0, Count(b, new Rectangle(2, 2, 116, 30), Dark));
 		Assert.True(Count(b, new Rectangle(60, 30, 58, 28), Dark) > 10);
+		// Transparent: the parent's background shows through.
 		label.TextAlign = ContentAlignment.TopLeft;
 		label.Transparent = true;
 		label.BorderStyle = BorderStyle.None;
-		b = Paint(label, Color.Magenta);
+		new Panel { BackColor = Color.Magenta }.Controls.Add(label);
+		b = Paint(label, Color.Empty);
 		Assert.Equal(Color.Magenta.ToArgb(), b.GetPixel(110, 50).ToArgb());
 		Assert.True(Count(b, new Rectangle(0, 0, 60, 30), Dark) > 10);
 		label.AutoSize = true;
@@ -210,6 +212,13 @@ public class TextTests
 		Assert.Equal(Color.Blue.ToArgb(), Paint(box, Color.Empty).GetPixel(0, 0).ToArgb());
 		box.BorderStyle = MwBorderStyle.None;
 		Assert.Equal(Color.White.ToArgb(), Paint(box, Color.Empty).GetPixel(99, 23).ToArgb());
+		// AutoSize centres the edit box, as high as its font needs, inside the border.
+		box.BorderStyle = MwBorderStyle.Fixed3d;
+		box.Font = new Font("Arial", 20F);
+		box.AutoSize = true;
+		TextBox edit = (TextBox)box.Controls[0];
+		Assert.InRange(box.Height - edit.Bottom - edit.Top, -1, 1);
+		Assert.True(edit.Bottom <= box.Height - 3);
 	}
 
 	[Fact]
