@@ -26,6 +26,9 @@ static class Program
 
 		var graph = Add(new GIGraph(), 420, 260);
 		graph.YValues = new double[,] { { 1, 4, 2, 5, 3 } };
+		graph.AllowZoomMenu = true;
+		graph.XAxisScrollbar = new Dratalin.GI.AxisScrollbar(Dratalin.GI.ScrollMode.Show, 0, 100);
+		graph.Markers = new[] { new Dratalin.GI.Marker(Color.Red, true) };
 		var editor = Add(new Button { Text = "Edit graph..." }, 100, 30);
 		editor.Click += (s, e) => new Dratalin.GI.GraphEditor().EditComponent(null, graph);
 

@@ -1253,7 +1253,7 @@ namespace Dratalin.GI
 					{
 						GetYMinMax(p, ref min, ref max);
 						// a bar stands on 0 (DrawPlotSet), so a linear axis under bars reaches 0
-						if (m_Plots[p].PlotType == PlotType.Bar && min <= max)
+						if (m_Plots[p].PlotType == PlotType.Bar && min <= max && axis.AxisType != AxisType.Logarithmic)
 						{
 							min = Math.Min(min, 0);
 							max = Math.Max(max, 0);

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace Dratalin.GI
@@ -35,6 +36,15 @@ namespace Dratalin.GI
 			set
 			{
 				m_Graph = new ReflectionObject(value);
+				// The parts name their converters with padded type names that Mono cannot resolve; hand the
+				// grid this assembly's converters under the trimmed names, so that the parts expand.
+				foreach (PropertyDescriptor property in TypeDescriptor.GetProperties(value))
+				{
+					Type part = property.PropertyType.IsArray ? property.PropertyType.GetElementType() : property.PropertyType;
+					Type converter = Type.GetType(((TypeConverterAttribute)TypeDescriptor.GetAttributes(part)[typeof(TypeConverterAttribute)]).ConverterTypeName.Trim(), false);
+					if (converter != null && converter.Assembly == GetType().Assembly)
+						TypeDescriptor.AddAttributes(part, new TypeConverterAttribute(converter));
+				}
 				m_Grid.SelectedObject = value;
 			}
 		}

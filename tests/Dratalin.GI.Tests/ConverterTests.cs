@@ -170,5 +170,7 @@ public class ConverterTests
 		timer.Start();
 		Assert.True(new GraphEditor().EditComponent(null, graph));
 		Assert.Same(graph, selected);
+		Assert.IsType<TitleConverter>(TypeDescriptor.GetProperties(graph)["Title"].Converter);   // the parts expand in the dialog
+		Assert.IsType<PlotTypeConverter>(TypeDescriptor.GetConverter(graph.Plots[0]));
 	}
 }

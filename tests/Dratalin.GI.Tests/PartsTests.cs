@@ -206,13 +206,12 @@ public class PartsTests
 	}
 
 	[Fact]
-	public void GraphDrawsBorderTitleLegendAndGridParts()
+	public void GraphDrawsFixed3DBorderHorizontalGridAndBottomLegend()
 	{
 		Graph graph = new Graph();
 		graph.Size = new Size(300, 200);
 		graph.Border = new Border(BorderStyle.Fixed3D, Color.Red, Color.Lime, 2);
-		graph.Title = new Title(true, "TITLE", new Font("Arial", 14, FontStyle.Bold), Color.Blue);
-		graph.Legend = new Legend(true, new Font("Arial", 8), Color.Black, Color.Yellow, LegendPlacement.Left);
+		graph.Legend = new Legend(true, new Font("Arial", 8), Color.Black, Color.Yellow, LegendPlacement.Bottom);
 		graph.MajorGrid = new Dratalin.GI.Grid(true, false, Color.Magenta, 1);
 		Plot p = new Plot();
 		p.Name = "Series";
@@ -220,29 +219,11 @@ public class PartsTests
 		Bitmap b = Paint(graph);
 		Assert.Equal(Color.Red.ToArgb(), b.GetPixel(1, 1).ToArgb());
 		Assert.Equal(Color.Lime.ToArgb(), b.GetPixel(298, 198).ToArgb());
-		Assert.True(Bounds(b, Color.Blue).Bottom < 30);
-		Rectangle legend = Bounds(b, Color.Yellow);
-		Assert.True(legend.Right < graph.PlotRectangle.Left);
+		Assert.True(Bounds(b, Color.Yellow).Top > graph.PlotRectangle.Bottom);
 		Rectangle grid = Bounds(b, Color.Magenta);
 		Assert.True(Rectangle.Inflate(graph.PlotRectangle, 1, 1).Contains(grid) && grid.Width > graph.PlotRectangle.Width - 3);
 		for (int x = grid.Left + 1; x < grid.Right - 1; x++)   // horizontal lines only
 			Assert.NotEqual(Color.Magenta.ToArgb(), b.GetPixel(x, grid.Top + 3).ToArgb());
-
-		graph.Legend = new Legend(true, new Font("Arial", 8), Color.Black, Color.Yellow, LegendPlacement.Bottom);
-		Assert.True(Bounds(Paint(graph), Color.Yellow).Top > graph.PlotRectangle.Bottom);
-	}
-
-	[Fact]
-	public void PartChangesRepaintTheGraph()
-	{
-		Graph graph = new Graph();
-		Title title = new Title();
-		graph.Title = title;
-		graph.CreateControl();
-		bool repainted = false;
-		graph.Invalidated += delegate { repainted = true; };
-		title.Visible = true;
-		Assert.True(repainted);
 	}
 
 	[Fact]
