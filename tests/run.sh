@@ -7,7 +7,8 @@ out="${DRATALIN_OUT:-$PWD/.build}/tests"
 for t in GI HMI; do
 	dotnet build "tests/Dratalin.$t.Tests/Dratalin.$t.Tests.csproj" -nologo -v q -o "$out/$t"
 done
-runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
+runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 set +e
 xvfb-run -a mono "$runner" "$out/GI/Dratalin.GI.Tests.dll" "$out/HMI/Dratalin.HMI.Tests.dll" -noshadow -parallel none "$@" | tee "$out/log.txt"
 rc=${PIPESTATUS[0]}

@@ -6,8 +6,7 @@ using System.Windows.Forms;
 using Microsoft.CompactFramework.Design;
 
 /// <summary>
-/// Design-time description of the rocker switch; properties expose setters only, so the designer
-/// can assign values but this class holds no state of its own.
+/// A rocker switch: a click toggles Value, drawn side by side or top and bottom by its shape.
 /// </summary>
 [DefaultEvent("ValueChanged")]
 [DefaultProperty("Value")]

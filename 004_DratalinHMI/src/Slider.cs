@@ -8,8 +8,7 @@ using Microsoft.CompactFramework.Design;
 namespace Dratalin.HMI
 {
 	/// <summary>
-	/// Design-time description only: the designer reads these attributes to list, default and store
-	/// properties, and the empty bodies carry no runtime behaviour.
+	/// A slider: the user clicks or drags the pointer to set Value along a LinearScale.
 	/// </summary>
 	[DesignTimeVisible(true), DefaultEvent("ValueChanged"), DefaultProperty("Value")]
 	[DesktopCompatible(true)]
