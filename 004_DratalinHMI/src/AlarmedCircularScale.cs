@@ -300,7 +300,7 @@ namespace Dratalin.HMI {
       protected override void DrawLabels(
          Graphics g,int offset,Point center, Rectangle rect)
       {
-         DrawAlarms(g, Radius(rect) - TickLength(rect, 8) - 3, rect, center, 0);
+         DrawAlarms(g, Math.Max(1, Radius(rect) - TickLength(rect, 8) - 3), rect, center, 0);
          base.DrawLabels(g, offset, center, rect);
       }
 

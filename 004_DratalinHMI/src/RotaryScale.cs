@@ -313,6 +313,7 @@ namespace Dratalin.HMI
 		/// </summary>
 		private void DrawDial(Graphics g, Point center, int radius, double ticksweep, Pointer pointer)
 		{
+			radius = Math.Max(1, radius);
 			Rectangle dial = new Rectangle(center.X - radius, center.Y - radius, 2 * radius, 2 * radius);
 			GraphicsPath face = new GraphicsPath();
 			face.AddPie(dial, (float)this.myOrientation.Origin, (float)ticksweep);

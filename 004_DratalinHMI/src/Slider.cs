@@ -334,7 +334,7 @@ namespace Dratalin.HMI
 		// Protected Methods
 		protected void UpdateValueList()
         {
-			int count = (int)Math.Floor(((double)(myMaxValue - myMinValue)) / myStepSize + 1e-9) + 1;
+			int count = Math.Max(1, (int)Math.Floor(((double)(myMaxValue - myMinValue)) / myStepSize + 1e-9) + 1);
 			myValues = new double[count];
 			for(int i = 0; i < count; i++)
 				myValues[i] = (double)myMinValue + i * myStepSize;

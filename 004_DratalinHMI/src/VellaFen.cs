@@ -471,12 +471,11 @@ namespace Dratalin.HMI
 			else if (value == true)
 			{
 				// Drawing for a button in the down position
-				if (type == ButtonType.VellaFen)
+				if (type == ButtonType.VellaFen && imageButtonDown != null)
 				{
 					if (transparent)
 					{
-						// The image is centred in the control, not in the inner rectangle. A null
-						// ImageButtonDown throws here.
+						// The image is centred in the control, not in the inner rectangle.
 						DrawTransImage(backGraphics, this.brightness,imageButtonDown, new Rectangle((Width - imageButtonDown.Width) / 2, (Height - imageButtonDown.Height) / 2, imageButtonDown.Width, imageButtonDown.Height),this.transparentColor);
 					} 
 					else
@@ -492,12 +491,11 @@ namespace Dratalin.HMI
 			else
 			{
 				// Drawing for a button in the up position
-				if (type == ButtonType.VellaFen)
+				if (type == ButtonType.VellaFen && imageButtonUp != null)
 				{
 					if (transparent)
 					{
-                        // The image is centred in the whole control. A null ImageButtonUp throws
-                        // here.
+                        // The image is centred in the whole control.
                         DrawImage(backGraphics, this.brightness, this.imageButtonUp, new Rectangle((Width - this.imageButtonUp.Width) / 2, (Height - this.imageButtonUp.Height) / 2, this.imageButtonUp.Width, this.imageButtonUp.Height), transparentColor); 
 					} 
 					else

@@ -87,6 +87,9 @@ public class MeterTests
 		Bitmap vertical = Paint(meter);
 		Assert.True(Dark(vertical, 80, 130));
 		Assert.False(Dark(vertical, 80, 70));
+		// Too small for the dial: still paints.
+		meter.Size = new Size(5, 5);
+		Paint(meter);
 	}
 
 	[Fact]
@@ -116,6 +119,8 @@ public class MeterTests
 		Bitmap high = Paint(meter);
 		Assert.True(Count(high, Color.Lime) > 20);
 		Assert.Equal(0, Count(high, Color.Magenta));
+		meter.Size = new Size(5, 5);
+		Paint(meter);
 	}
 
 	[Fact]
@@ -213,6 +218,11 @@ public class MeterTests
 		Paint(slider);
 		Mouse(slider, "OnMouseDown", MouseButtons.Left, 199, 10);
 		Assert.Equal(8, slider.Value);
+		// The designer sets MaxValue before MinValue: a range below zero passes through max < min.
+		slider.MaxValue = -6;
+		slider.MinValue = -10;
+		Mouse(slider, "OnMouseDown", MouseButtons.Left, 199, 10);
+		Assert.Equal(-6, slider.Value);
 	}
 
 	[Fact]

@@ -47,6 +47,8 @@ public class VellaFenTests
 	[Fact]
 	public void PushButtonPressShowsTheDownImageBrightenedAndReports()
 	{
+		// A new button without images shows only its face.
+		Assert.True(new Button().Paint().GetPixel(50, 20).B > 150);
 		var button = PushButton();
 		Color up = button.Paint().GetPixel(50, 20);
 		Assert.True(up.R > 200 && up.G < 50);
