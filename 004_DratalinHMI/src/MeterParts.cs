@@ -48,7 +48,7 @@ namespace Dratalin.HMI
 	}
 
 	/// <summary>
-	/// What a meter has around its face: background (BackColor into BackgroundGradientColor), border,
+	/// What a meter (or PercentBarChart / PieChart) has around its face: background (BackColor into BackgroundGradientColor), border,
 	/// caption and value readout, and the buffer it paints through.
 	/// </summary>
 	internal class MeterFrame

@@ -19,16 +19,12 @@ namespace Dratalin.HMI
 	public class PercentBarChart : Control
 	{
 		private double[] m_Values = new double[0];
-		private Color m_BackgroundGradientColor = Color.White, m_BorderColor = Color.Black, m_BorderShadowColor = Color.LightGray, m_LabelColor = Color.Black;
-		private Gradient m_BackgroundGradient = Gradient.None;
-		private BorderStyle m_BorderStyle = BorderStyle.FixedSingle;
-		private short m_BorderSize = 1;
-		private Caption m_Caption = new Caption(false, CaptionPlacement.Top, "", Control.DefaultFont, Color.Black);
+		private Color m_LabelColor = Color.Black;
+		private MeterFrame m_Frame = new MeterFrame { BorderStyle = BorderStyle.FixedSingle, Caption = new Caption(false, CaptionPlacement.Top, "", Control.DefaultFont, Color.Black) };
 		private Font m_LabelFont = Control.DefaultFont;
 		private Color[] m_BarColors = BaseGraph.DefaultColors;
 		private string[] m_DataLabels;
 		private bool m_ShowDataLabels, m_ShowPercentValues = true, m_ShowValues;
-		private PaintBuffer m_Buffer = new PaintBuffer();
 
 		public PercentBarChart()
 		{
@@ -70,7 +66,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_BackgroundGradientColor = value;
+				m_Frame.BackgroundGradientColor = value;
 				Invalidate();
 			}
 		}
@@ -83,7 +79,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_BackgroundGradient = value;
+				m_Frame.BackgroundGradient = value;
 				Invalidate();
 			}
 		}
@@ -98,7 +94,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_BorderStyle = value;
+				m_Frame.BorderStyle = value;
 				Invalidate();
 			}
 		}
@@ -114,7 +110,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_BorderColor = value;
+				m_Frame.BorderColor = value;
 				Invalidate();
 			}
 		}
@@ -130,7 +126,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_BorderShadowColor = value;
+				m_Frame.BorderShadowColor = value;
 				Invalidate();
 			}
 		}
@@ -151,7 +147,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_BorderSize = value;
+				m_Frame.BorderSize = value;
 				Invalidate();
 			}
 		}
@@ -184,7 +180,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_Caption.Color = value;
+				m_Frame.Caption.Color = value;
 				Invalidate();
 			}
 		}
@@ -200,7 +196,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_Caption.Font = value;
+				m_Frame.Caption.Font = value;
 				Invalidate();
 			}
 		}
@@ -216,7 +212,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_Caption.Placement = value;
+				m_Frame.Caption.Placement = value;
 				Invalidate();
 			}
 		}
@@ -236,7 +232,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_Caption.Text.Text = value;
+				m_Frame.Caption.Text.Text = value;
 				Invalidate();
 			}
 		}
@@ -253,7 +249,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_Caption.Visible = value;
+				m_Frame.Caption.Visible = value;
 				Invalidate();
 			}
 		}
@@ -409,14 +405,7 @@ namespace Dratalin.HMI
 
 		protected override void OnPaint(PaintEventArgs e)
 		{
-			if (Width <= 0 || Height <= 0)
-				return;
-			m_Buffer.Init(e.Graphics, ClientRectangle);
-			Graphics g = m_Buffer.Graphics;
-			new Gradient(BackColor, m_BackgroundGradientColor, m_BackgroundGradient.Direction).DrawGradient(g, ClientRectangle);
-			Rectangle r = DrawPanel.DrawBorder(g, ClientRectangle, m_BorderStyle, m_BorderColor, m_BorderShadowColor, m_BorderSize);
-			DrawChart(g, m_Caption.Draw(g, r));
-			m_Buffer.Flush();
+			m_Frame.Paint(e, this, DrawChart);
 		}
 
 		#endregion

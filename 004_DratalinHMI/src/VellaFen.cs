@@ -398,6 +398,8 @@ namespace Dratalin.HMI
 
              // Obtain Graphics for back buffer bitmap
 			Graphics backGraphics = Graphics.FromImage(this.backBuffer);
+			// OnPaintBackground paints nothing, so the band outside the fill area starts in BackColor.
+			backGraphics.Clear(BackColor);
             Region region = new Region(new Rectangle(0, 0, Size.Width, Size.Height));
             // Inner rectangle inset by the border on every side. A 100x40 control with borderSize
             // 2 gives 95x35 at (2,2).

@@ -1081,16 +1081,12 @@ namespace Dratalin.HMI
 	public class PieChart : System.Windows.Forms.Control
 	{
 		private double[] m_Values = new double[0];
-		private Color m_BackgroundGradientColor = Color.White, m_BorderColor = Color.Black, m_BorderShadowColor = Color.LightGray, m_LabelColor = Color.Black;
-		private Gradient m_BackgroundGradient = Gradient.None;
-		private BorderStyle m_BorderStyle = BorderStyle.FixedSingle;
-		private short m_BorderSize = 1;
-		private Caption m_Caption = new Caption(false, CaptionPlacement.Top, "", Control.DefaultFont, Color.Black);
+		private Color m_LabelColor = Color.Black;
+		private MeterFrame m_Frame = new MeterFrame { BorderStyle = BorderStyle.FixedSingle, Caption = new Caption(false, CaptionPlacement.Top, "", Control.DefaultFont, Color.Black) };
 		private Font m_LabelFont = Control.DefaultFont;
 		private Color[] m_SliceColors = BaseGraph.DefaultColors;
 		private string[] m_DataLabels;
 		private bool m_ShowDataLabels, m_ShowPercentValues = true, m_ShowValues;
-		private PaintBuffer m_Buffer = new PaintBuffer();
 		private int m_SliceIndex = -1;
 		private EventHandler m_SliceClicked;
 		// Where the pie was drawn last; the selected slice is drawn SliceOffset pixels out of it
@@ -1128,7 +1124,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_BackgroundGradientColor = value;
+				m_Frame.BackgroundGradientColor = value;
 				Invalidate();
 			}
 		}
@@ -1137,7 +1133,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_BackgroundGradient = value;
+				m_Frame.BackgroundGradient = value;
 				Invalidate();
 			}
 		}
@@ -1151,7 +1147,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_BorderStyle = value;
+				m_Frame.BorderStyle = value;
 				Invalidate();
 			}
 		}
@@ -1165,7 +1161,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_BorderColor = value;
+				m_Frame.BorderColor = value;
 				Invalidate();
 			}
 		}
@@ -1179,7 +1175,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_BorderShadowColor = value;
+				m_Frame.BorderShadowColor = value;
 				Invalidate();
 			}
 		}
@@ -1194,7 +1190,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_BorderSize = value;
+				m_Frame.BorderSize = value;
 				Invalidate();
 			}
 		}
@@ -1220,7 +1216,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_Caption.Color = value;
+				m_Frame.Caption.Color = value;
 				Invalidate();
 			}
 		}
@@ -1233,7 +1229,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_Caption.Font = value;
+				m_Frame.Caption.Font = value;
 				Invalidate();
 			}
 		}
@@ -1246,7 +1242,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_Caption.Placement = value;
+				m_Frame.Caption.Placement = value;
 				Invalidate();
 			}
 		}
@@ -1260,7 +1256,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_Caption.Text.Text = value;
+				m_Frame.Caption.Text.Text = value;
 				Invalidate();
 			}
 		}
@@ -1274,7 +1270,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_Caption.Visible = value;
+				m_Frame.Caption.Visible = value;
 				Invalidate();
 			}
 		}
@@ -1443,14 +1439,7 @@ namespace Dratalin.HMI
 		}
 		protected override void OnPaint(PaintEventArgs a)
 		{
-			if (Width <= 0 || Height <= 0)
-				return;
-			m_Buffer.Init(a.Graphics, ClientRectangle);
-			Graphics g = m_Buffer.Graphics;
-			new Gradient(BackColor, m_BackgroundGradientColor, m_BackgroundGradient.Direction).DrawGradient(g, ClientRectangle);
-			Rectangle r = DrawPanel.DrawBorder(g, ClientRectangle, m_BorderStyle, m_BorderColor, m_BorderShadowColor, m_BorderSize);
-			DrawChart(g, m_Caption.Draw(g, r));
-			m_Buffer.Flush();
+			m_Frame.Paint(a, this, DrawChart);
 		}
 
 		/// <summary>

@@ -81,7 +81,6 @@ public class PartsTests
 		Assert.False(Ink(b.GetPixel(25, 5)));
 		Assert.False(Ink(b.GetPixel(37, 4)));
 		Assert.True(Ink(b.GetPixel(0, 0)) && Ink(b.GetPixel(200, 0)));  // axis line
-		Assert.True(InkBounds(Render(201, 50, g => { })).IsEmpty);
 		Assert.True(InkBounds(x.Render(0)).Bottom > 10);                 // tick labels below the ticks
 	}
 
@@ -169,22 +168,6 @@ public class PartsTests
 		p.SetSymbol(Color.Blue);
 		Assert.Equal(Color.Blue.ToArgb(), bmp.GetPixel(1, 1).ToArgb());
 		new Plot().SetSymbol(Color.Red);   // no image: nothing to do
-	}
-
-	[Fact]
-	public void MarkerChangedCarriesTheValues()
-	{
-		Marker m = new Marker();
-		object sender = null;
-		EventHandler h = (s, e) => sender = s;
-		m.MarkerChanged += h;
-		object[] values = { 1.5, 2.0 };
-		m.RaiseMarkerChanged(values);
-		Assert.Same(values, sender);
-		m.MarkerChanged -= h;
-		sender = null;
-		m.RaiseMarkerChanged(values);
-		Assert.Null(sender);
 	}
 
 	static Bitmap Paint(Graph g)

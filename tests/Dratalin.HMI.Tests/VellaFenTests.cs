@@ -47,8 +47,10 @@ public class VellaFenTests
 	[Fact]
 	public void PushButtonPressShowsTheDownImageBrightenedAndReports()
 	{
-		// A new button without images shows only its face.
-		Assert.True(new Button().Paint().GetPixel(50, 20).B > 150);
+		// A new button without images shows only its face, the band around it in BackColor.
+		Bitmap plain = new Button().Paint();
+		Assert.True(plain.GetPixel(50, 20).B > 150);
+		Assert.Equal(Color.LightSteelBlue.ToArgb(), plain.GetPixel(1, 1).ToArgb());
 		var button = PushButton();
 		Color up = button.Paint().GetPixel(50, 20);
 		Assert.True(up.R > 200 && up.G < 50);
