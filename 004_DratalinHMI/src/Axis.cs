@@ -17,14 +17,14 @@ using Microsoft.CompactFramework.Design;
 [DesktopCompatible(true)]
 public class Axis: ViComponent
 {
-    protected double m_MinValue, m_MaxValue;
-    protected int m_MajorTickCount, m_MinorTickCount, m_LabelPrecision;
-    protected Color m_MinorTickColor, m_MajorTickColor, m_TickLabelColor;
-    protected System.Drawing.Font m_LabelFont;
-    protected LabelFormat m_LabelFormat;
-    protected ArrayList m_Labels;
-    protected AxisPlacement m_Placement;
-    protected string m_Units;
+    protected double myMinValue, myMaxValue;
+    protected int myMajorTickCount, myMinorTickCount, myLabelPrecision;
+    protected Color myMinorTickColor, myMajorTickColor, myTickLabelColor;
+    protected System.Drawing.Font myLabelFont;
+    protected LabelFormat myLabelFormat;
+    protected ArrayList myLabels;
+    protected AxisPlacement myPlacement;
+    protected string myUnits;
 
     /// <summary>
     /// The strip beside the plot area that the graph lays the axis out in.
@@ -43,7 +43,7 @@ public class Axis: ViComponent
     public Axis(AxisPlacement placement)
     {
         SetDefaultValues();
-        m_Placement = placement;
+        myPlacement = placement;
     }
 
     /// <summary>
@@ -57,17 +57,17 @@ public class Axis: ViComponent
 		string units, AxisPlacement placement)
     {
         SetDefaultValues();
-        m_MinValue = minValue;
-        m_MaxValue = maxValue;
-        m_MajorTickCount = majTicks;
-        m_MinorTickCount = minTicks;
-        m_MinorTickColor = minTickColor;
-        m_MajorTickColor = majTickColor;
-        m_TickLabelColor = labelColor;
-        m_LabelFont = labelFont;
-        m_LabelPrecision = labelPrecision;
-        m_Units = units;
-        m_Placement = placement;
+        myMinValue = minValue;
+        myMaxValue = maxValue;
+        myMajorTickCount = majTicks;
+        myMinorTickCount = minTicks;
+        myMinorTickColor = minTickColor;
+        myMajorTickColor = majTickColor;
+        myTickLabelColor = labelColor;
+        myLabelFont = labelFont;
+        myLabelPrecision = labelPrecision;
+        myUnits = units;
+        myPlacement = placement;
         UpdateLabels();
     }
     #endregion // Constructors
@@ -79,16 +79,16 @@ public class Axis: ViComponent
     [Browsable(true)]
     public virtual double MinValue
     {
-        get { return m_MinValue; }
-        set { m_MinValue = value; UpdateLabels(); NotifyControl(); }
+        get { return myMinValue; }
+        set { myMinValue = value; UpdateLabels(); NotifyControl(); }
     }
 
     [Description("The maximum value for the axis if autoscale is not applied")]
     [Browsable(true)]
     public virtual double MaxValue
     {
-        get { return m_MaxValue; }
-        set { m_MaxValue = value; UpdateLabels(); NotifyControl(); }
+        get { return myMaxValue; }
+        set { myMaxValue = value; UpdateLabels(); NotifyControl(); }
     }
 
     /// <summary>
@@ -99,42 +99,42 @@ public class Axis: ViComponent
     [Browsable(true)]
     public int MajorTickCount
     {
-        set { m_MajorTickCount = value; UpdateLabels(); NotifyControl(); }
+        set { myMajorTickCount = value; UpdateLabels(); NotifyControl(); }
     }
 
     [Description("The number of minor tick marks between each major tick mark")]
     [Browsable(true)]
     public int MinorTickCount
     {
-        set { m_MinorTickCount = value; NotifyControl(); }
+        set { myMinorTickCount = value; NotifyControl(); }
     }
 
     [Description("The color used for minor tick marks")]
     [Browsable(true)]
     public Color MinorTickColor
     {
-        set { m_MinorTickColor = value; NotifyControl(); }
+        set { myMinorTickColor = value; NotifyControl(); }
     }
 
     [Description("The color used for major tick marks")]
     [Browsable(true)]
     public Color MajorTickColor
     {
-        set { m_MajorTickColor = value; NotifyControl(); }
+        set { myMajorTickColor = value; NotifyControl(); }
     }
 
     [Description("The color used for tick labels")]
     [Browsable(true)]
     public Color TickLabelColor
     {
-        set { m_TickLabelColor = value; NotifyControl(); }
+        set { myTickLabelColor = value; NotifyControl(); }
     }
 
     [Description("The Font used for tick labels")]
     [Browsable(true)]
     public System.Drawing.Font LabelFont
     {
-        set { m_LabelFont = value; NotifyControl(); }
+        set { myLabelFont = value; NotifyControl(); }
     }
 
     /// <summary>
@@ -145,7 +145,7 @@ public class Axis: ViComponent
     [EditorBrowsable(EditorBrowsableState.Never)]
     public LabelFormat LabelFormat
     {
-        set { m_LabelFormat = value; UpdateLabels(); NotifyControl(); }
+        set { myLabelFormat = value; UpdateLabels(); NotifyControl(); }
     }
 
     /// <summary>
@@ -155,14 +155,14 @@ public class Axis: ViComponent
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
     public ArrayList Labels
     {
-        set { m_Labels = value; NotifyControl(); }
+        set { myLabels = value; NotifyControl(); }
     }
 
     [Description("Number of decimal places displayed by tick labels")]
     [Browsable(true)]
     public int LabelPrecision
     {
-        set { m_LabelPrecision = value; UpdateLabels(); NotifyControl(); }
+        set { myLabelPrecision = value; UpdateLabels(); NotifyControl(); }
     }
 
     /// <summary>
@@ -172,14 +172,14 @@ public class Axis: ViComponent
     [EditorBrowsable(EditorBrowsableState.Never)]
     public AxisPlacement Placement
     {
-        set { m_Placement = value; NotifyControl(); }
+        set { myPlacement = value; NotifyControl(); }
     }
 
     [Description("A label that describes the data type this axis represents")]
     [Browsable(true)]
     public string Units
     {
-        set { m_Units = value; NotifyControl(); }
+        set { myUnits = value; NotifyControl(); }
     }
 
     #region Protected methods
@@ -189,16 +189,16 @@ public class Axis: ViComponent
     /// </summary>
     protected void SetDefaultValues()
     {
-        m_MinValue = 0;
-        m_MaxValue = 100;
-        m_MajorTickCount = 5;
-        m_MinorTickCount = 1;
-        m_MinorTickColor = m_MajorTickColor = m_TickLabelColor = Color.Black;
-        m_LabelFont = System.Windows.Forms.Control.DefaultFont;
-        m_LabelFormat = LabelFormat.Auto;
-        m_LabelPrecision = 0;
-        m_Units = "";
-        m_Placement = AxisPlacement.Bottom;
+        myMinValue = 0;
+        myMaxValue = 100;
+        myMajorTickCount = 5;
+        myMinorTickCount = 1;
+        myMinorTickColor = myMajorTickColor = myTickLabelColor = Color.Black;
+        myLabelFont = System.Windows.Forms.Control.DefaultFont;
+        myLabelFormat = LabelFormat.Auto;
+        myLabelPrecision = 0;
+        myUnits = "";
+        myPlacement = AxisPlacement.Bottom;
         UpdateLabels();
     }
 
@@ -207,11 +207,11 @@ public class Axis: ViComponent
     /// </summary>
     protected void UpdateLabels()
     {
-        if (m_LabelFormat == LabelFormat.Custom)
+        if (myLabelFormat == LabelFormat.Custom)
             return;
-        m_Labels = new ArrayList();
+        myLabels = new ArrayList();
         foreach (double v in TickValues(false))
-            m_Labels.Add(new TickLabel(v, v.ToString("F" + m_LabelPrecision)));
+            myLabels.Add(new TickLabel(v, v.ToString("F" + myLabelPrecision)));
     }
 
     /// <summary>
@@ -219,10 +219,10 @@ public class Axis: ViComponent
     /// </summary>
     internal double[] TickValues(bool minor)
     {
-        int n = minor ? m_MajorTickCount * (m_MinorTickCount + 1) : m_MajorTickCount;
+        int n = minor ? myMajorTickCount * (myMinorTickCount + 1) : myMajorTickCount;
         double[] v = new double[n + 1];
         for (int i = 0; i <= n; i++)
-            v[i] = m_MinValue + (m_MaxValue - m_MinValue) * i / n;
+            v[i] = myMinValue + (myMaxValue - myMinValue) * i / n;
         return v;
     }
 
@@ -235,11 +235,11 @@ public class Axis: ViComponent
     {
         if (min > max)
             return;
-        double step = Math.Max(NiceStep((max - min) / m_MajorTickCount), Math.Pow(10, -m_LabelPrecision));
-        while (Math.Floor(min / step) * step + step * m_MajorTickCount < max)
+        double step = Math.Max(NiceStep((max - min) / myMajorTickCount), Math.Pow(10, -myLabelPrecision));
+        while (Math.Floor(min / step) * step + step * myMajorTickCount < max)
             step = NiceStep(step * 1.5);
         MinValue = Math.Floor(min / step) * step;
-        MaxValue = MinValue + step * m_MajorTickCount;
+        MaxValue = MinValue + step * myMajorTickCount;
     }
 
     static double NiceStep(double step)
@@ -254,8 +254,8 @@ public class Axis: ViComponent
     /// </summary>
     internal float ValueToPixel(double v, Rectangle r)
     {
-        double f = m_MaxValue == m_MinValue ? 0.5 : (v - m_MinValue) / (m_MaxValue - m_MinValue);
-        if (m_Placement == AxisPlacement.Left || m_Placement == AxisPlacement.Right)
+        double f = myMaxValue == myMinValue ? 0.5 : (v - myMinValue) / (myMaxValue - myMinValue);
+        if (myPlacement == AxisPlacement.Left || myPlacement == AxisPlacement.Right)
             return (float)(r.Bottom - f * r.Height);
         return (float)(r.Left + f * r.Width);
     }
@@ -267,9 +267,9 @@ public class Axis: ViComponent
     {
         if (!Visible)
             return 0;
-        int size = MajorTickSize + 2 + (m_Units != "" ? m_LabelFont.Height : 0);
-        if (m_Placement != AxisPlacement.Left && m_Placement != AxisPlacement.Right)
-            return size + m_LabelFont.Height;
+        int size = MajorTickSize + 2 + (myUnits != "" ? myLabelFont.Height : 0);
+        if (myPlacement != AxisPlacement.Left && myPlacement != AxisPlacement.Right)
+            return size + myLabelFont.Height;
         return size + (int)Math.Ceiling(LabelWidth(g));
     }
 
@@ -279,8 +279,8 @@ public class Axis: ViComponent
     internal virtual float LabelWidth(Graphics g)
     {
         float widest = 0;
-        foreach (TickLabel l in m_Labels)
-            widest = Math.Max(widest, g.MeasureString(l.Text, m_LabelFont).Width);
+        foreach (TickLabel l in myLabels)
+            widest = Math.Max(widest, g.MeasureString(l.Text, myLabelFont).Width);
         return widest;
     }
 
@@ -289,13 +289,13 @@ public class Axis: ViComponent
     /// </summary>
     internal void Draw(Graphics g)
     {
-        if (m_Placement == AxisPlacement.Left || m_Placement == AxisPlacement.Right)
+        if (myPlacement == AxisPlacement.Left || myPlacement == AxisPlacement.Right)
         {
             DrawLeft(g, Bounds);
             DrawUnitsLeft(g, Bounds);
             return;
         }
-        if (m_LabelFormat == LabelFormat.Custom)
+        if (myLabelFormat == LabelFormat.Custom)
             DrawCustomBottom(g, Bounds);
         else
             DrawBottom(g, Bounds);
@@ -309,8 +309,8 @@ public class Axis: ViComponent
     {
         float p = ValueToPixel(v, r);
         int len = major ? MajorTickSize : MinorTickSize;
-        bool side = m_Placement == AxisPlacement.Left || m_Placement == AxisPlacement.Right;
-        using (Pen pen = new Pen(major ? m_MajorTickColor : m_MinorTickColor))
+        bool side = myPlacement == AxisPlacement.Left || myPlacement == AxisPlacement.Right;
+        using (Pen pen = new Pen(major ? myMajorTickColor : myMinorTickColor))
         {
             if (side)
                 g.DrawLine(pen, r.Right - len, p, r.Right, p);
@@ -322,8 +322,8 @@ public class Axis: ViComponent
         StringFormat f = new StringFormat();
         f.Alignment = side ? StringAlignment.Far : StringAlignment.Center;
         f.LineAlignment = side ? StringAlignment.Center : StringAlignment.Near;
-        using (Brush b = new SolidBrush(m_TickLabelColor))
-            g.DrawString(text, m_LabelFont, b, side ? r.Right - len - 1 : p, side ? p : r.Top + len + 1, f);
+        using (Brush b = new SolidBrush(myTickLabelColor))
+            g.DrawString(text, myLabelFont, b, side ? r.Right - len - 1 : p, side ? p : r.Top + len + 1, f);
     }
 
     /// <summary>
@@ -333,7 +333,7 @@ public class Axis: ViComponent
     {
         foreach (double v in TickValues(true))
             DrawTick(g, r, v, false, null);
-        foreach (TickLabel l in m_Labels)
+        foreach (TickLabel l in myLabels)
             DrawTick(g, r, l.Value, true, l.Text);
     }
 
@@ -378,8 +378,8 @@ public class Axis: ViComponent
         g.RotateTransform(-90);
         StringFormat f = new StringFormat();
         f.Alignment = StringAlignment.Center;
-        using (Brush b = new SolidBrush(m_TickLabelColor))
-            g.DrawString(m_Units, m_LabelFont, b, 0, 0, f);
+        using (Brush b = new SolidBrush(myTickLabelColor))
+            g.DrawString(myUnits, myLabelFont, b, 0, 0, f);
         g.Restore(state);
     }
 
@@ -402,8 +402,8 @@ public class Axis: ViComponent
         StringFormat f = new StringFormat();
         f.Alignment = StringAlignment.Center;
         f.LineAlignment = StringAlignment.Far;
-        using (Brush b = new SolidBrush(m_TickLabelColor))
-            g.DrawString(m_Units, m_LabelFont, b, new RectangleF(r.Left, r.Top, r.Width, r.Height), f);
+        using (Brush b = new SolidBrush(myTickLabelColor))
+            g.DrawString(myUnits, myLabelFont, b, new RectangleF(r.Left, r.Top, r.Width, r.Height), f);
     }
 
     /// <summary>
@@ -440,12 +440,12 @@ public class Axis: ViComponent
         // Custom labels (such as bar names) sit between the ticks, each within its share of the width
         foreach (double v in TickValues(false))
             DrawTick(g, r, v, true, null);
-        float w = r.Width / (float)Math.Max(1, m_Labels.Count);
+        float w = r.Width / (float)Math.Max(1, myLabels.Count);
         StringFormat f = new StringFormat();
         f.Alignment = StringAlignment.Center;
-        using (Brush b = new SolidBrush(m_TickLabelColor))
-            foreach (TickLabel l in m_Labels)
-                g.DrawString(l.Text, m_LabelFont, b, new RectangleF(ValueToPixel(l.Value, r) - w / 2, r.Top + MajorTickSize + 1, w, m_LabelFont.Height), f);
+        using (Brush b = new SolidBrush(myTickLabelColor))
+            foreach (TickLabel l in myLabels)
+                g.DrawString(l.Text, myLabelFont, b, new RectangleF(ValueToPixel(l.Value, r) - w / 2, r.Top + MajorTickSize + 1, w, myLabelFont.Height), f);
     }
 
     #endregion // Protected methods

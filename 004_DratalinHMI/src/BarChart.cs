@@ -14,9 +14,9 @@ namespace Dratalin.HMI
 	[DesktopCompatible(true)]
     public class BarChart : BaseGraph
     {
-		private double[,] m_Value = new double[2, 0];
-		private string[] m_XLabels;
-		private Color[] m_BarColors = DefaultColors;
+		private double[,] myValue = new double[2, 0];
+		private string[] myXLabels;
+		private Color[] myBarColors = DefaultColors;
 
 		// Constructor
 		public BarChart():base()
@@ -32,7 +32,7 @@ namespace Dratalin.HMI
         {
 			set
             {
-				m_Value = (double[,])value;
+				myValue = (double[,])value;
 				ConfigureXAxis();
 				RunBlock();
 			}
@@ -44,7 +44,7 @@ namespace Dratalin.HMI
         {
 			set
             {
-				m_XLabels = value;
+				myXLabels = value;
 				ConfigureXAxis();
 			}
 		}
@@ -58,7 +58,7 @@ namespace Dratalin.HMI
         {
 			set
             {
-				m_YAxis = value;
+				myYAxis = value;
 				Own(value);
 			}
 		}
@@ -72,7 +72,7 @@ namespace Dratalin.HMI
         {
 			set
             {
-				m_XAxis = value;
+				myXAxis = value;
 				Own(value);
 				ConfigureXAxis();
 			}
@@ -87,7 +87,7 @@ namespace Dratalin.HMI
         {
 			set
             {
-				m_BarColors = value;
+				myBarColors = value;
 				Invalidate();
 			}
 		}
@@ -116,15 +116,15 @@ namespace Dratalin.HMI
 		/// </summary>
 		protected override void DrawPlots(Graphics G)
 		{
-			if (DesignMode && m_Value.GetLength(1) == 0)
+			if (DesignMode && myValue.GetLength(1) == 0)
 				GenerateDesignTimeData();
-			Rectangle r = m_XAxis.Bounds;
-			float zero = m_YAxis.ValueToPixel(0, m_YAxis.Bounds);
-			for (int i = 0; i < m_Value.GetLength(1); i++)
+			Rectangle r = myXAxis.Bounds;
+			float zero = myYAxis.ValueToPixel(0, myYAxis.Bounds);
+			for (int i = 0; i < myValue.GetLength(1); i++)
 			{
-				float left = m_XAxis.ValueToPixel(i + 0.15, r), right = m_XAxis.ValueToPixel(i + 0.85, r);
-				float y = m_YAxis.ValueToPixel(m_Value[1, i], m_YAxis.Bounds);
-				using (Brush b = new SolidBrush(m_BarColors[i % m_BarColors.Length]))
+				float left = myXAxis.ValueToPixel(i + 0.15, r), right = myXAxis.ValueToPixel(i + 0.85, r);
+				float y = myYAxis.ValueToPixel(myValue[1, i], myYAxis.Bounds);
+				using (Brush b = new SolidBrush(myBarColors[i % myBarColors.Length]))
 					G.FillRectangle(b, left, Math.Min(y, zero), right - left, Math.Abs(zero - y));
 			}
 		}
@@ -137,8 +137,8 @@ namespace Dratalin.HMI
 			if (autoScale != Dratalin.HMI.AutoScale.Auto)
 				return;
 			double min = 0, max = 0;
-			WaveForm.Range(Row(m_Value, 1), 0, ref min, ref max);
-			m_YAxis.Fit(min, max);
+			WaveForm.Range(Row(myValue, 1), 0, ref min, ref max);
+			myYAxis.Fit(min, max);
 		}
 
 		// Functions
@@ -152,16 +152,16 @@ namespace Dratalin.HMI
 		/// </summary>
 		protected void ConfigureXAxis()
         {
-			int n = m_Value.GetLength(1);
+			int n = myValue.GetLength(1);
 			System.Collections.ArrayList labels = new System.Collections.ArrayList();
 			for (int i = 0; i < n; i++)
-				labels.Add(new TickLabel(i + 0.5, m_XLabels != null && i < m_XLabels.Length ? m_XLabels[i] : m_Value[0, i].ToString()));
-			m_XAxis.LabelFormat = LabelFormat.Custom;
-			m_XAxis.Labels = labels;
-			m_XAxis.MinValue = 0;
-			m_XAxis.MaxValue = Math.Max(1, n);
-			m_XAxis.MajorTickCount = Math.Max(1, n);
-			m_XAxis.MinorTickCount = 0;
+				labels.Add(new TickLabel(i + 0.5, myXLabels != null && i < myXLabels.Length ? myXLabels[i] : myValue[0, i].ToString()));
+			myXAxis.LabelFormat = LabelFormat.Custom;
+			myXAxis.Labels = labels;
+			myXAxis.MinValue = 0;
+			myXAxis.MaxValue = Math.Max(1, n);
+			myXAxis.MajorTickCount = Math.Max(1, n);
+			myXAxis.MinorTickCount = 0;
 		}
     }
 }

@@ -20,23 +20,23 @@ namespace Dratalin.HMI
 
 	public abstract class BaseGraph : Control
 	{
-		private BorderStyle m_BorderStyle = BorderStyle.FixedSingle;
-		private Color m_BorderColor = Color.Black, m_BorderShadowColor = Color.LightGray, m_PlotBackgroundColor = Color.White;
-		private short m_BorderSize = 1;
-		private Caption m_Caption = new Caption(false, CaptionPlacement.Top, "", Control.DefaultFont, Color.Black);
-		private Grid m_MajorGrid, m_MinorGrid;
-		private PaintBuffer m_Buffer = new PaintBuffer();
+		private BorderStyle myBorderStyle = BorderStyle.FixedSingle;
+		private Color myBorderColor = Color.Black, myBorderShadowColor = Color.LightGray, myPlotBackgroundColor = Color.White;
+		private short myBorderSize = 1;
+		private Caption myCaption = new Caption(false, CaptionPlacement.Top, "", Control.DefaultFont, Color.Black);
+		private Grid myMajorGrid, myMinorGrid;
+		private PaintBuffer myBuffer = new PaintBuffer();
 		protected AutoScale autoScale = AutoScale.Auto;
 
 		/// <summary>
 		/// The chart's axes, laid out beside the plot area when painting.
 		/// </summary>
-		protected internal Axis m_XAxis, m_YAxis;
+		protected internal Axis myXAxis, myYAxis;
 
 		/// <summary>
 		/// The part of the control left for the axes and plot area; DrawCaption takes its band off it.
 		/// </summary>
-		protected Rectangle m_Area;
+		protected Rectangle myArea;
 
 		/// <summary>
 		/// Colours of the bars and slices when none are given.
@@ -80,7 +80,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_BorderStyle = value;
+				myBorderStyle = value;
 				Invalidate();
 			}
 		}
@@ -96,7 +96,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_BorderColor = value;
+				myBorderColor = value;
 				Invalidate();
 			}
 		}
@@ -112,7 +112,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_BorderShadowColor = value;
+				myBorderShadowColor = value;
 				Invalidate();
 			}
 		}
@@ -128,7 +128,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_BorderSize = value;
+				myBorderSize = value;
 				Invalidate();
 			}
 		}
@@ -163,8 +163,8 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_Caption.Text.Text = value;
-				m_Caption.Visible = value != "";
+				myCaption.Text.Text = value;
+				myCaption.Visible = value != "";
 				Invalidate();
 			}
 		}
@@ -181,7 +181,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_PlotBackgroundColor = value;
+				myPlotBackgroundColor = value;
 				Invalidate();
 			}
 		}
@@ -217,7 +217,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_MajorGrid = value;
+				myMajorGrid = value;
 				Own(value);
 			}
 		}
@@ -233,7 +233,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_MinorGrid = value;
+				myMinorGrid = value;
 				Own(value);
 			}
 		}
@@ -251,18 +251,18 @@ namespace Dratalin.HMI
 		{
 			if (Width <= 0 || Height <= 0)
 				return;
-			m_Buffer.Init(e.Graphics, ClientRectangle);
-			Graphics g = m_Buffer.Graphics;
+			myBuffer.Init(e.Graphics, ClientRectangle);
+			Graphics g = myBuffer.Graphics;
 			g.Clear(BackColor);
-			m_Area = DrawPanel.DrawBorder(g, ClientRectangle, m_BorderStyle, m_BorderColor, m_BorderShadowColor, m_BorderSize);
+			myArea = DrawPanel.DrawBorder(g, ClientRectangle, myBorderStyle, myBorderColor, myBorderShadowColor, myBorderSize);
 			DrawCaption(g);
 			// the X axis's end labels reach half their width beside the plot
-			int half = (int)Math.Ceiling(m_XAxis.LabelWidth(g) / 2), margin = Font.Height;
-			int left = Math.Max(m_YAxis.GetSize(g), half), bottom = m_XAxis.GetSize(g), right = Math.Max(margin, half);
-			Rectangle plotRect = new Rectangle(m_Area.Left + left + 2, m_Area.Top + margin, m_Area.Width - left - 2 - right, m_Area.Height - bottom - margin - 2);
-			m_YAxis.Bounds = new Rectangle(m_Area.Left + 2, plotRect.Top, left, plotRect.Height);
-			m_XAxis.Bounds = new Rectangle(plotRect.Left, plotRect.Bottom, plotRect.Width, bottom);
-			using (Brush b = new SolidBrush(m_PlotBackgroundColor))
+			int half = (int)Math.Ceiling(myXAxis.LabelWidth(g) / 2), margin = Font.Height;
+			int left = Math.Max(myYAxis.GetSize(g), half), bottom = myXAxis.GetSize(g), right = Math.Max(margin, half);
+			Rectangle plotRect = new Rectangle(myArea.Left + left + 2, myArea.Top + margin, myArea.Width - left - 2 - right, myArea.Height - bottom - margin - 2);
+			myYAxis.Bounds = new Rectangle(myArea.Left + 2, plotRect.Top, left, plotRect.Height);
+			myXAxis.Bounds = new Rectangle(plotRect.Left, plotRect.Bottom, plotRect.Width, bottom);
+			using (Brush b = new SolidBrush(myPlotBackgroundColor))
 				g.FillRectangle(b, plotRect);
 			DrawGrids(g, plotRect);
 			using (Pen pen = new Pen(ForeColor))
@@ -272,7 +272,7 @@ namespace Dratalin.HMI
 			g.SetClip(plotRect);
 			DrawPlots(g);
 			g.ResetClip();
-			m_Buffer.Flush();
+			myBuffer.Flush();
 		}
 
 		protected override void OnResize(EventArgs e) { Invalidate(); }
@@ -300,13 +300,13 @@ namespace Dratalin.HMI
 		/// </summary>
 		public void SubComponentChanged(Type t) { Invalidate(); }
 		protected virtual void ApplyAutoScaling() {}
-		protected virtual void DrawCaption(Graphics g) { m_Area = m_Caption.Draw(g, m_Area); }
-		protected virtual void DrawYAxis(Graphics g) { m_YAxis.Draw(g); }
-		protected virtual void DrawXAxis(Graphics g) { m_XAxis.Draw(g); }
+		protected virtual void DrawCaption(Graphics g) { myArea = myCaption.Draw(g, myArea); }
+		protected virtual void DrawYAxis(Graphics g) { myYAxis.Draw(g); }
+		protected virtual void DrawXAxis(Graphics g) { myXAxis.Draw(g); }
 		protected virtual void DrawGrids(Graphics g, Rectangle PlotRect)
 		{
-			m_MinorGrid.Draw(g, PlotRect, m_XAxis, m_YAxis, true);
-			m_MajorGrid.Draw(g, PlotRect, m_XAxis, m_YAxis, false);
+			myMinorGrid.Draw(g, PlotRect, myXAxis, myYAxis, true);
+			myMajorGrid.Draw(g, PlotRect, myXAxis, myYAxis, false);
 		}
 		protected virtual void DrawPlots(Graphics g) {}
 		#endregion

@@ -15,7 +15,7 @@ using Microsoft.CompactFramework.Design;
 [DesktopCompatible(true)]
 public class Graph: Plot
 {
-    protected double[] m_X = new double[0], m_Y = new double[0];
+    protected double[] myX = new double[0], myY = new double[0];
 
     public Graph()
     {
@@ -31,24 +31,24 @@ public class Graph: Plot
 
     public Graph(Color color, bool visible)
     {
-        m_Color = color;
-        m_Visible = visible;
+        myColor = color;
+        myVisible = visible;
     }
 
     [Browsable(false)]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
     public double[] X
     {
-        get { return m_X; }
-        set { m_X = value; Changed(true); }
+        get { return myX; }
+        set { myX = value; Changed(true); }
     }
 
     [Browsable(false)]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
     public double[] Y
     {
-        get { return m_Y; }
-        set { m_Y = value; Changed(true); }
+        get { return myY; }
+        set { myY = value; Changed(true); }
     }
 
     /// <summary>
@@ -58,7 +58,7 @@ public class Graph: Plot
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
     public override int Size
     {
-        set { m_X = new double[value]; m_Y = new double[value]; Changed(true); }
+        set { myX = new double[value]; myY = new double[value]; Changed(true); }
     }
 
     /// <summary>
@@ -67,9 +67,9 @@ public class Graph: Plot
     internal override void Draw(Graphics g)
     {
         System.Collections.ArrayList points = new System.Collections.ArrayList();
-        Axis xa = Owner.m_XAxis, ya = Owner.m_YAxis;
-        for (int i = 0; i < m_X.Length && i < m_Y.Length; i++)
-            points.Add(new PointF(xa.ValueToPixel(m_X[i], xa.Bounds), ya.ValueToPixel(m_Y[i], ya.Bounds)));
+        Axis xa = Owner.myXAxis, ya = Owner.myYAxis;
+        for (int i = 0; i < myX.Length && i < myY.Length; i++)
+            points.Add(new PointF(xa.ValueToPixel(myX[i], xa.Bounds), ya.ValueToPixel(myY[i], ya.Bounds)));
         DrawPoints(g, points);
     }
 };

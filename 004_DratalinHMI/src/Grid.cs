@@ -25,8 +25,8 @@ namespace Dratalin.HMI
 
 	public class Grid : ViComponent
 	{
-		private bool m_Visible = true;
-		private Color m_Color = Color.LightGray;
+		private bool myVisible = true;
+		private Color myColor = Color.LightGray;
 
 		public Grid()
 		{
@@ -38,8 +38,8 @@ namespace Dratalin.HMI
 		/// </summary>
 		public Grid(Boolean Show, Color col)
 		{
-			m_Visible = Show;
-			m_Color = col;
+			myVisible = Show;
+			myColor = col;
 		}
 
 
@@ -53,7 +53,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_Visible = value;
+				myVisible = value;
 				NotifyControl();
 			}
 		}
@@ -69,7 +69,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_Color = value;
+				myColor = value;
 				NotifyControl();
 			}
 		}
@@ -81,9 +81,9 @@ namespace Dratalin.HMI
 		/// </summary>
 		internal void Draw(Graphics g, Rectangle plotRect, Axis x, Axis y, bool minor)
 		{
-			if (!m_Visible)
+			if (!myVisible)
 				return;
-			using (Pen pen = new Pen(m_Color))
+			using (Pen pen = new Pen(myColor))
 			{
 				foreach (double v in x.TickValues(minor))
 				{

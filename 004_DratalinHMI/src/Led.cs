@@ -13,17 +13,17 @@ namespace Dratalin.HMI
 	[DesktopCompatible(true)]
 	public class Led : System.Windows.Forms.Control
 	{
-		private BorderStyle m_BorderStyle = BorderStyle.None;
-		private Color m_BorderColor = Color.Black;
-		private Color m_BorderShadowColor = Color.LightGray;
-		private short m_BorderSize = 1;
-		private Caption m_Caption = new Caption(false, CaptionPlacement.Top, "", Control.DefaultFont, Color.Black);
-		private Shape m_Shape = Shape.Rectangular;
-		private bool m_Value;
-		private Color m_OnColor = Color.Red;
-		private Color m_OffColor = Color.DarkRed;
-		private TextDisplay m_OnText = new TextDisplay();
-		private TextDisplay m_OffText = new TextDisplay();
+		private BorderStyle myBorderStyle = BorderStyle.None;
+		private Color myBorderColor = Color.Black;
+		private Color myBorderShadowColor = Color.LightGray;
+		private short myBorderSize = 1;
+		private Caption myCaption = new Caption(false, CaptionPlacement.Top, "", Control.DefaultFont, Color.Black);
+		private Shape myShape = Shape.Rectangular;
+		private bool myValue;
+		private Color myOnColor = Color.Red;
+		private Color myOffColor = Color.DarkRed;
+		private TextDisplay myOnText = new TextDisplay();
+		private TextDisplay myOffText = new TextDisplay();
 
 		// Constructor
 		public Led()
@@ -37,7 +37,7 @@ namespace Dratalin.HMI
         {
 			set
             {
-				m_BorderStyle = value;
+				myBorderStyle = value;
 				Invalidate();
 			}
 		}
@@ -48,7 +48,7 @@ namespace Dratalin.HMI
         {
 			set
             {
-				m_BorderColor = value;
+				myBorderColor = value;
 				Invalidate();
 			}
 		}
@@ -59,7 +59,7 @@ namespace Dratalin.HMI
         {
 			set
             {
-				m_BorderShadowColor = value;
+				myBorderShadowColor = value;
 				Invalidate();
 			}
 		}
@@ -74,7 +74,7 @@ namespace Dratalin.HMI
         {
 			set
             {
-				m_BorderSize = value;
+				myBorderSize = value;
 				Invalidate();
 			}
 		}
@@ -93,7 +93,7 @@ namespace Dratalin.HMI
         {
 			set
             {
-				m_Caption.Text.Color = value;
+				myCaption.Text.Color = value;
 				Invalidate();
 			}
 		}
@@ -104,7 +104,7 @@ namespace Dratalin.HMI
         {
 			set
             {
-				m_Caption.Text.Font = value;
+				myCaption.Text.Font = value;
 				Invalidate();
 			}
 		}
@@ -115,7 +115,7 @@ namespace Dratalin.HMI
         {
 			set
             {
-				m_Caption.Placement = value;
+				myCaption.Placement = value;
 				Invalidate();
 			}
 		}
@@ -126,7 +126,7 @@ namespace Dratalin.HMI
         {
 			set
             {
-				m_Caption.Text.Text = value;
+				myCaption.Text.Text = value;
 				Invalidate();
 			}
 		}
@@ -137,7 +137,7 @@ namespace Dratalin.HMI
         {
 			set
             {
-				m_Caption.Visible = value;
+				myCaption.Visible = value;
 				Invalidate();
 			}
 		}
@@ -148,7 +148,7 @@ namespace Dratalin.HMI
         {
 			set
             {
-				m_Shape = value;
+				myShape = value;
 				Invalidate();
 			}
 		}
@@ -163,7 +163,7 @@ namespace Dratalin.HMI
         {
 			set
             {
-				m_Value = value;
+				myValue = value;
 				Invalidate();
 			}
 		}
@@ -174,7 +174,7 @@ namespace Dratalin.HMI
         {
 			set
             {
-				m_OnColor = value;
+				myOnColor = value;
 				Invalidate();
 			}
 		}
@@ -185,7 +185,7 @@ namespace Dratalin.HMI
         {
 			set
             {
-				m_OffColor = value;
+				myOffColor = value;
 				Invalidate();
 			}
 		}
@@ -203,7 +203,7 @@ namespace Dratalin.HMI
         {
 			set
             {
-				m_OnText = value;
+				myOnText = value;
 				Invalidate();
 			}
 		}
@@ -217,7 +217,7 @@ namespace Dratalin.HMI
         {
 			set
             {
-				m_OffText = value;
+				myOffText = value;
 				Invalidate();
 			}
 		}
@@ -228,11 +228,11 @@ namespace Dratalin.HMI
 		protected override void OnPaint(PaintEventArgs Args)
 		{
 			// The lamp fills what the border and the caption leave; a circular one is centred in it.
-			Rectangle r = m_Caption.Draw(Args.Graphics, DrawPanel.DrawBorder(Args.Graphics, ClientRectangle, m_BorderStyle, m_BorderColor, m_BorderShadowColor, m_BorderSize));
+			Rectangle r = myCaption.Draw(Args.Graphics, DrawPanel.DrawBorder(Args.Graphics, ClientRectangle, myBorderStyle, myBorderColor, myBorderShadowColor, myBorderSize));
 			int d = Math.Min(r.Width, r.Height);
-			using (SolidBrush lamp = new SolidBrush(m_Value ? m_OnColor : m_OffColor))
+			using (SolidBrush lamp = new SolidBrush(myValue ? myOnColor : myOffColor))
 			{
-				if (m_Shape == Shape.Circular)
+				if (myShape == Shape.Circular)
 					Args.Graphics.FillEllipse(lamp, r.X + (r.Width - d) / 2, r.Y + (r.Height - d) / 2, d, d);
 				else
 					Args.Graphics.FillRectangle(lamp, r);
@@ -243,7 +243,7 @@ namespace Dratalin.HMI
 
 		protected void DrawText(Graphics G, Rectangle ControlRect)
         {
-			(m_Value ? m_OnText : m_OffText).Draw(G, ControlRect.Size, ControlRect.Location);
+			(myValue ? myOnText : myOffText).Draw(G, ControlRect.Size, ControlRect.Location);
 		}
 	}
 }

@@ -13,26 +13,26 @@ namespace Dratalin.HMI {
     [DesignTimeVisible(true)]
     public class LedDisplay : Control {
 
-      private double m_Value;
-      private Resolution m_Resolution = Resolution.FourDigits;
-      private int m_Precision = 7;
-      private Color m_BackgroundGradientColor = Color.Black;
-      private Gradient m_BackgroundGradient = Gradient.None;
-      private Color m_OnColor = Color.LimeGreen;
-      private Color m_OffColor = Color.FromArgb(0, 64, 64);
-      private BorderStyle m_BorderStyle = BorderStyle.Fixed3D;
-      private Color m_BorderColor = Color.White;
-      private Color m_BorderShadowColor = Color.DarkGray;
-      private short m_BorderSize = 2;
-      private Caption m_Caption = new Caption(false, CaptionPlacement.Top, "", new Font("Arial", 8, FontStyle.Regular), Color.LimeGreen);
-      private Caption m_Units = new Caption(false, CaptionPlacement.Bottom, "", new Font("Arial", 8, FontStyle.Regular), Color.LimeGreen);
+      private double myValue;
+      private Resolution myResolution = Resolution.FourDigits;
+      private int myPrecision = 7;
+      private Color myBackgroundGradientColor = Color.Black;
+      private Gradient myBackgroundGradient = Gradient.None;
+      private Color myOnColor = Color.LimeGreen;
+      private Color myOffColor = Color.FromArgb(0, 64, 64);
+      private BorderStyle myBorderStyle = BorderStyle.Fixed3D;
+      private Color myBorderColor = Color.White;
+      private Color myBorderShadowColor = Color.DarkGray;
+      private short myBorderSize = 2;
+      private Caption myCaption = new Caption(false, CaptionPlacement.Top, "", new Font("Arial", 8, FontStyle.Regular), Color.LimeGreen);
+      private Caption myUnits = new Caption(false, CaptionPlacement.Bottom, "", new Font("Arial", 8, FontStyle.Regular), Color.LimeGreen);
 
       // Segments a, b, c, d, e, f, g and the decimal point of the sign cell and each digit cell.
-      private bool[,] m_Segments;
-      private Point[,][] m_SegmentShapes;
+      private bool[,] mySegments;
+      private Point[,][] mySegmentShapes;
 
       // Segments lit for the digits 0-9, bit 0 = a (top) ... bit 6 = g (middle).
-      private static readonly int[] m_DigitSegments = { 0x3F, 0x06, 0x5B, 0x4F, 0x66, 0x6D, 0x7D, 0x07, 0x7F, 0x6F };
+      private static readonly int[] myDigitSegments = { 0x3F, 0x06, 0x5B, 0x4F, 0x66, 0x6D, 0x7D, 0x07, 0x7F, 0x6F };
 
       /// <summary>
       /// Constructs an instance of class LedDisplay.
@@ -60,7 +60,7 @@ namespace Dratalin.HMI {
          // to emit an assignment only when the value differs from 0.0. Keep that literal in step
          // with the summary text.
          set {
-            m_Value = value;
+            myValue = value;
             Invalidate();
          }
       }
@@ -80,7 +80,7 @@ namespace Dratalin.HMI {
          // designer cannot compare against a default, so this property's appearance in generated
          // code depends on the designer alone.
          set {
-            m_Resolution = value;
+            myResolution = value;
             CreateSegments();
             Invalidate();
          }
@@ -102,7 +102,7 @@ namespace Dratalin.HMI {
          // The DefaultValue of 7 must stay equal to the default named in the summary. The designer
          // treats a matching value as unchanged and leaves it out of generated code.
          set {
-            m_Precision = value;
+            myPrecision = value;
             Invalidate();
          }
       }      
@@ -142,7 +142,7 @@ namespace Dratalin.HMI {
          // neighbours. It therefore takes whatever grouping and visibility the designer gives
          // members by default.
          set {
-            m_BackgroundGradientColor = value;
+            myBackgroundGradientColor = value;
             Invalidate();
          }
       }
@@ -159,7 +159,7 @@ namespace Dratalin.HMI {
          // BackgroundGradientColor: a gradient needs both a value other than Gradient.None and a
          // colour different from BackColor.
          set {
-            m_BackgroundGradient = value;
+            myBackgroundGradient = value;
             Invalidate();
          }
       }
@@ -179,7 +179,7 @@ namespace Dratalin.HMI {
          // designer cannot treat the default as unchanged unless one is added with the same
          // colour.
          set {
-            m_OnColor = value;
+            myOnColor = value;
             Invalidate();
          }
       }
@@ -198,7 +198,7 @@ namespace Dratalin.HMI {
          // The default quoted here, RGB(0,64,64), lives only in the description strings. Change
          // both strings together if it changes.
          set {
-            m_OffColor = value;
+            myOffColor = value;
             Invalidate();
          }
       }
@@ -216,7 +216,7 @@ namespace Dratalin.HMI {
          // BorderStyle decides whether BorderShadowColor has any role. The shadow colour is
          // described as applying only to Fixed3D.
          set {
-            m_BorderStyle = value;
+            myBorderStyle = value;
             Invalidate();
          }
       }
@@ -234,7 +234,7 @@ namespace Dratalin.HMI {
          // The White default stated here differs from the Keypad border default, which is Black.
          // The two controls do not share border defaults.
          set {
-            m_BorderColor = value;
+            myBorderColor = value;
             Invalidate();
          }
       }
@@ -252,7 +252,7 @@ namespace Dratalin.HMI {
       public Color BorderShadowColor {
          // According to the description, this colour matters only when BorderStyle is Fixed3D.
          set {
-            m_BorderShadowColor = value;
+            myBorderShadowColor = value;
             Invalidate();
          }
       }
@@ -272,7 +272,7 @@ namespace Dratalin.HMI {
          // would not compare equal to a short value, so the designer would treat the default as
          // changed.
          set {
-            m_BorderSize = value;
+            myBorderSize = value;
             Invalidate();
          }
       }
@@ -305,7 +305,7 @@ namespace Dratalin.HMI {
          // The lime-green default matches OnColor and UnitsColor in the descriptions only. Nothing
          // shown ties the three together.
          set {
-            m_Caption.Text.Color = value;
+            myCaption.Text.Color = value;
             Invalidate();
          }
       }
@@ -323,7 +323,7 @@ namespace Dratalin.HMI {
          // There is no DefaultValue here; Font is a reference type with no simple literal the
          // attribute could hold.
          set {
-            m_Caption.Text.Font = value;
+            myCaption.Text.Font = value;
             Invalidate();
          }
       }
@@ -341,7 +341,7 @@ namespace Dratalin.HMI {
          // CaptionPlacement is an enum shared with UnitsPlacement. Their stated defaults differ:
          // Top here and Bottom there.
          set {
-            m_Caption.Placement = value;
+            myCaption.Placement = value;
             Invalidate();
          }
       }
@@ -359,7 +359,7 @@ namespace Dratalin.HMI {
       public string CaptionText {
          // A DefaultValue of "" lets the designer omit an empty caption from generated code.
          set {
-            m_Caption.Text.Text = value;
+            myCaption.Text.Text = value;
             Invalidate();
          }
       }
@@ -378,7 +378,7 @@ namespace Dratalin.HMI {
          // The false default matches the DefaultValue attribute. Per the description, the caption
          // is hidden unless this is set.
          set {
-            m_Caption.Visible = value;
+            myCaption.Visible = value;
             Invalidate();
          }
       }
@@ -395,7 +395,7 @@ namespace Dratalin.HMI {
       public Color UnitsColor {
          // This colour is for the units text only, and is kept separate from CaptionColor.
          set {
-            m_Units.Text.Color = value;
+            myUnits.Text.Color = value;
             Invalidate();
          }
       }
@@ -413,7 +413,7 @@ namespace Dratalin.HMI {
          // The Arial 8pt default is stated only in text; there is no DefaultValue attribute for a
          // Font.
          set {
-            m_Units.Text.Font = value;
+            myUnits.Text.Font = value;
             Invalidate();
          }
       }
@@ -430,7 +430,7 @@ namespace Dratalin.HMI {
       public CaptionPlacement UnitsPlacement {
          // This property reuses the CaptionPlacement enum type for the units label.
          set {
-            m_Units.Placement = value;
+            myUnits.Placement = value;
             Invalidate();
          }
       }
@@ -448,7 +448,7 @@ namespace Dratalin.HMI {
       public string UnitsText {
          // As with CaptionText, the "" DefaultValue keeps empty units text out of designer output.
          set {
-            m_Units.Text.Text = value;
+            myUnits.Text.Text = value;
             Invalidate();
          }
       }
@@ -467,7 +467,7 @@ namespace Dratalin.HMI {
          // Per the description, units stay hidden unless this is true. The DefaultValue attribute
          // encodes the same false default.
          set {
-            m_Units.Visible = value;
+            myUnits.Visible = value;
             Invalidate();
          }
       }
@@ -496,7 +496,7 @@ namespace Dratalin.HMI {
       /// <param name="e">Passed event arguments.</param>
       protected override void OnPaintBackground(PaintEventArgs e) 
       {
-         new Gradient(BackColor, m_BackgroundGradientColor, m_BackgroundGradient.Direction).DrawGradient(e.Graphics, ClientRectangle);
+         new Gradient(BackColor, myBackgroundGradientColor, myBackgroundGradient.Direction).DrawGradient(e.Graphics, ClientRectangle);
       }
 
       /// <summary>
@@ -506,8 +506,8 @@ namespace Dratalin.HMI {
       protected override void OnPaint(PaintEventArgs e) 
       {
          // The digits fill what the border, the caption and the units leave.
-         Rectangle r = DrawPanel.DrawBorder(e.Graphics, ClientRectangle, m_BorderStyle, m_BorderColor, m_BorderShadowColor, m_BorderSize);
-         SizeSegments(m_Units.Draw(e.Graphics, m_Caption.Draw(e.Graphics, r)));
+         Rectangle r = DrawPanel.DrawBorder(e.Graphics, ClientRectangle, myBorderStyle, myBorderColor, myBorderShadowColor, myBorderSize);
+         SizeSegments(myUnits.Draw(e.Graphics, myCaption.Draw(e.Graphics, r)));
          SetSegmentValues(DisplayText());
          DrawSegments(e.Graphics);
       }      
@@ -517,8 +517,8 @@ namespace Dratalin.HMI {
       /// </summary>
       protected void CreateSegments()
       {
-         m_Segments = new bool[(int)m_Resolution + 1, 8];
-         m_SegmentShapes = new Point[(int)m_Resolution + 1, 8][];
+         mySegments = new bool[(int)myResolution + 1, 8];
+         mySegmentShapes = new Point[(int)myResolution + 1, 8][];
       }
 
       /// <summary>
@@ -529,20 +529,20 @@ namespace Dratalin.HMI {
       protected void SizeSegments(Rectangle r)
       {
          // One cell for the sign and one for each digit; t is the segment thickness.
-         int cells = m_Segments.GetLength(0);
+         int cells = mySegments.GetLength(0);
          int cw = r.Width / cells;
          int t = Math.Max(2, Math.Min(cw, r.Height) / 8);
          for (int i = 0; i < cells; i++) {
             int left = r.X + i * cw + t, right = r.X + (i + 1) * cw - 2 * t;
             int top = r.Y + t, mid = r.Y + r.Height / 2, bottom = r.Bottom - t;
-            m_SegmentShapes[i, 0] = HorizontalSegment(left, right, top, t);
-            m_SegmentShapes[i, 1] = VerticalSegment(right, top, mid, t);
-            m_SegmentShapes[i, 2] = VerticalSegment(right, mid, bottom, t);
-            m_SegmentShapes[i, 3] = HorizontalSegment(left, right, bottom, t);
-            m_SegmentShapes[i, 4] = VerticalSegment(left, mid, bottom, t);
-            m_SegmentShapes[i, 5] = VerticalSegment(left, top, mid, t);
-            m_SegmentShapes[i, 6] = HorizontalSegment(left, right, mid, t);
-            m_SegmentShapes[i, 7] = new Point[] { new Point(right + t / 2, bottom - t / 2), new Point(right + t + t / 2, bottom - t / 2), new Point(right + t + t / 2, bottom + t / 2), new Point(right + t / 2, bottom + t / 2) };
+            mySegmentShapes[i, 0] = HorizontalSegment(left, right, top, t);
+            mySegmentShapes[i, 1] = VerticalSegment(right, top, mid, t);
+            mySegmentShapes[i, 2] = VerticalSegment(right, mid, bottom, t);
+            mySegmentShapes[i, 3] = HorizontalSegment(left, right, bottom, t);
+            mySegmentShapes[i, 4] = VerticalSegment(left, mid, bottom, t);
+            mySegmentShapes[i, 5] = VerticalSegment(left, top, mid, t);
+            mySegmentShapes[i, 6] = HorizontalSegment(left, right, mid, t);
+            mySegmentShapes[i, 7] = new Point[] { new Point(right + t / 2, bottom - t / 2), new Point(right + t + t / 2, bottom - t / 2), new Point(right + t + t / 2, bottom + t / 2), new Point(right + t / 2, bottom + t / 2) };
          }
       }
 
@@ -563,10 +563,10 @@ namespace Dratalin.HMI {
       /// <param name="g">Graphics context for drawing.</param>
       protected void DrawSegments(Graphics g)
       {
-         using (SolidBrush on = new SolidBrush(m_OnColor), off = new SolidBrush(m_OffColor)) {
-            for (int i = 0; i < m_Segments.GetLength(0); i++)
+         using (SolidBrush on = new SolidBrush(myOnColor), off = new SolidBrush(myOffColor)) {
+            for (int i = 0; i < mySegments.GetLength(0); i++)
                for (int j = 0; j < 8; j++)
-                  g.FillPolygon(m_Segments[i, j] ? on : off, m_SegmentShapes[i, j]);
+                  g.FillPolygon(mySegments[i, j] ? on : off, mySegmentShapes[i, j]);
          }
       }
 
@@ -580,20 +580,20 @@ namespace Dratalin.HMI {
       {
          // Digits fill the cells from the right; a point lights the point of the digit before it
          // and a minus lights the middle segment of the sign cell.
-         Array.Clear(m_Segments, 0, m_Segments.Length);
-         int cell = m_Segments.GetLength(0) - 1;
+         Array.Clear(mySegments, 0, mySegments.Length);
+         int cell = mySegments.GetLength(0) - 1;
          bool point = false;
          for (int i = value.Length - 1; i >= 0; i--) {
             char c = value[i];
-            int bits = c == 'O' ? m_DigitSegments[0] : c == 'L' ? 0x38 : char.IsDigit(c) ? m_DigitSegments[c - '0'] : 0;
+            int bits = c == 'O' ? myDigitSegments[0] : c == 'L' ? 0x38 : char.IsDigit(c) ? myDigitSegments[c - '0'] : 0;
             if (c == '.')
                point = true;
             else if (c == '-')
-               m_Segments[0, 6] = true;
+               mySegments[0, 6] = true;
             else {
                for (int j = 0; j < 7; j++)
-                  m_Segments[cell, j] = (bits & (1 << j)) != 0;
-               m_Segments[cell--, 7] = point;
+                  mySegments[cell, j] = (bits & (1 << j)) != 0;
+               mySegments[cell--, 7] = point;
                point = false;
             }
          }
@@ -605,11 +605,11 @@ namespace Dratalin.HMI {
       /// </summary>
       private string DisplayText()
       {
-         int digits = (int)m_Resolution;
-         for (int decimals = Math.Min(m_Precision, digits - 1); decimals >= 0; decimals--) {
-            string text = Math.Abs(m_Value).ToString("F" + decimals, System.Globalization.CultureInfo.InvariantCulture);
+         int digits = (int)myResolution;
+         for (int decimals = Math.Min(myPrecision, digits - 1); decimals >= 0; decimals--) {
+            string text = Math.Abs(myValue).ToString("F" + decimals, System.Globalization.CultureInfo.InvariantCulture);
             if (text.Length - (decimals > 0 ? 1 : 0) <= digits)
-               return (m_Value < 0 ? "-" : "") + text;
+               return (myValue < 0 ? "-" : "") + text;
          }
          return "OL";
       }

@@ -18,13 +18,13 @@ namespace Dratalin.HMI
 	]
 	public class PercentBarChart : Control
 	{
-		private double[] m_Values = new double[0];
-		private Color m_LabelColor = Color.Black;
-		private MeterFrame m_Frame = new MeterFrame { BorderStyle = BorderStyle.FixedSingle, Caption = new Caption(false, CaptionPlacement.Top, "", Control.DefaultFont, Color.Black) };
-		private Font m_LabelFont = Control.DefaultFont;
-		private Color[] m_BarColors = BaseGraph.DefaultColors;
-		private string[] m_DataLabels;
-		private bool m_ShowDataLabels, m_ShowPercentValues = true, m_ShowValues;
+		private double[] myValues = new double[0];
+		private Color myLabelColor = Color.Black;
+		private MeterFrame myFrame = new MeterFrame { BorderStyle = BorderStyle.FixedSingle, Caption = new Caption(false, CaptionPlacement.Top, "", Control.DefaultFont, Color.Black) };
+		private Font myLabelFont = Control.DefaultFont;
+		private Color[] myBarColors = BaseGraph.DefaultColors;
+		private string[] myDataLabels;
+		private bool myShowDataLabels, myShowPercentValues = true, myShowValues;
 
 		public PercentBarChart()
 		{
@@ -57,7 +57,7 @@ namespace Dratalin.HMI
 			// back; hidden serialization keeps runtime data out of generated form code.
 			set
 			{
-				m_Values = value;
+				myValues = value;
 				Invalidate();
 			}
 		}
@@ -66,7 +66,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_Frame.BackgroundGradientColor = value;
+				myFrame.BackgroundGradientColor = value;
 				Invalidate();
 			}
 		}
@@ -79,7 +79,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_Frame.BackgroundGradient = value;
+				myFrame.BackgroundGradient = value;
 				Invalidate();
 			}
 		}
@@ -94,7 +94,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_Frame.BorderStyle = value;
+				myFrame.BorderStyle = value;
 				Invalidate();
 			}
 		}
@@ -110,7 +110,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_Frame.BorderColor = value;
+				myFrame.BorderColor = value;
 				Invalidate();
 			}
 		}
@@ -126,7 +126,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_Frame.BorderShadowColor = value;
+				myFrame.BorderShadowColor = value;
 				Invalidate();
 			}
 		}
@@ -147,7 +147,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_Frame.BorderSize = value;
+				myFrame.BorderSize = value;
 				Invalidate();
 			}
 		}
@@ -180,7 +180,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_Frame.Caption.Color = value;
+				myFrame.Caption.Color = value;
 				Invalidate();
 			}
 		}
@@ -196,7 +196,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_Frame.Caption.Font = value;
+				myFrame.Caption.Font = value;
 				Invalidate();
 			}
 		}
@@ -212,7 +212,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_Frame.Caption.Placement = value;
+				myFrame.Caption.Placement = value;
 				Invalidate();
 			}
 		}
@@ -232,7 +232,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_Frame.Caption.Text.Text = value;
+				myFrame.Caption.Text.Text = value;
 				Invalidate();
 			}
 		}
@@ -249,7 +249,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_Frame.Caption.Visible = value;
+				myFrame.Caption.Visible = value;
 				Invalidate();
 			}
 		}
@@ -265,7 +265,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_LabelFont = value;
+				myLabelFont = value;
 				Invalidate();
 			}
 		}
@@ -281,7 +281,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_LabelColor = value;
+				myLabelColor = value;
 				Invalidate();
 			}
 		}
@@ -311,7 +311,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_BarColors = value;
+				myBarColors = value;
 				Invalidate();
 			}
 		}
@@ -336,7 +336,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_DataLabels = value;
+				myDataLabels = value;
 				Invalidate();
 			}
 		}
@@ -353,7 +353,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_ShowDataLabels = value;
+				myShowDataLabels = value;
 				Invalidate();
 			}
 		}
@@ -374,7 +374,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_ShowPercentValues = value;
+				myShowPercentValues = value;
 				Invalidate();
 			}
 		}
@@ -391,7 +391,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_ShowValues = value;
+				myShowValues = value;
 				Invalidate();
 			}
 		}
@@ -405,7 +405,7 @@ namespace Dratalin.HMI
 
 		protected override void OnPaint(PaintEventArgs e)
 		{
-			m_Frame.Paint(e, this, DrawChart);
+			myFrame.Paint(e, this, DrawChart);
 		}
 
 		#endregion
@@ -419,21 +419,21 @@ namespace Dratalin.HMI
 		{
 			// One bar per value side by side, its height its share of the total, its text above it
 			double total = 0;
-			foreach (double v in m_Values)
+			foreach (double v in myValues)
 				total += v;
 			if (total == 0)
 				return;
-			int textHeight = m_LabelFont.Height;
-			float w = PlotRect.Width / (float)m_Values.Length, full = PlotRect.Height - textHeight;
+			int textHeight = myLabelFont.Height;
+			float w = PlotRect.Width / (float)myValues.Length, full = PlotRect.Height - textHeight;
 			StringFormat f = new StringFormat();
 			f.Alignment = StringAlignment.Center;
-			using (Brush text = new SolidBrush(m_LabelColor))
-				for (int i = 0; i < m_Values.Length; i++)
+			using (Brush text = new SolidBrush(myLabelColor))
+				for (int i = 0; i < myValues.Length; i++)
 				{
-					float h = (float)(full * m_Values[i] / total), x = PlotRect.Left + w * i;
-					using (Brush b = new SolidBrush(m_BarColors[i % m_BarColors.Length]))
+					float h = (float)(full * myValues[i] / total), x = PlotRect.Left + w * i;
+					using (Brush b = new SolidBrush(myBarColors[i % myBarColors.Length]))
 						g.FillRectangle(b, x + w * 0.15f, PlotRect.Bottom - h, w * 0.7f, h);
-					g.DrawString(DataText(m_DataLabels, m_ShowDataLabels, m_ShowValues, m_ShowPercentValues, m_Values, i, total), m_LabelFont, text, new RectangleF(x, PlotRect.Bottom - h - textHeight, w, textHeight), f);
+					g.DrawString(DataText(myDataLabels, myShowDataLabels, myShowValues, myShowPercentValues, myValues, i, total), myLabelFont, text, new RectangleF(x, PlotRect.Bottom - h - textHeight, w, textHeight), f);
 				}
 		}
 		#endregion

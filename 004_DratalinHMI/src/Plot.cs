@@ -16,9 +16,9 @@ using Microsoft.CompactFramework.Design;
 	       "\t\t")]
 public class Plot
 {
-    protected Color m_Color = Color.Blue;
-    protected bool m_Visible = true;
-    protected int m_YAxisIndex;
+    protected Color myColor = Color.Blue;
+    protected bool myVisible = true;
+    protected int myYAxisIndex;
 
     /// <summary>
     /// The y data: a strip chart keeps its samples here as a ring buffer.
@@ -51,7 +51,7 @@ public class Plot
     {
         System.Collections.ArrayList points = new System.Collections.ArrayList();
         double[] y = WaveForm.DataBuffer;
-        Axis xa = Owner.m_XAxis, ya = Owner.m_YAxis;
+        Axis xa = Owner.myXAxis, ya = Owner.myYAxis;
         for (int j = 0; j < y.Length; j++)
         {
             double x = WaveForm.Start + j;
@@ -66,8 +66,8 @@ public class Plot
     /// </summary>
     protected void DrawPoints(Graphics g, System.Collections.ArrayList points)
     {
-        if (m_Visible && points.Count > 1)
-            using (Pen pen = new Pen(m_Color))
+        if (myVisible && points.Count > 1)
+            using (Pen pen = new Pen(myColor))
                 g.DrawLines(pen, (PointF[])points.ToArray(typeof(PointF)));
     }
 
@@ -98,14 +98,14 @@ public class Plot
     [Browsable(true)]
     public Color Color
     {
-        set { m_Color = value; Changed(false); }
+        set { myColor = value; Changed(false); }
     }
 
     [Description("Determines if the plot is visible")]
     [Browsable(true)]
     public bool Visible
     {
-        set { m_Visible = value; Changed(false); }
+        set { myVisible = value; Changed(false); }
     }
 
     /// <summary>
@@ -116,7 +116,7 @@ public class Plot
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
     public int YAxisIndex
     {
-        set { m_YAxisIndex = value; }
+        set { myYAxisIndex = value; }
     }
 
     /// <summary>

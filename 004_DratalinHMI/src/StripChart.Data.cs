@@ -25,14 +25,14 @@ namespace Dratalin.HMI
 
 		private ScrollableAxis xAxis
 		{
-			get { return (ScrollableAxis)m_XAxis; }
-			set { m_XAxis = value; value.TimeLabel = TimeLabel; Own(value); }
+			get { return (ScrollableAxis)myXAxis; }
+			set { myXAxis = value; value.TimeLabel = TimeLabel; Own(value); }
 		}
 
 		private Axis yAxis
 		{
-			get { return m_YAxis; }
-			set { m_YAxis = value; Own(value); }
+			get { return myYAxis; }
+			set { myYAxis = value; Own(value); }
 		}
 
 		/// <summary>

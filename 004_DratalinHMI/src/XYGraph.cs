@@ -21,7 +21,7 @@ namespace Dratalin.HMI
 
 	public class XYGraph : BaseGraph
 	{
-		private Graph[] m_Graphs;
+		private Graph[] myGraphs;
 
 		public XYGraph()
 		{
@@ -35,8 +35,8 @@ namespace Dratalin.HMI
 		/// </summary>
 		private void SetYRows(double[,] data, int first)
 		{
-			for (int i = 0; i < m_Graphs.Length && i + first < data.GetLength(0); i++)
-				m_Graphs[i].Y = Row(data, i + first);
+			for (int i = 0; i < myGraphs.Length && i + first < data.GetLength(0); i++)
+				myGraphs[i].Y = Row(data, i + first);
 		}
 
 
@@ -53,7 +53,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				foreach (Graph graph in m_Graphs)
+				foreach (Graph graph in myGraphs)
 					graph.X = (double[])value;
 				RunBlock();
 			}
@@ -73,7 +73,7 @@ namespace Dratalin.HMI
 				if (value is double[,])
 					SetYRows((double[,])value, 0);
 				else
-					m_Graphs[0].Y = (double[])value;
+					myGraphs[0].Y = (double[])value;
 				RunBlock();
 			}
 		}
@@ -90,7 +90,7 @@ namespace Dratalin.HMI
 			set
 			{
 				double[,] data = (double[,])value;
-				foreach (Graph graph in m_Graphs)
+				foreach (Graph graph in myGraphs)
 					graph.X = Row(data, 0);
 				SetYRows(data, 1);
 				RunBlock();
@@ -118,7 +118,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_YAxis = value;
+				myYAxis = value;
 				Own(value);
 			}
 		}
@@ -138,7 +138,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_XAxis = value;
+				myXAxis = value;
 				ConfigureXAxis();
 			}
 		}
@@ -166,7 +166,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_Graphs = value;
+				myGraphs = value;
 				foreach (Graph graph in value)
 					graph.Owner = this;
 				Invalidate();
@@ -183,9 +183,9 @@ namespace Dratalin.HMI
 
 		protected override void DrawPlots(Graphics g)
 		{
-			if (DesignMode && m_Graphs.Length > 0 && m_Graphs[0].X.Length == 0)
+			if (DesignMode && myGraphs.Length > 0 && myGraphs[0].X.Length == 0)
 				GenerateDesignTimeData();
-			foreach (Graph graph in m_Graphs)
+			foreach (Graph graph in myGraphs)
 				graph.Draw(g);
 		}
 
@@ -197,9 +197,9 @@ namespace Dratalin.HMI
 			if (autoScale != AutoScale.Auto)
 				return;
 			double min = double.MaxValue, max = double.MinValue;
-			foreach (Graph graph in m_Graphs)
+			foreach (Graph graph in myGraphs)
 				WaveForm.Range(graph.Y, 0, ref min, ref max);
-			m_YAxis.Fit(min, max);
+			myYAxis.Fit(min, max);
 			ApplyXAxisAutoScaling();
 		}
 		#endregion
@@ -208,9 +208,9 @@ namespace Dratalin.HMI
 		protected void ApplyXAxisAutoScaling()
 		{
 			double min = double.MaxValue, max = double.MinValue;
-			foreach (Graph graph in m_Graphs)
+			foreach (Graph graph in myGraphs)
 				WaveForm.Range(graph.X, 0, ref min, ref max);
-			m_XAxis.Fit(min, max);
+			myXAxis.Fit(min, max);
 		}
 
 		/// <summary>
@@ -233,8 +233,8 @@ namespace Dratalin.HMI
 		/// </summary>
 		protected void ConfigureXAxis()
 		{
-			m_XAxis.Placement = AxisPlacement.Bottom;
-			Own(m_XAxis);
+			myXAxis.Placement = AxisPlacement.Bottom;
+			Own(myXAxis);
 		}
 		#endregion
 	}

@@ -1080,18 +1080,18 @@ namespace Dratalin.HMI
 	]
 	public class PieChart : System.Windows.Forms.Control
 	{
-		private double[] m_Values = new double[0];
-		private Color m_LabelColor = Color.Black;
-		private MeterFrame m_Frame = new MeterFrame { BorderStyle = BorderStyle.FixedSingle, Caption = new Caption(false, CaptionPlacement.Top, "", Control.DefaultFont, Color.Black) };
-		private Font m_LabelFont = Control.DefaultFont;
-		private Color[] m_SliceColors = BaseGraph.DefaultColors;
-		private string[] m_DataLabels;
-		private bool m_ShowDataLabels, m_ShowPercentValues = true, m_ShowValues;
-		private int m_SliceIndex = -1;
-		private EventHandler m_SliceClicked;
+		private double[] myValues = new double[0];
+		private Color myLabelColor = Color.Black;
+		private MeterFrame myFrame = new MeterFrame { BorderStyle = BorderStyle.FixedSingle, Caption = new Caption(false, CaptionPlacement.Top, "", Control.DefaultFont, Color.Black) };
+		private Font myLabelFont = Control.DefaultFont;
+		private Color[] mySliceColors = BaseGraph.DefaultColors;
+		private string[] myDataLabels;
+		private bool myShowDataLabels, myShowPercentValues = true, myShowValues;
+		private int mySliceIndex = -1;
+		private EventHandler mySliceClicked;
 		// Where the pie was drawn last; the selected slice is drawn SliceOffset pixels out of it
-		private Point m_Centre;
-		private int m_Radius;
+		private Point myCentre;
+		private int myRadius;
 		private const int SliceOffset = 6;
 
 		public PieChart()
@@ -1111,7 +1111,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_Values = value;
+				myValues = value;
 				Invalidate();
 			}
 		}
@@ -1124,7 +1124,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_Frame.BackgroundGradientColor = value;
+				myFrame.BackgroundGradientColor = value;
 				Invalidate();
 			}
 		}
@@ -1133,7 +1133,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_Frame.BackgroundGradient = value;
+				myFrame.BackgroundGradient = value;
 				Invalidate();
 			}
 		}
@@ -1147,7 +1147,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_Frame.BorderStyle = value;
+				myFrame.BorderStyle = value;
 				Invalidate();
 			}
 		}
@@ -1161,7 +1161,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_Frame.BorderColor = value;
+				myFrame.BorderColor = value;
 				Invalidate();
 			}
 		}
@@ -1175,7 +1175,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_Frame.BorderShadowColor = value;
+				myFrame.BorderShadowColor = value;
 				Invalidate();
 			}
 		}
@@ -1190,7 +1190,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_Frame.BorderSize = value;
+				myFrame.BorderSize = value;
 				Invalidate();
 			}
 		}
@@ -1216,7 +1216,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_Frame.Caption.Color = value;
+				myFrame.Caption.Color = value;
 				Invalidate();
 			}
 		}
@@ -1229,7 +1229,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_Frame.Caption.Font = value;
+				myFrame.Caption.Font = value;
 				Invalidate();
 			}
 		}
@@ -1242,7 +1242,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_Frame.Caption.Placement = value;
+				myFrame.Caption.Placement = value;
 				Invalidate();
 			}
 		}
@@ -1256,7 +1256,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_Frame.Caption.Text.Text = value;
+				myFrame.Caption.Text.Text = value;
 				Invalidate();
 			}
 		}
@@ -1270,7 +1270,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_Frame.Caption.Visible = value;
+				myFrame.Caption.Visible = value;
 				Invalidate();
 			}
 		}
@@ -1283,7 +1283,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_LabelFont = value;
+				myLabelFont = value;
 				Invalidate();
 			}
 		}
@@ -1296,7 +1296,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_LabelColor = value;
+				myLabelColor = value;
 				Invalidate();
 			}
 		}
@@ -1321,7 +1321,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_SliceColors = value;
+				mySliceColors = value;
 				Invalidate();
 			}
 		}
@@ -1346,7 +1346,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_DataLabels = value;
+				myDataLabels = value;
 				Invalidate();
 			}
 		}
@@ -1361,7 +1361,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_ShowDataLabels = value;
+				myShowDataLabels = value;
 				Invalidate();
 			}
 		}
@@ -1376,7 +1376,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_ShowPercentValues = value;
+				myShowPercentValues = value;
 				Invalidate();
 			}
 		}
@@ -1391,7 +1391,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_ShowValues = value;
+				myShowValues = value;
 				Invalidate();
 			}
 		}
@@ -1409,7 +1409,7 @@ namespace Dratalin.HMI
 		{
 			get
 			{
-				return m_SliceIndex;
+				return mySliceIndex;
 			}
 		}
 		#endregion
@@ -1420,8 +1420,8 @@ namespace Dratalin.HMI
 		/// </summary>
 		public event System.EventHandler SliceClicked
 		{
-			add{m_SliceClicked += value;}
-			remove{m_SliceClicked -= value;}
+			add{mySliceClicked += value;}
+			remove{mySliceClicked -= value;}
 		}
 		#endregion
         
@@ -1439,7 +1439,7 @@ namespace Dratalin.HMI
 		}
 		protected override void OnPaint(PaintEventArgs a)
 		{
-			m_Frame.Paint(a, this, DrawChart);
+			myFrame.Paint(a, this, DrawChart);
 		}
 
 		/// <summary>
@@ -1448,21 +1448,21 @@ namespace Dratalin.HMI
 		protected override void OnMouseDown(MouseEventArgs a)
 		{
 			base.OnMouseDown(a);
-			double dx = a.X - m_Centre.X, dy = a.Y - m_Centre.Y, total = 0, angle = 0;
-			if (dx * dx + dy * dy > (m_Radius + SliceOffset) * (m_Radius + SliceOffset))
+			double dx = a.X - myCentre.X, dy = a.Y - myCentre.Y, total = 0, angle = 0;
+			if (dx * dx + dy * dy > (myRadius + SliceOffset) * (myRadius + SliceOffset))
 				return;
-			foreach (double v in m_Values)
+			foreach (double v in myValues)
 				total += v;
 			// Degrees clockwise from twelve o'clock, where the first slice starts
 			double click = (Math.Atan2(dy, dx) * 180 / Math.PI + 450) % 360;
-			for (int i = 0; i < m_Values.Length; i++)
+			for (int i = 0; i < myValues.Length; i++)
 			{
-				angle += 360 * m_Values[i] / total;
+				angle += 360 * myValues[i] / total;
 				if (click < angle)
 				{
-					m_SliceIndex = i;
-					if (m_SliceClicked != null)
-						m_SliceClicked(this, EventArgs.Empty);
+					mySliceIndex = i;
+					if (mySliceClicked != null)
+						mySliceClicked(this, EventArgs.Empty);
 					Invalidate();
 					return;
 				}
@@ -1474,23 +1474,23 @@ namespace Dratalin.HMI
 		{
 			// Slices clockwise from twelve o'clock, each with its text half way out
 			double total = 0, start = -90;
-			foreach (double v in m_Values)
+			foreach (double v in myValues)
 				total += v;
-			m_Centre = new Point(b.Left + b.Width / 2, b.Top + b.Height / 2);
-			m_Radius = Math.Min(b.Width, b.Height) / 2 - SliceOffset - 1;
-			if (total == 0 || m_Radius <= 0)
+			myCentre = new Point(b.Left + b.Width / 2, b.Top + b.Height / 2);
+			myRadius = Math.Min(b.Width, b.Height) / 2 - SliceOffset - 1;
+			if (total == 0 || myRadius <= 0)
 				return;
 			StringFormat f = new StringFormat();
 			f.Alignment = f.LineAlignment = StringAlignment.Center;
-			using (Pen pen = new Pen(m_LabelColor))
-			using (Brush text = new SolidBrush(m_LabelColor))
-				for (int i = 0; i < m_Values.Length; i++)
+			using (Pen pen = new Pen(myLabelColor))
+			using (Brush text = new SolidBrush(myLabelColor))
+				for (int i = 0; i < myValues.Length; i++)
 				{
-					double sweep = 360 * m_Values[i] / total, mid = (start + sweep / 2) * Math.PI / 180;
-					using (SolidBrush brush = new SolidBrush(m_SliceColors[i % m_SliceColors.Length]))
-						FillSlice(a, brush, pen, m_Centre, m_Radius, start, sweep, i == m_SliceIndex ? SliceOffset : 0);
-					a.DrawString(PercentBarChart.DataText(m_DataLabels, m_ShowDataLabels, m_ShowValues, m_ShowPercentValues, m_Values, i, total), m_LabelFont, text,
-						(float)(m_Centre.X + m_Radius * 0.6 * Math.Cos(mid)), (float)(m_Centre.Y + m_Radius * 0.6 * Math.Sin(mid)), f);
+					double sweep = 360 * myValues[i] / total, mid = (start + sweep / 2) * Math.PI / 180;
+					using (SolidBrush brush = new SolidBrush(mySliceColors[i % mySliceColors.Length]))
+						FillSlice(a, brush, pen, myCentre, myRadius, start, sweep, i == mySliceIndex ? SliceOffset : 0);
+					a.DrawString(PercentBarChart.DataText(myDataLabels, myShowDataLabels, myShowValues, myShowPercentValues, myValues, i, total), myLabelFont, text,
+						(float)(myCentre.X + myRadius * 0.6 * Math.Cos(mid)), (float)(myCentre.Y + myRadius * 0.6 * Math.Sin(mid)), f);
 					start += sweep;
 				}
 		}
@@ -1558,8 +1558,8 @@ namespace Dratalin.HMI
 	]
 	public class ScrollableAxis : Axis
 	{
-		private int m_DisplaySize = 100;
-		private Color m_BackColor = Color.Empty;
+		private int myDisplaySize = 100;
+		private Color myBackColor = Color.Empty;
 		internal int BufferSize = 1000;
 		internal double StepSize = 1.0;
 		internal bool DateTimeMode;
@@ -1575,7 +1575,7 @@ namespace Dratalin.HMI
 
 		public ScrollableAxis(AxisPlacement placement) 
 		{
-			m_Placement = placement;
+			myPlacement = placement;
 		}
 
 		/// <summary>
@@ -1594,15 +1594,15 @@ namespace Dratalin.HMI
 			AxisPlacement layout
 			)
 		{
-			m_MinorTickCount = numMinorDivs;
+			myMinorTickCount = numMinorDivs;
 			Partition = numMajorDivs;
-			m_TickLabelColor = color;
-			m_MajorTickColor = m_MinorTickColor = pen;
-			m_BackColor = backColor;
-			m_LabelFont = font;
+			myTickLabelColor = color;
+			myMajorTickColor = myMinorTickColor = pen;
+			myBackColor = backColor;
+			myLabelFont = font;
 			DisplaySize = axisSize;
-			m_Units = stamp;
-			m_Placement = layout;
+			myUnits = stamp;
+			myPlacement = layout;
 		}
 
 		/// <summary>
@@ -1610,8 +1610,8 @@ namespace Dratalin.HMI
 		/// </summary>
 		internal int Partition
 		{
-			get { return m_MajorTickCount; }
-			set { m_MajorTickCount = value; }
+			get { return myMajorTickCount; }
+			set { myMajorTickCount = value; }
 		}
 
 		/// <summary>
@@ -1619,8 +1619,8 @@ namespace Dratalin.HMI
 		/// </summary>
 		internal int DisplaySize
 		{
-			get { return m_DisplaySize; }
-			set { m_DisplaySize = value; MaxValue = m_MinValue + value; }
+			get { return myDisplaySize; }
+			set { myDisplaySize = value; MaxValue = myMinValue + value; }
 		}
 
 		#region Overridden settings
@@ -1635,7 +1635,7 @@ namespace Dratalin.HMI
 		{
 			set
 			{
-				m_MaxValue = value + m_DisplaySize;
+				myMaxValue = value + myDisplaySize;
 				base.MinValue = value;
 			}
 		}
@@ -1661,7 +1661,7 @@ namespace Dratalin.HMI
 		/// </summary>
 		private string Label(double x)
 		{
-			return DateTimeMode && TimeLabel != null ? TimeLabel(x) : (x / StepSize).ToString("F" + m_LabelPrecision);
+			return DateTimeMode && TimeLabel != null ? TimeLabel(x) : (x / StepSize).ToString("F" + myLabelPrecision);
 		}
 
 		/// <summary>
@@ -1671,7 +1671,7 @@ namespace Dratalin.HMI
 		{
 			float widest = 0;
 			foreach (double x in TickValues(false))
-				widest = Math.Max(widest, g.MeasureString(Label(x), m_LabelFont).Width);
+				widest = Math.Max(widest, g.MeasureString(Label(x), myLabelFont).Width);
 			return widest;
 		}
 
@@ -1695,8 +1695,8 @@ namespace Dratalin.HMI
 		protected virtual void DrawBottom(Graphics a, Rectangle b, System.Collections.Hashtable c, System.Collections.Hashtable d)
 		{
 			// c: the major ticks' x values with their labels; d: the minor ticks' x values
-			if (m_BackColor != Color.Empty)
-				using (Brush brush = new SolidBrush(m_BackColor))
+			if (myBackColor != Color.Empty)
+				using (Brush brush = new SolidBrush(myBackColor))
 					a.FillRectangle(brush, b);
 			foreach (double x in d.Keys)
 				DrawTick(a, b, x, false, null);
