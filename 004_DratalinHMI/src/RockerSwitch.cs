@@ -44,11 +44,7 @@ public class RockerSwitch : System.Windows.Forms.Control
     [DefaultValue(typeof(bool), "false")]
     public bool CaptionVisible
     {
-        set
-        {
-            caption.Visible = value;
-            Invalidate();
-        }
+        set { caption.Visible = value; Invalidate(); }
     }
 
     [Category("Appearance")]
@@ -57,11 +53,7 @@ public class RockerSwitch : System.Windows.Forms.Control
     [DefaultValue(typeof(string), "")]
     public string CaptionText
     {
-        set
-        {
-            caption.Text.Text = value;
-            Invalidate();
-        }
+        set { caption.Text.Text = value; Invalidate(); }
     }
 
     [Category("Appearance")]
@@ -69,11 +61,7 @@ public class RockerSwitch : System.Windows.Forms.Control
     [Browsable(true)]
     public CaptionPlacement CaptionPlacement
     {
-        set
-        {
-            caption.Placement = value;
-            Invalidate();
-        }
+        set { caption.Placement = value; Invalidate(); }
     }
 
     [Category("Appearance")]
@@ -81,11 +69,7 @@ public class RockerSwitch : System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Font CaptionFont
     {
-        set
-        {
-            caption.Font = value;
-            Invalidate();
-        }
+        set { caption.Font = value; Invalidate(); }
     }
 
     [Category("Appearance")]
@@ -93,11 +77,7 @@ public class RockerSwitch : System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Color CaptionColor
     {
-        set
-        {
-            caption.Color = value;
-            Invalidate();
-        }
+        set { caption.Color = value; Invalidate(); }
     }
    
     /// <summary>
@@ -106,10 +86,7 @@ public class RockerSwitch : System.Windows.Forms.Control
     [Browsable(false)]
     public override System.Drawing.Font Font
     {
-        set
-        {
-            base.Font = value;
-        }
+        set { base.Font = value; }
     }
 
     /// <summary>
@@ -122,11 +99,7 @@ public class RockerSwitch : System.Windows.Forms.Control
     [DefaultValue(typeof(short), "2")]
     public short BorderSize
     {
-        set
-        {
-            borderSize = value;
-            Invalidate();
-        }
+        set { borderSize = value; Invalidate(); }
     }
 
     /// <summary>
@@ -137,11 +110,7 @@ public class RockerSwitch : System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Color BorderShadowColor
     {
-        set
-        {
-            borderShadowColor = value;
-            Invalidate();
-        }
+        set { borderShadowColor = value; Invalidate(); }
     }
 
     [Category("Appearance")]
@@ -149,11 +118,7 @@ public class RockerSwitch : System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Color BorderColor
     {
-        set
-        {
-            borderColor = value;
-            Invalidate();
-        }
+        set { borderColor = value; Invalidate(); }
     }
     #endregion
   
@@ -164,11 +129,7 @@ public class RockerSwitch : System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Color SwitchColor
     {
-        set
-        {
-            switchColor = value;
-            Invalidate();
-        }
+        set { switchColor = value; Invalidate(); }
     }
 
     /// <summary>
@@ -177,20 +138,12 @@ public class RockerSwitch : System.Windows.Forms.Control
     /// </summary>
     public System.Drawing.Color SwitchGradientColor
     {
-        set
-        {
-            switchGradientColor = value;
-            Invalidate();
-        }
+        set { switchGradientColor = value; Invalidate(); }
     }
 
     public Gradient SwitchGradient
     {
-        set
-        {
-            switchGradient = value;
-            Invalidate();
-        }
+        set { switchGradient = value; Invalidate(); }
     }
 
     [Category("Appearance")]
@@ -198,29 +151,17 @@ public class RockerSwitch : System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Color SwitchShadowColor
     {
-        set
-        {
-            switchShadowColor = value;
-            Invalidate();
-        }
+        set { switchShadowColor = value; Invalidate(); }
     }
 
     public System.Drawing.Color SwitchShadowGradientColor
     {
-        set
-        {
-            switchShadowGradientColor = value;
-            Invalidate();
-        }
+        set { switchShadowGradientColor = value; Invalidate(); }
     }
 
     public Gradient SwitchShadowGradient
     {
-        set
-        {
-            switchShadowGradient = value;
-            Invalidate();
-        }
+        set { switchShadowGradient = value; Invalidate(); }
     }
 
     /// <summary>
@@ -257,11 +198,7 @@ public class RockerSwitch : System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Color OnColor
     {
-        set
-        {
-            onColor = value;
-            Invalidate();
-        }
+        set { onColor = value; Invalidate(); }
     }
 
     [Category("Appearance")]
@@ -269,11 +206,7 @@ public class RockerSwitch : System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Color OffColor
     {
-        set
-        {
-            offColor = value;
-            Invalidate();
-        }
+        set { offColor = value; Invalidate(); }
     }
 
     #endregion // New properities

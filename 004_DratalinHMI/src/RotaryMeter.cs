@@ -39,13 +39,9 @@ namespace Dratalin.HMI
 		private Color myBorderShadowColor = Color.LightGray;
 		private short myBorderSize = 1;
 		/// <summary>
-		/// Repaints the meter every Interval milliseconds, which steps the pointer sweep.
+		/// Milliseconds a step of the pointer sweep stands for.
 		/// </summary>
-		private Timer mySweepTimer = new Timer();
-		private int Interval
-		{
-			get{return this.mySweepTimer.Interval;}
-		}
+		private int Interval = 500;
 		private Color myBackColor
 		{
 			get{return this.BackColor;}
@@ -63,9 +59,6 @@ namespace Dratalin.HMI
 			this.myPointer.pointerValue = 0.0;
 			this.myPointer.Range = this.rotaryScale.Sweep;
 			this.myDisplayValue.Text.Text = Convert.ToString(this.myValue);
-			this.mySweepTimer.Interval = 500;
-			this.mySweepTimer.Tick += delegate { this.Invalidate(); };
-			this.mySweepTimer.Start();
 		}
 		#endregion
 
@@ -108,12 +101,12 @@ namespace Dratalin.HMI
 
 		public Color BackgroundGradientColor
 		{
-			set{this.rotaryScale.BackgroundGradientColor = value;}
+			set{this.rotaryScale.BackgroundGradientColor = value; this.Invalidate();}
 		}
 
 		public Gradient BackgroundGradient
 		{
-			set{this.rotaryScale.BackgroundGradient = value;}
+			set{this.rotaryScale.BackgroundGradient = value; this.Invalidate();}
 		}
 
 		[Category("Appearance")]
@@ -121,11 +114,7 @@ namespace Dratalin.HMI
 		[Browsable(true)]
 		public Orientation Orientation
 		{
-			set
-			{
-				this.rotaryScale.Orientation = value;
-				this.OnBoundsChanged();
-			}
+			set{this.rotaryScale.Orientation = value; this.OnBoundsChanged();}
 		}
 
 		[Category("Appearance")]
@@ -142,6 +131,7 @@ namespace Dratalin.HMI
 				this.myPointer.Transformator.Anchor = new Point(0,0);
 				this.myPointer.Transformator.Rotation = 0;
                 this.myPointer.Range = rotaryScale.Sweep;
+                this.Invalidate();
 			}
 		}
 
@@ -176,7 +166,7 @@ namespace Dratalin.HMI
 		[Browsable(true)]
 		public Caption Caption
 		{
-			set{this.myCaption = value;}
+			set{this.myCaption = value; this.Invalidate();}
 		}
 
 		[Category("Appearance")]
@@ -184,11 +174,7 @@ namespace Dratalin.HMI
 		[Browsable(true)]
         public ReadOnlyDisplay DisplayValue
 		{
-			set
-			{
-				this.myDisplayValue = value;
-				this.OnBoundsChanged();
-			}
+			set{this.myDisplayValue = value; this.OnBoundsChanged();}
 		}
 
 		[Category("Appearance")]
@@ -244,10 +230,6 @@ namespace Dratalin.HMI
 		#region EventTriggers
 		protected override void Dispose(bool disposing)
 		{
-			if(disposing)
-			{
-				this.mySweepTimer.Dispose();
-			}
 			base.Dispose(disposing);
 		}
 
@@ -262,7 +244,7 @@ namespace Dratalin.HMI
 
 		/// <summary>
 		/// Places the readout in that room for the new size, 4 pixels off the edge: under the pivot
-		/// on a horizontal meter, right of it on a vertical one.
+		/// on a horizontal meter, right of it on a vertical one, and repaints the meter.
 		/// </summary>
 		private void OnBoundsChanged()
 		{
@@ -270,6 +252,7 @@ namespace Dratalin.HMI
 			bool vertical = this.rotaryScale.Orientation == Orientation.Vertical;
 			this.myDisplayValue.X = vertical ? this.Width / 2 - 4 - room.Width / 2 : 0;
 			this.myDisplayValue.Y = vertical ? 0 : this.Height / 2 - 4 - room.Height / 2;
+			this.Invalidate();
 		}
 
 		protected override void OnResize(System.EventArgs e)

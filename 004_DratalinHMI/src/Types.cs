@@ -9,7 +9,15 @@ namespace Dratalin.HMI
 	/// The way a gradient runs from its start colour to its end colour: Up starts at the bottom, Right at
 	/// the left; Centre runs from both edges to the middle (top to bottom); None fills flat in the start colour.
 	/// </summary>
-	public enum Direction { Right, Down, Left, Up, Centre, None }
+	public enum Direction
+	{
+		Right,
+		Down,
+		Left,
+		Up,
+		Centre,
+		None
+	}
 
 	/// <summary>
 	/// Something that draws itself into a rectangle; the keypad gets its gradients as drawing objects.
@@ -115,63 +123,158 @@ namespace Dratalin.HMI
 	/// <summary>
 	/// The border styles of the Mw controls. The default is Fixed3d.
 	/// </summary>
-	public enum MwBorderStyle { None, FixedSingle, Fixed3d }
+	public enum MwBorderStyle
+	{
+		None,
+		FixedSingle,
+		Fixed3d
+	}
 
 	/// <summary>
 	/// Clock positions on a round dial; the value times 30 is the angle clockwise from twelve o'clock.
 	/// </summary>
-	public enum Position { TwelveOClock, OneOClock, TwoOClock, ThreeOClock, FourOClock, FiveOClock, SixOClock, SevenOClock, EightOClock, NineOClock, TenOClock, ElevenOClock }
+	public enum Position
+	{
+		TwelveOClock,
+		OneOClock,
+		TwoOClock,
+		ThreeOClock,
+		FourOClock,
+		FiveOClock,
+		SixOClock,
+		SevenOClock,
+		EightOClock,
+		NineOClock,
+		TenOClock,
+		ElevenOClock
+	}
 
 	/// <summary>
 	/// Y axis auto scaling of a graph: None keeps the axis range, Auto fits it to the data.
 	/// </summary>
-	public enum AutoScale { None, Auto }
+	public enum AutoScale
+	{
+		None,
+		Auto
+	}
 
 	/// <summary>
 	/// Where an image sits on a button.
 	/// </summary>
-	public enum Alignment { Center, Left, Right, Top, Bottom }
+	public enum Alignment
+	{
+		Center,
+		Left,
+		Right,
+		Top,
+		Bottom
+	}
 
-	public enum Shape { Rectangular, Circular }
+	public enum Shape
+	{
+		Rectangular,
+		Circular
+	}
 
 	/// <summary>
 	/// Number of digits a LedDisplay shows (besides the sign).
 	/// </summary>
-	public enum Resolution { OneDigit = 1, TwoDigits, ThreeDigits, FourDigits, FiveDigits, SixDigits, SevenDigits, EightDigits }
+	public enum Resolution
+	{
+		OneDigit = 1,
+		TwoDigits,
+		ThreeDigits,
+		FourDigits,
+		FiveDigits,
+		SixDigits,
+		SevenDigits,
+		EightDigits
+	}
 
 	/// <summary>
 	/// The direction a slider's pointer moves in.
 	/// </summary>
-	public enum Movement { Vertical, Horizontal }
+	public enum Movement
+	{
+		Vertical,
+		Horizontal
+	}
 
-	public enum MeterFaceBorder { None, Thin, Thick }
+	public enum MeterFaceBorder
+	{
+		None,
+		Thin,
+		Thick
+	}
 
-	public enum LedPlacement { Left, Right, Top, Bottom }
+	public enum LedPlacement
+	{
+		Left,
+		Right,
+		Top,
+		Bottom
+	}
 
-	public enum DisplayAlignment { Top, Bottom }
+	public enum DisplayAlignment
+	{
+		Top,
+		Bottom
+	}
 
 	/// <summary>
 	/// X axis labels of a strip chart in date/time mode.
 	/// </summary>
-	public enum DateLabelFormat { Time, Date, DateAndTime }
+	public enum DateLabelFormat
+	{
+		Time,
+		Date,
+		DateAndTime
+	}
 
 	/// <summary>
 	/// VellaFen: a push button showing images; Switch: a toggle switch with on/off halves.
 	/// </summary>
-	public enum ButtonType { VellaFen, Switch }
+	public enum ButtonType
+	{
+		VellaFen,
+		Switch
+	}
 
-	public enum ButtonStyle { Standard, Hover }
+	public enum ButtonStyle
+	{
+		Standard,
+		Hover
+	}
 
-	public enum PointerStyle { Arrow, DualArrow, Line }
+	public enum PointerStyle
+	{
+		Arrow,
+		DualArrow,
+		Line
+	}
 
-	public enum AxisPlacement { Left, Right, Top, Bottom }
+	public enum AxisPlacement
+	{
+		Left,
+		Right,
+		Top,
+		Bottom
+	}
 
 	/// <summary>
 	/// Auto: labels generated from the range; Custom: the Labels given.
 	/// </summary>
-	public enum LabelFormat { Auto, Custom }
+	public enum LabelFormat
+	{
+		Auto,
+		Custom
+	}
 
-	public enum AxisSelect { X, Y }
+	public enum AxisSelect
+	{
+		X,
+		Y
+	}
 
 	/// <summary>
 	/// Raised by a plot that asks its chart to auto scale the given axis.
