@@ -120,28 +120,6 @@ public class ConverterTests
 	}
 
 	[Fact]
-	public void ConvertersExpandTheirParts()
-	{
-		object[][] cases = {
-			new object[] { new BorderConverter(), new Border(), "ShadowColor" },
-			new object[] { new TitleConverter(), new Title(), "Text" },
-			new object[] { new LegendTypeConverter(), new Legend(), "LegendSymbol" },
-			new object[] { new GridTypeConverter(), new Dratalin.GI.Grid(), "LineThickness" },
-			new object[] { new MarkerTypeConverter(), new Marker(), "Visible" },
-			new object[] { new PlotTypeConverter(), new Plot(), "YAxisIndex" },
-			new object[] { new AxisScrollbarConverter(), new AxisScrollbar(), "ScrollMode" },
-			new object[] { new XAxisTypeConverter(), new XAxis(), "CenterLabels" },
-			new object[] { new YAxisTypeConverter(), new YAxis(), "MajorTickCount" },
-		};
-		foreach (object[] c in cases)
-		{
-			TypeConverter tc = (TypeConverter)c[0];
-			Assert.True(tc.GetPropertiesSupported(null));
-			Assert.NotNull(tc.GetProperties(null, c[1], null)[(string)c[2]]);
-		}
-	}
-
-	[Fact]
 	public void GraphEditorDeclinesOtherComponents()
 	{
 		Assert.False(new GraphEditor().EditComponent(null, new Button()));

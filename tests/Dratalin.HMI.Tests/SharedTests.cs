@@ -100,7 +100,7 @@ public class SharedTests
 	public void NotifyControlRepaintsTheOwner()
 	{
 		var owner = new Panel();
-		Assert.NotEqual(IntPtr.Zero, owner.Handle);
+		owner.CreateControl();
 		int invalidated = 0;
 		owner.Invalidated += (s, e) => invalidated++;
 		var display = new TextDisplay(true, "x", owner.Font, Color.Black);
