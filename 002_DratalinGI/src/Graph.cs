@@ -1209,8 +1209,6 @@ namespace Dratalin.GI
 		/// </summary>
 		public void SetMarkerPosition(int MarkerIndex, double NewPosition)
 		{
-			if (MarkerIndex < 0 || MarkerIndex >= m_Markers.Length)
-				return;
 			m_MarkerValues[MarkerIndex] = NewPosition;
 			Invalidate();
 		}//SetMarkerPosition

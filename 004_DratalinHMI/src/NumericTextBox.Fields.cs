@@ -64,13 +64,17 @@ namespace Dratalin.HMI
 
 		/// <summary>
 		/// Text typed into the edit box goes through the Text setter; text outside the limits is
-		/// put back as it was.
+		/// put back as it was, with the caret where the user was typing.
 		/// </summary>
 		private void EditWindowTextChanged(object sender, EventArgs e)
 		{
 			Text = editWindow.Text;
 			if (editWindow.Text != text)
+			{
+				int caret = Math.Max(0, editWindow.SelectionStart - (editWindow.Text.Length - text.Length));
 				editWindow.Text = text;
+				editWindow.SelectionStart = caret;
+			}
 		}
 
 		/// <summary>

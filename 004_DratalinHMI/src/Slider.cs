@@ -63,40 +63,64 @@ namespace Dratalin.HMI
 		/// </summary>
 		public Color BackgroundGradientColor
         {
-			set{myFrame.BackgroundGradientColor = value;}
+			set
+            {
+				myFrame.BackgroundGradientColor = value;
+				Invalidate();
+			}
 		}
 
 		public Gradient BackgroundGradient
         {
-			set{myFrame.BackgroundGradient = value;}
+			set
+            {
+				myFrame.BackgroundGradient = value;
+				Invalidate();
+			}
 		}
 
         [Category("Appearance"), Description("The control's border style")]
 		[Browsable(true)]
 		public BorderStyle BorderStyle
         {
-			set{myFrame.BorderStyle = value; Invalidate();}
+			set
+            {
+				myFrame.BorderStyle = value;
+				Invalidate();
+			}
 		}
 
 		[Category("Appearance"), Description("The color of the control's border, if any. The default is Black")]
 		[Browsable(true)]
 		public Color BorderColor
         {
-			set{myFrame.BorderColor = value; Invalidate();}
+			set
+            {
+				myFrame.BorderColor = value;
+				Invalidate();
+			}
 		}
 
 		[Category("Appearance"), Description("The color of the control's border shadow, if border style is Fixed3D. The default is LightGray")]
 		[Browsable(true)]
 		public Color BorderShadowColor
         {
-			set{myFrame.BorderShadowColor = value; Invalidate();}
+			set
+            {
+				myFrame.BorderShadowColor = value;
+				Invalidate();
+			}
 		}
 
 		[DefaultValue((short)1), Category("Appearance"), Description("The control's border width")]
 		[Browsable(true)]
 		public short BorderSize
         {
-			set{myFrame.BorderSize = value; Invalidate();}
+			set
+            {
+				myFrame.BorderSize = value;
+				Invalidate();
+			}
 		}
 
 		/// <summary>
@@ -106,70 +130,110 @@ namespace Dratalin.HMI
 		[Browsable(false)]
 		public override Font Font
         {
-			set{base.Font = value; myFrame.Font = value;}
+			set
+            {
+				base.Font = value;
+				myFrame.Font = value;
+			}
 		}
 
 		[Category("Appearance"), Description("The control caption's color. The default is black.")]
 		[Browsable(true)]
 		public Color CaptionColor
         {
-			set{myFrame.Caption.Color = value;}
+			set
+            {
+				myFrame.Caption.Color = value;
+				Invalidate();
+			}
 		}
 
 		[Category("Appearance"), Description("The control caption's font.")]
 		[Browsable(true)]
 		public Font CaptionFont
         {
-			set{myFrame.Caption.Font = value;}
+			set
+            {
+				myFrame.Caption.Font = value;
+				Invalidate();
+            }
 		}
 
 		[Category("Appearance"), Description("The control caption's placement. The default is Top")]
 		[Browsable(true)]
 		public CaptionPlacement CaptionPlacement
         {
-			set{myFrame.Caption.Placement = value;}
+			set
+            {
+				myFrame.Caption.Placement = value;
+				Invalidate();
+			}
 		}
 
 		[DefaultValue(""), Category("Appearance"), Description("The control caption's text")]
 		[Browsable(true)]
 		public string CaptionText
         {
-			set{myFrame.Caption.Text.Text = value;}
+			set
+            {
+				myFrame.Caption.Text.Text = value;
+				Invalidate();
+			}
 		}
 
 		[DefaultValue(false), Category("Appearance"), Description("The control caption's visibility. The default is false")]
 		[Browsable(true)]
 		public bool CaptionVisible
         {
-			set{myFrame.Caption.Visible = value;}
+			set
+            {
+				myFrame.Caption.Visible = value;
+				Invalidate();
+			}
 		}
 
 		[Category("Appearance"), Description("The color of the control's display of its current value. The default is black")]
 		[Browsable(true)]
 		public Color DisplayValueColor
         {
-			set{myFrame.Display.Color = value;}
+			set
+            {
+				myFrame.Display.Color = value;
+				Invalidate();
+			}
 		}
 
 		[Category("Appearance"), Description("The font used for the control's display of its current value. The default is Arial 8pt")]
 		[Browsable(true)]
 		public Font DisplayValueFont
         {
-			set{myFrame.Display.Font = value;}
+			set
+            {
+				myFrame.Display.Font = value;
+				Invalidate();
+            }
 		}
 
 		[DefaultValue(0), Category("Appearance"), Description("The precision (number of decimal places) to be used for the control's display of its current value. The default is 0")]
 		[Browsable(true)]
 		public int DisplayValuePrecision
         {
-			set{myFrame.Display.Precision = value;}
+			set
+            {
+				myFrame.Display.Precision = value;
+				Invalidate();
+			}
 		}
 
 		[DefaultValue(true), Category("Appearance"), Description("The visibility of the control's display of its current value. The default is true")]
 		[Browsable(true)]
 		public bool DisplayValueVisible
         {
-			set{myFrame.Display.Visible = value;}
+			set
+            {
+				myFrame.Display.Visible = value;
+				Invalidate();
+			}
 		}
 
 		/// <summary>
@@ -180,7 +244,13 @@ namespace Dratalin.HMI
 		[Browsable(true)]
 		public decimal MinValue
         {
-			set{myMinValue = value; myScale.MinValue = value; UpdateValueList();}
+			set
+            {
+				myMinValue = value;
+				myScale.MinValue = value;
+				UpdateValueList();
+				Invalidate();
+			}
 		}
 
 		/// <summary>
@@ -191,7 +261,13 @@ namespace Dratalin.HMI
 		[Browsable(true)]
 		public decimal MaxValue
         {
-			set{myMaxValue = value; myScale.MaxValue = value; UpdateValueList();}
+			set
+            {
+				myMaxValue = value;
+				myScale.MaxValue = value;
+				UpdateValueList();
+				Invalidate();
+			}
 		}
 
 		/// <summary>
@@ -202,7 +278,11 @@ namespace Dratalin.HMI
 		[Browsable(true)]
 		public int MajorTickCount
         {
-			set{myScale.MajorTickCount = value;}
+			set
+            {
+				myScale.MajorTickCount = value;
+				Invalidate();
+			}
 		}
 
 		/// <summary>
@@ -213,14 +293,23 @@ namespace Dratalin.HMI
 		[Browsable(true)]
 		public int MinorTickCount
         {
-			set{myScale.MinorTickCount = value;}
+			set
+            {
+				myScale.MinorTickCount = value;
+				Invalidate();
+			}
 		}
 
 		[Category("Behavior"), Description("The slider's movement style")]
 		[Browsable(true)]
 		public Movement Movement
         {
-			set{myMovement = value; myScale.Orientation = value == Movement.Vertical ? Orientation.Vertical : Orientation.Horizontal;}
+			set
+            {
+				myMovement = value;
+				myScale.Orientation = value == Movement.Vertical ? Orientation.Vertical : Orientation.Horizontal;
+				Invalidate();
+			}
 		}
 
 		/// <summary>
@@ -231,21 +320,33 @@ namespace Dratalin.HMI
 		[Browsable(true)]
 		public double StepSize
         {
-			set{myStepSize = value; UpdateValueList();}
+			set
+            {
+				myStepSize = value;
+				UpdateValueList();
+			}
 		}
 
 		[DefaultValue(true), Category("Appearance"), Description("Determines if ticks are visible")]
 		[Browsable(true)]
 		public bool ShowTicks
         {
-			set{myScale.TicksVisible = value;}
+			set
+            {
+				myScale.TicksVisible = value;
+				Invalidate();
+			}
 		}
 
 		[DefaultValue(true), Category("Appearance"), Description("Determines if labels are visible")]
 		[Browsable(true)]
 		public bool ShowLabels
         {
-			set{myScale.LabelsVisible = value;}
+			set
+            {
+				myScale.LabelsVisible = value;
+				Invalidate();
+			}
 		}
 
 		/// <summary>
@@ -256,49 +357,77 @@ namespace Dratalin.HMI
 		[Browsable(true)]
 		public int LabelPrecision
         {
-			set{myScale.LabelPrecision = value;}
+			set
+            {
+				myScale.LabelPrecision = value;
+				Invalidate();
+			}
 		}
 
 		[Category("Appearance"), Description("The font used for tick labels. The default is Arial 8pt")]
 		[Browsable(true)]
 		public Font LabelFont
         {
-			set{myScale.LabelFont = value;}
+			set
+            {
+				myScale.LabelFont = value;
+				Invalidate();
+			}
 		}
 
 		[Category("Appearance"), Description("The color to be used for the tick labels. The default is black")]
 		[Browsable(true)]
 		public Color TickLabelColor
         {
-			set{myScale.TickLabelColor = value;}
+			set
+            {
+				myScale.TickLabelColor = value;
+				Invalidate();
+			}
 		}
 
 		[Category("Appearance"), Description("The color used for major ticks. The default is Red")]
 		[Browsable(true)]
 		public Color MajorTickColor
         {
-			set{myScale.MajorTickColor = value;}
+			set
+            {
+				myScale.MajorTickColor = value;
+				Invalidate();
+            }
 		}
 
 		[Category("Appearance"), Description("The color used for minor ticks. The default is Black")]
 		[Browsable(true)]
 		public Color MinorTickColor
         {
-			set{myScale.MinorTickColor = value;}
+			set
+            {
+				myScale.MinorTickColor = value;
+				Invalidate();
+			}
 		}
 
 		[Category("Appearance"), Description("The color used for the slider slot")]
 		[Browsable(true)]
 		public Color SlotColor
         {
-			set{myScale.SlotColor = value;}
+			set
+            {
+				myScale.SlotColor = value;
+				Invalidate();
+			}
 		}
 
 		[Category("Appearance"), Description("The color used for the slider pointer")]
 		[Browsable(true)]
 		public Color PointerColor
         {
-			set{myScale.Pointer.Color = value;}
+			set
+            {
+				myScale.Pointer.Color = value;
+				Invalidate();
+			}
 		}
 
 		/// <summary>
@@ -309,7 +438,11 @@ namespace Dratalin.HMI
 		[Browsable(true)]
 		public int PointerHeight
         {
-			set{myScale.PointerHeight = value;}
+			set
+            {
+				myScale.PointerHeight = value;
+				Invalidate();
+			}
 		}
 
 		/// <summary>
@@ -320,7 +453,12 @@ namespace Dratalin.HMI
 		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public LinearScale LinearScale
         {
-			set{myScale = value;}
+			set
+            {
+				value.Pointer = myScale.Pointer;
+				myScale = value;
+				Invalidate();
+			}
 		}
 
 		// Events
@@ -347,17 +485,9 @@ namespace Dratalin.HMI
 		/// Left empty: OnPaint paints the whole client area, background included.
 		/// </summary>
 		protected override void OnPaintBackground(PaintEventArgs Args) {}
-		protected override void OnPaint(PaintEventArgs Args)
-		{
-			myFrame.Paint(Args, this, myMovement == Movement.Vertical ? (Action<Graphics, Rectangle>)DrawVerticalSlider : DrawHorizontalSlider);
-		}
+		protected override void OnPaint(PaintEventArgs Args) {myFrame.Paint(Args, this, myMovement == Movement.Vertical ? (Action<Graphics, Rectangle>)DrawVerticalSlider : DrawHorizontalSlider);}
 		protected override void OnMouseDown(MouseEventArgs Args) {base.OnMouseDown(Args); MoveMouse(Args.Location);}
-		protected override void OnMouseMove(MouseEventArgs Args)
-		{
-			base.OnMouseMove(Args);
-			if(Args.Button != MouseButtons.None)
-				MoveMouse(Args.Location);
-		}
+		protected override void OnMouseMove(MouseEventArgs Args) {base.OnMouseMove(Args); if(Args.Button != MouseButtons.None) MoveMouse(Args.Location);}
 
 		/// <summary>
 		/// Moves the pointer to the reachable value nearest to the mouse.

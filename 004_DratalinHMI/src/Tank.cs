@@ -88,7 +88,7 @@ public class Tank: System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Color CaptionColor
     {
-        set { myFrame.Caption.Color = value; }
+        set { myFrame.Caption.Color = value; Invalidate(); }
     }
    
     [Category("Appearance")]
@@ -96,7 +96,7 @@ public class Tank: System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Font CaptionFont
     {
-        set { myFrame.Caption.Font = value; }
+        set { myFrame.Caption.Font = value; Invalidate(); }
     }
 
     [Category("Appearance")]
@@ -104,7 +104,7 @@ public class Tank: System.Windows.Forms.Control
     [Browsable(true)]
     public CaptionPlacement CaptionPlacement
     {
-        set { myFrame.Caption.Placement = value; }
+        set { myFrame.Caption.Placement = value; Invalidate(); }
     }
 
     [Category("Appearance")]
@@ -112,7 +112,7 @@ public class Tank: System.Windows.Forms.Control
     [Browsable(true)]
     [DefaultValue(typeof(string), "")]
     public string CaptionText {
-        set { myFrame.Caption.Text.Text = value; }
+        set { myFrame.Caption.Text.Text = value; Invalidate(); }
     }
 
     [Category("Appearance")]
@@ -121,7 +121,7 @@ public class Tank: System.Windows.Forms.Control
     [DefaultValue(typeof(bool), "false")]
     public bool CaptionVisible
     {
-        set { myFrame.Caption.Visible = value; }
+        set { myFrame.Caption.Visible = value; Invalidate(); }
     }
    #endregion
 
@@ -132,7 +132,7 @@ public class Tank: System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Color DisplayValueColor
     {
-        set { myFrame.Display.Color = value; }
+        set { myFrame.Display.Color = value; Invalidate(); }
     }
 
     [Category("Appearance")]
@@ -140,7 +140,7 @@ public class Tank: System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Font DisplayValueFont
     {
-        set { myFrame.Display.Font = value; }
+        set { myFrame.Display.Font = value; Invalidate(); }
     }
 
     /// <summary>
@@ -153,7 +153,7 @@ public class Tank: System.Windows.Forms.Control
     [DefaultValue(typeof(int), "0")]
     public int DisplayValuePrecision
     {
-        set { myFrame.Display.Precision = value; }
+        set { myFrame.Display.Precision = value; Invalidate(); }
     }
 
     [Category("Appearance")]
@@ -162,7 +162,7 @@ public class Tank: System.Windows.Forms.Control
     [DefaultValue(typeof(bool), "true")]
     public bool DisplayValueVisible
     {
-        set { myFrame.Display.Visible = value; }
+        set { myFrame.Display.Visible = value; Invalidate(); }
     }
 
     /// <summary>
@@ -175,7 +175,7 @@ public class Tank: System.Windows.Forms.Control
     [DefaultValue(typeof(decimal), "10.0")]
     public decimal MaxValue
     {
-        set { myMaxValue = value; myScale.MaxValue = value; }
+        set { myMaxValue = value; myScale.MaxValue = value; Invalidate(); }
     }
 
     [Category("Value")]
@@ -184,7 +184,7 @@ public class Tank: System.Windows.Forms.Control
     [DefaultValue(typeof(decimal), "0.0")]
     public decimal MinValue
     {
-        set { myMinValue = value; myScale.MinValue = value; }
+        set { myMinValue = value; myScale.MinValue = value; Invalidate(); }
     }
 
     [Category("Appearance")]
@@ -192,7 +192,7 @@ public class Tank: System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Font LabelFont
     {
-        set { myScale.LabelFont = value; }
+        set { myScale.LabelFont = value; Invalidate(); }
     }
 
     /// <summary>
@@ -205,7 +205,7 @@ public class Tank: System.Windows.Forms.Control
     [DefaultValue(typeof(int), "0.0")]
     public int LabelPrecision
     {
-        set { myScale.LabelPrecision = value; }
+        set { myScale.LabelPrecision = value; Invalidate(); }
     }
 
     [Category("Appearance")]
@@ -213,7 +213,7 @@ public class Tank: System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Color TickLabelColor
     {
-        set { myScale.TickLabelColor = value; }
+        set { myScale.TickLabelColor = value; Invalidate(); }
     }
 
     /// <summary>
@@ -226,7 +226,7 @@ public class Tank: System.Windows.Forms.Control
     [DefaultValue(typeof(int), "4")]
     public int MajorTickCount
     {
-        set { myScale.MajorTickCount = value; }
+        set { myScale.MajorTickCount = value; Invalidate(); }
     }
 
     [Category("Appearance")]
@@ -235,7 +235,7 @@ public class Tank: System.Windows.Forms.Control
     [DefaultValue(typeof(int), "4")]
     public int MinorTickCount
     {
-        set { myScale.MinorTickCount = value; }
+        set { myScale.MinorTickCount = value; Invalidate(); }
     }
 
     [Category("Appearance")]
@@ -243,7 +243,7 @@ public class Tank: System.Windows.Forms.Control
     [Browsable(true)]
     public Color MajorTickColor
     {
-        set { myScale.MajorTickColor = value; }
+        set { myScale.MajorTickColor = value; Invalidate(); }
     }
 
     [Category("Appearance")]
@@ -251,7 +251,7 @@ public class Tank: System.Windows.Forms.Control
     [Browsable(true)]
     public Color MinorTickColor
     {
-        set { myScale.MinorTickColor = value; }
+        set { myScale.MinorTickColor = value; Invalidate(); }
     }
 
     /// <summary>
@@ -263,7 +263,7 @@ public class Tank: System.Windows.Forms.Control
     [DefaultValue(typeof(int), "0.0")]
     public int TankWidth
     {
-        set { myTankWidth = value; }
+        set { myTankWidth = value; Invalidate(); }
     }
 
     [Category("Appearance")]
@@ -271,7 +271,7 @@ public class Tank: System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Color FillColor
     {
-        set { myFillColor = value; }
+        set { myFillColor = value; Invalidate(); }
     }
 
     [Category("Appearance")]
@@ -279,17 +279,17 @@ public class Tank: System.Windows.Forms.Control
     [Browsable(true)]
     public System.Drawing.Color FillBackColor
     {
-        set { myFillBackColor = value; }
+        set { myFillBackColor = value; Invalidate(); }
     }
 
     public System.Drawing.Color BackgroundGradientColor
     {
-	set { myFrame.BackgroundGradientColor = value; }
+	set { myFrame.BackgroundGradientColor = value; Invalidate(); }
     }
 
     public Gradient BackgroundGradient
     {
-	set { myFrame.BackgroundGradient = value; }
+	set { myFrame.BackgroundGradient = value; Invalidate(); }
     }
     #endregion
 

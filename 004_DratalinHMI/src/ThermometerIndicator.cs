@@ -48,81 +48,81 @@ TypeConverter("\r\n\t\t\t\tDratalin.HMI.SimpleObjectConverter, ObteVoEditor, Ver
  /// the inherited Font is not offered for editing.
  /// </summary>
  [Browsable( false)]public override Font Font{set{base.Font = value; myFrame.Font = value;}}
- [Browsable( true), Category("Appearance"), Description("The control caption's color. The default is black.")]public Color CaptionColor{set{myFrame.Caption.Color = value;}}
- [Browsable( true), Category("Appearance"), Description("The control caption's font.")]public Font CaptionFont{set{myFrame.Caption.Font = value;}}
- [Browsable( true), Category("Appearance"), Description("The control caption's placement. The default is Top")]public CaptionPlacement CaptionPlacement{set{myFrame.Caption.Placement = value;}}
+ [Browsable( true), Category("Appearance"), Description("The control caption's color. The default is black.")]public Color CaptionColor{set{myFrame.Caption.Color = value; Invalidate();}}
+ [Browsable( true), Category("Appearance"), Description("The control caption's font.")]public Font CaptionFont{set{myFrame.Caption.Font = value; Invalidate();}}
+ [Browsable( true), Category("Appearance"), Description("The control caption's placement. The default is Top")]public CaptionPlacement CaptionPlacement{set{myFrame.Caption.Placement = value; Invalidate();}}
  /// <summary>
  /// An empty caption is the default, so the designer writes no assignment until text is entered.
  /// </summary>
- [Browsable( true), DefaultValue( typeof(String), ""), Category("Appearance"), Description("The control caption's text")]public string CaptionText{set{myFrame.Caption.Text.Text = value;}}
- [Browsable( true), DefaultValue( typeof(Boolean), "false"), Category("Appearance"), Description("The control caption's visibility. The default is false")]public bool CaptionVisible{set{myFrame.Caption.Visible = value;}}
- [Browsable( true), Category("Appearance"), Description("The color of the control's display of its current value. The default is black")]public Color DisplayValueColor{set{myFrame.Display.Color = value;}}
- [Browsable( true), Category("Appearance"), Description("The font used for the control's display of its current value. The default is Arial 8pt")]public Font DisplayValueFont{set{myFrame.Display.Font = value;}}
+ [Browsable( true), DefaultValue( typeof(String), ""), Category("Appearance"), Description("The control caption's text")]public string CaptionText{set{myFrame.Caption.Text.Text = value; Invalidate();}}
+ [Browsable( true), DefaultValue( typeof(Boolean), "false"), Category("Appearance"), Description("The control caption's visibility. The default is false")]public bool CaptionVisible{set{myFrame.Caption.Visible = value; Invalidate();}}
+ [Browsable( true), Category("Appearance"), Description("The color of the control's display of its current value. The default is black")]public Color DisplayValueColor{set{myFrame.Display.Color = value; Invalidate();}}
+ [Browsable( true), Category("Appearance"), Description("The font used for the control's display of its current value. The default is Arial 8pt")]public Font DisplayValueFont{set{myFrame.Display.Font = value; Invalidate();}}
  /// <summary>
  /// This counts decimal places in the readout. For example, 2 shows 21.456 as 21.46.
  /// </summary>
- [Browsable( true), DefaultValue( typeof(Int32), "0"), Category("Appearance"), Description("The precision (number of decimal places) to be used for the control's display of its current value. The default is 0")]public int DisplayValuePrecision{set{myFrame.Display.Precision = value;}}
- [Browsable( true), DefaultValue( typeof(Boolean), "true"), Category("Appearance"), Description("The visibility of the control's display of its current value. The default is true")]public bool DisplayValueVisible{set{myFrame.Display.Visible = value;}}
+ [Browsable( true), DefaultValue( typeof(Int32), "0"), Category("Appearance"), Description("The precision (number of decimal places) to be used for the control's display of its current value. The default is 0")]public int DisplayValuePrecision{set{myFrame.Display.Precision = value; Invalidate();}}
+ [Browsable( true), DefaultValue( typeof(Boolean), "true"), Category("Appearance"), Description("The visibility of the control's display of its current value. The default is true")]public bool DisplayValueVisible{set{myFrame.Display.Visible = value; Invalidate();}}
  /// <summary>
  /// DefaultValue decides when the designer serializes the property. Only values other than 100.0
  /// are written to the form code, whatever the description text says.
  /// </summary>
- [Browsable( true), DefaultValue( typeof(Decimal), "100.0"), Category("Value"), Description("The control's maximum value. The default is 10.0")]public Decimal MaxValue{set{myMaxValue = value; myScale.MaxValue = value;}}
+ [Browsable( true), DefaultValue( typeof(Decimal), "100.0"), Category("Value"), Description("The control's maximum value. The default is 10.0")]public Decimal MaxValue{set{myMaxValue = value; myScale.MaxValue = value; Invalidate();}}
  /// <summary>
  /// MinValue and MaxValue are Decimal while Value and the alarm values are Double. Any comparison
  /// between them needs a conversion.
  /// </summary>
- [Browsable( true), DefaultValue( typeof(Decimal), "0.0"), Category("Value"), Description("The control's minimum value. The default is 0.0")]public Decimal MinValue{set{myMinValue = value; myScale.MinValue = value;}}
- [Browsable( true), DefaultValue( typeof(Boolean), "false"), Category("Appearance"), Description("If true, the control will use a simplified graphics approach to increase drawing speed. The default is false")]public bool QuickDrawMode{set{myQuickDrawMode = value;}}
- [Browsable( true), Category("Appearance"), Description("The font used for tick labels. The default is Arial 8pt")]public Font LabelFont{set{myScale.LabelFont = value;}}
+ [Browsable( true), DefaultValue( typeof(Decimal), "0.0"), Category("Value"), Description("The control's minimum value. The default is 0.0")]public Decimal MinValue{set{myMinValue = value; myScale.MinValue = value; Invalidate();}}
+ [Browsable( true), DefaultValue( typeof(Boolean), "false"), Category("Appearance"), Description("If true, the control will use a simplified graphics approach to increase drawing speed. The default is false")]public bool QuickDrawMode{set{myQuickDrawMode = value; Invalidate();}}
+ [Browsable( true), Category("Appearance"), Description("The font used for tick labels. The default is Arial 8pt")]public Font LabelFont{set{myScale.LabelFont = value; Invalidate();}}
  /// <summary>
  /// The attribute is typed Int32, so its string is parsed as an integer when the designer reads the
  /// default.
  /// </summary>
- [Browsable( true), DefaultValue( typeof(Int32), "0.0"), Category("Appearance"), Description("The number of decimal places displayed by the tick labels. The default is 0")]public int LabelPrecision{set{myScale.LabelPrecision = value;}}
- [Browsable( true), Category("Appearance"), Description("The color to be used for the tick labels. The default is black")]public Color TickLabelColor{set{myScale.TickLabelColor = value;}}
+ [Browsable( true), DefaultValue( typeof(Int32), "0.0"), Category("Appearance"), Description("The number of decimal places displayed by the tick labels. The default is 0")]public int LabelPrecision{set{myScale.LabelPrecision = value; Invalidate();}}
+ [Browsable( true), Category("Appearance"), Description("The color to be used for the tick labels. The default is black")]public Color TickLabelColor{set{myScale.TickLabelColor = value; Invalidate();}}
  /// <summary>
  /// This counts ticks between the end points, so the end ticks are extra. For example, a range of 0
  /// to 100 with 4 gives six major ticks in all, 20 apart.
  /// </summary>
- [Browsable( true), DefaultValue( typeof(Int32), "4"), Category("Appearance"), Description("The number of major ticks between the two end points. The default is 4")]public int MajorTickCount{set{myScale.MajorTickCount = value;}}
+ [Browsable( true), DefaultValue( typeof(Int32), "4"), Category("Appearance"), Description("The number of major ticks between the two end points. The default is 4")]public int MajorTickCount{set{myScale.MajorTickCount = value; Invalidate();}}
  /// <summary>
  /// This count applies per gap between major ticks. For example, 4 places minor ticks every 4 units
  /// when major ticks are 20 apart.
  /// </summary>
- [Browsable( true), DefaultValue( typeof(Int32), "4"), Category("Appearance"), Description("The number of minor ticks between each major tick. The default is 4")]public int MinorTickCount{set{myScale.MinorTickCount = value;}}
- [Browsable( true), Category("Appearance"), Description("The color used for major ticks. The default is Red")]public Color MajorTickColor{set{myScale.MajorTickColor = value;}}
- [Browsable( true), Category("Appearance"), Description("The color used for minor ticks. The default is Black")]public Color MinorTickColor{set{myScale.MinorTickColor = value;}}
+ [Browsable( true), DefaultValue( typeof(Int32), "4"), Category("Appearance"), Description("The number of minor ticks between each major tick. The default is 4")]public int MinorTickCount{set{myScale.MinorTickCount = value; Invalidate();}}
+ [Browsable( true), Category("Appearance"), Description("The color used for major ticks. The default is Red")]public Color MajorTickColor{set{myScale.MajorTickColor = value; Invalidate();}}
+ [Browsable( true), Category("Appearance"), Description("The color used for minor ticks. The default is Black")]public Color MinorTickColor{set{myScale.MinorTickColor = value; Invalidate();}}
  /// <summary>
  /// The gradient colour and style pairs have no attributes, so they keep the grid's default
  /// browsability and are serialized every time.
  /// </summary>
- public Color BackgroundGradientColor{set{myFrame.BackgroundGradientColor = value;}}
- public Gradient BackgroundGradient{set{myFrame.BackgroundGradient = value;}}
- [Browsable( true), Category("Appearance"), Description("The color used for the meter's bar. The default is Aqua")]public Color BarColor{set{myBar.ColorStart = value;}}
- public Color BarGradientColor{set{myBar.ColorEnd = value;}}
- public Gradient BarGradient{set{myBar.Direction = value.Direction;}}
- [Browsable( true), Category("Appearance"), Description("The color used for the meter's bar background. The default is Silver")]public Color BarBackColor{set{myBarBack.ColorStart = value;}}
- public Color BarBackGradientColor{set{myBarBack.ColorEnd = value;}}
- public Gradient BarBackgroundGradient{set{myBarBack.Direction = value.Direction;}}
+ public Color BackgroundGradientColor{set{myFrame.BackgroundGradientColor = value; Invalidate();}}
+ public Gradient BackgroundGradient{set{myFrame.BackgroundGradient = value; Invalidate();}}
+ [Browsable( true), Category("Appearance"), Description("The color used for the meter's bar. The default is Aqua")]public Color BarColor{set{myBar.ColorStart = value; Invalidate();}}
+ public Color BarGradientColor{set{myBar.ColorEnd = value; Invalidate();}}
+ public Gradient BarGradient{set{myBar.Direction = value.Direction; Invalidate();}}
+ [Browsable( true), Category("Appearance"), Description("The color used for the meter's bar background. The default is Silver")]public Color BarBackColor{set{myBarBack.ColorStart = value; Invalidate();}}
+ public Color BarBackGradientColor{set{myBarBack.ColorEnd = value; Invalidate();}}
+ public Gradient BarBackgroundGradient{set{myBarBack.Direction = value.Direction; Invalidate();}}
  /// <summary>
  /// The alarm bands are drawn only while their enable flag is set. The default of false means a new
  /// control shows no bands.
  /// </summary>
- [Browsable( true), DefaultValue( typeof(Boolean), "false"), Category("Alarms"), Description("Enables or disables the low alarm display")]public bool LowAlarmEnable{set{myScale.LowAlarmEnable = value;}}
- [Browsable( true), DefaultValue( typeof(Boolean), "false"), Category("Alarms"), Description("Enables or disables the high alarm display. The default is false")]public bool HighAlarmEnable{set{myScale.HighAlarmEnable = value;}}
+ [Browsable( true), DefaultValue( typeof(Boolean), "false"), Category("Alarms"), Description("Enables or disables the low alarm display")]public bool LowAlarmEnable{set{myScale.LowAlarmEnable = value; Invalidate();}}
+ [Browsable( true), DefaultValue( typeof(Boolean), "false"), Category("Alarms"), Description("Enables or disables the high alarm display. The default is false")]public bool HighAlarmEnable{set{myScale.HighAlarmEnable = value; Invalidate();}}
  /// <summary>
  /// The defaults 30 and 70 sit inside the default range of 0 to 100, so enabling an alarm shows a
  /// visible band at once.
  /// </summary>
- [Browsable( true), DefaultValue( typeof(Double), "30.0"), Category("Alarms"), Description("The value used for the low alarm")]public double LowAlarmValue{set{myScale.LowAlarmValue = value;}}
- [Browsable( true), DefaultValue( typeof(Double), "70.0"), Category("Alarms"), Description("The value used for the high alarm. The default is 70.0")]public double HighAlarmValue{set{myScale.HighAlarmValue = value;}}
- [Browsable( true), Category("Alarms"), Description("The color used for the low alarm")]public Color LowAlarmColor{set{myLowAlarm.ColorStart = value; myScale.LowAlarmColor = value;}}
- public Color LowAlarmGradientColor{set{myLowAlarm.ColorEnd = value;}}
- public Gradient LowAlarmGradient{set{myLowAlarm.Direction = value.Direction;}}
- [Browsable( true), Category("Alarms"), Description("The color used for the high alarm")]public Color HighAlarmColor{set{myHighAlarm.ColorStart = value; myScale.HighAlarmColor = value;}}
- public Color HighAlarmGradientColor{set{myHighAlarm.ColorEnd = value;}}
- public Gradient HighAlarmGradient{set{myHighAlarm.Direction = value.Direction;}}
+ [Browsable( true), DefaultValue( typeof(Double), "30.0"), Category("Alarms"), Description("The value used for the low alarm")]public double LowAlarmValue{set{myScale.LowAlarmValue = value; Invalidate();}}
+ [Browsable( true), DefaultValue( typeof(Double), "70.0"), Category("Alarms"), Description("The value used for the high alarm. The default is 70.0")]public double HighAlarmValue{set{myScale.HighAlarmValue = value; Invalidate();}}
+ [Browsable( true), Category("Alarms"), Description("The color used for the low alarm")]public Color LowAlarmColor{set{myLowAlarm.ColorStart = value; myScale.LowAlarmColor = value; Invalidate();}}
+ public Color LowAlarmGradientColor{set{myLowAlarm.ColorEnd = value; Invalidate();}}
+ public Gradient LowAlarmGradient{set{myLowAlarm.Direction = value.Direction; Invalidate();}}
+ [Browsable( true), Category("Alarms"), Description("The color used for the high alarm")]public Color HighAlarmColor{set{myHighAlarm.ColorStart = value; myScale.HighAlarmColor = value; Invalidate();}}
+ public Color HighAlarmGradientColor{set{myHighAlarm.ColorEnd = value; Invalidate();}}
+ public Gradient HighAlarmGradient{set{myHighAlarm.Direction = value.Direction; Invalidate();}}
 
 /// <summary>
 /// DrawVerticalBar is the full drawing path. DrawQuickBarV is the simplified path chosen by
@@ -168,10 +168,7 @@ protected override void  OnResize( EventArgs e){base.OnResize(e); Invalidate();}
 /// the control's own code.
 /// </summary>
 protected override void  OnPaintBackground( PaintEventArgs pe){}
-protected override void  OnPaint( PaintEventArgs pe)
-{
- myFrame.Paint(pe, this, DrawVerticalBar);
-}
+protected override void  OnPaint( PaintEventArgs pe){myFrame.Paint(pe, this, DrawVerticalBar);}
 }
 // =============================================================
 // =============================================================

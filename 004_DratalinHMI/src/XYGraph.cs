@@ -168,7 +168,11 @@ namespace Dratalin.HMI
 			{
 				myGraphs = value;
 				foreach (Graph graph in value)
+				{
 					graph.Owner = this;
+					graph.Plot_Rebuild += delegate { Invalidate(); };
+					graph.Plot_Redraw += delegate { Invalidate(); };
+				}
 				Invalidate();
 			}
 		}

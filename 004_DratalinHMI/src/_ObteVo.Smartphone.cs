@@ -50,37 +50,37 @@ namespace Dratalin.HMI
 		/// </summary>
 		public Color BackgroundGradientColor
 		{
-			set{myFrame.BackgroundGradientColor = value;}
+			set{myFrame.BackgroundGradientColor = value; Invalidate();}
 		}
 
 
         public Gradient BackgroundGradient 
         {
-            set{myFrame.BackgroundGradient = value;}
+            set{myFrame.BackgroundGradient = value; Invalidate();}
         }
 
 
 		public Image BackgroundImage
 		{
-			set{myBackgroundImage = value;}
+			set{myBackgroundImage = value; Invalidate();}
 		}
 
 
 		public Image MeterFaceImage
 		{
-            set{myMeterFaceImage = value;}
+            set{myMeterFaceImage = value; Invalidate();}
 		}
 
 		
 		public Color MeterFaceTransparentColor
 		{
-			set{myMeterFaceTransparentColor = value;}
+			set{myMeterFaceTransparentColor = value; Invalidate();}
 		}
 
 	
 		public bool UseBackColorOnMeterFace
 		{
-			set{myUseBackColorOnMeterFace = value;}
+			set{myUseBackColorOnMeterFace = value; Invalidate();}
 		}
 
 		/// <summary>
@@ -89,7 +89,7 @@ namespace Dratalin.HMI
 		/// </summary>
 		public MeterFaceBorder MeterFaceBorder
 		{
-			set{myMeterFaceBorder = value;}
+			set{myMeterFaceBorder = value; Invalidate();}
 		}
 
         /// <summary>
@@ -135,7 +135,7 @@ namespace Dratalin.HMI
 		[Description("The control caption's color. The default is black."), Browsable(true), Category("Appearance")]
 		public Color CaptionColor
 		{
-			set{myFrame.Caption.Color = value;}
+			set{myFrame.Caption.Color = value; Invalidate();}
 		}
 
 
@@ -153,7 +153,11 @@ namespace Dratalin.HMI
 		[Description("The control caption's font."), Browsable(true), Category("Appearance")]
 		public Font CaptionFont
 		{
-			set{myFrame.Caption.Font = value;}
+			set
+			{
+				myFrame.Caption.Font = value;
+				Invalidate();
+			}
 		}
 
 		/// <summary>
@@ -163,7 +167,7 @@ namespace Dratalin.HMI
 		[Category("Appearance"), Description("The control caption's placement. The default is Top"), Browsable(true)]
 		public CaptionPlacement  CaptionPlacement 
 		{
-			set{myFrame.Caption.Placement = value;}
+			set{myFrame.Caption.Placement = value; Invalidate();}
 		}
 
 		/// <summary>
@@ -173,7 +177,11 @@ namespace Dratalin.HMI
 		[Browsable(true), Category("Appearance"), Description("The control caption's text"), DefaultValue("")]
 		public string CaptionText
 		{
-			set{myFrame.Caption.Text.Text = value;}
+			set
+			{
+				myFrame.Caption.Text.Text = value;
+				Invalidate();
+			}
 		}
 
 		/// <summary>
@@ -182,14 +190,14 @@ namespace Dratalin.HMI
 		[Browsable(true), Category("Appearance"), Description("The control caption's visibility. The default is false"), DefaultValue(false)]
 		public bool CaptionVisible
 		{
-			set{myFrame.Caption.Visible = value;}
+			set{myFrame.Caption.Visible = value; Invalidate();}
 		}
 
 
 		[Browsable(true), Category("Appearance"), Description("The color of the control's display of its current value. The default is black")]
 		public Color DisplayValueColor
 		{
-			set{myFrame.Display.Color = value;}
+			set{myFrame.Display.Color = value; Invalidate();}
 		}
 
 		/// <summary>
@@ -198,7 +206,7 @@ namespace Dratalin.HMI
 		[Browsable(true), Category("Appearance"), Description("The font used for the control's display of its current value. The default is Arial 8pt")]
 		public Font DisplayValueFont
 		{
-			set{myFrame.Display.Font = value;}
+			set{myFrame.Display.Font = value; Invalidate();}
 		}
 
 		/// <summary>
@@ -208,7 +216,7 @@ namespace Dratalin.HMI
 		[Browsable(true), Category("Appearance"), Description("The precision (number of decimal places) to be used for the control's display of its current value. The default is 0"), DefaultValue(0)]
 		public int DisplayValuePrecision
 		{
-			set{myFrame.Display.Precision = value;}
+			set{myFrame.Display.Precision = value; Invalidate();}
 		}
 
 		/// <summary>
@@ -217,7 +225,7 @@ namespace Dratalin.HMI
 		[Browsable(true), Category("Appearance"), Description("The visibility of the control's display of its current value. The default is true"), DefaultValue(true)]
 		public bool DisplayValueVisible
 		{
-			set{myFrame.Display.Visible = value;}
+			set{myFrame.Display.Visible = value; Invalidate();}
 		}
 
 		/// <summary>
@@ -226,7 +234,7 @@ namespace Dratalin.HMI
 		[Browsable(true), Category("Value"), Description("The position on the meter for the minimum value. The default is EightOClock")]
 		public Position StartPosition
 		{
-			set{myStartPosition = value;}
+			set{myStartPosition = value; Invalidate();}
 
 		}
 
@@ -236,7 +244,7 @@ namespace Dratalin.HMI
 		[Browsable(true), Description("The position on the meter for the maximum value. The default is FourOClock"), Category("Value")]
 		public Position StopPosition
 		{
-			set{myStopPosition = value;}
+			set{myStopPosition = value; Invalidate();}
 		}
 
 		/// <summary>
@@ -246,7 +254,7 @@ namespace Dratalin.HMI
 		[Category("Value"), Description("The control's maximum value. The default is 10.0"), Browsable(true), DefaultValue(typeof(decimal), "10.0")]
 		public decimal MaxValue
 		{
-			set{myScale.MaxValue = value;}
+			set{myScale.MaxValue = value; Invalidate();}
 		}
 
 		/// <summary>
@@ -255,7 +263,7 @@ namespace Dratalin.HMI
 		[Browsable(true), Category("Value"), Description("The control's minimum value. The default is 0.0"), DefaultValue(typeof(decimal), "0.0")]
 		public decimal MinValue
 		{
-			set{myScale.MinValue = value;}
+			set{myScale.MinValue = value; Invalidate();}
 		}
 
 		/// <summary>
@@ -264,7 +272,7 @@ namespace Dratalin.HMI
 		[Browsable(true), Category("Appearance"), Description("The font used for tick labels. The default is Arial 8pt")]
 		public Font LabelFont
 		{
-			set{myScale.LabelFont = value;}
+			set{myScale.LabelFont = value; Invalidate();}
 		}
 
 		/// <summary>
@@ -274,7 +282,7 @@ namespace Dratalin.HMI
 		[Category("Appearance"), Description("The number of decimal places displayed by the tick labels. The default is 0"), Browsable(true), DefaultValue(0)]
 		public int LabelPrecision
 		{
-			set{myScale.LabelPrecision = value;}
+			set{myScale.LabelPrecision = value; Invalidate();}
 		}
 
 
@@ -284,7 +292,7 @@ namespace Dratalin.HMI
 		[Category("Appearance"), Description("The number of major ticks between the two end points. The default is 9"), Browsable(true), DefaultValue(9)]
 		public int MajorTickCount
 		{
-			set{myScale.MajorTickCount = value;}
+			set{myScale.MajorTickCount = value; Invalidate();}
 		}
 
 		/// <summary>
@@ -294,35 +302,35 @@ namespace Dratalin.HMI
 		[Description("The number of minor ticks between each major tick. The default is 4"), Browsable(true), DefaultValue(4), Category("Appearance")]
 		public int MinorTickCount
 		{
-			set{myScale.MinorTickCount = value;}
+			set{myScale.MinorTickCount = value; Invalidate();}
 		}
 
         public bool MajorTicksVisible
         {
-            set{myScale.majorTicksVisible = value;}
+            set{myScale.majorTicksVisible = value; Invalidate();}
         }
 
         public Color TickLabelColor
         {
-            set{myScale.TickLabelColor = value;}
+            set{myScale.TickLabelColor = value; Invalidate();}
         }
 
 		[Description("The color used for major ticks. The default is Red"), Browsable(true), Category("Appearance")]
 		public Color MajorTickColor
 		{
-			set{myScale.MajorTickColor = value;}
+			set{myScale.MajorTickColor = value; Invalidate();}
 		}
 
 		[Description("The color used for minor ticks. The default is Black"), Browsable(true), Category("Appearance")]
 		public Color MinorTickColor
 		{
-			set{myScale.MinorTickColor = value;}
+			set{myScale.MinorTickColor = value; Invalidate();}
 		}
 	
 		[Description("The color used for the meter's pointer. The default is black"), Browsable(true), Category("Appearance")]
 		public Color PointerColor
 		{
-			set{myScale.arrowColor = value;}
+			set{myScale.arrowColor = value; Invalidate();}
 		}
 
 		/// <summary>
@@ -332,7 +340,7 @@ namespace Dratalin.HMI
 		[Category("Appearance"), Browsable(true), Description("Offsets the scale and pointer horizontally as a percentage of the control's width"), DefaultValue(0)]
 		public int HorizontalOffset
 		{
-			set{myHorizontalOffset = value;}
+			set{myHorizontalOffset = value; Invalidate();}
 		}
 		/// <summary>
 		/// Vertical offset percentage of the scale and pointer location & size
@@ -340,7 +348,7 @@ namespace Dratalin.HMI
 		[DefaultValue(0), Description("Offsets the scale and pointer vertically as a percentage of the control's height"), Category("Appearance"), Browsable(true)]
 		public int VerticalOffset
 		{
-			set{myVerticalOffset = value;}
+			set{myVerticalOffset = value; Invalidate();}
 		}
 		/// <summary>
 		/// A percentage of the scale size. For example, 10 on a radius of 50 pixels gives 55
@@ -349,7 +357,7 @@ namespace Dratalin.HMI
 		[Description("Increases or decreases the radius of the scale and pointer as a percentage of the scale size"), Category("Appearance"), Browsable(true), DefaultValue(0)]
 		public int ScaleStretch
 		{
-			set{myScaleStretch = value;}
+			set{myScaleStretch = value; Invalidate();}
 		}
 
 		/// <summary>
@@ -358,7 +366,7 @@ namespace Dratalin.HMI
 		[Description("Position of display value"), Browsable(true), Category("Appearance")]
 		public DisplayAlignment DisplayValueAlignment
 		{
-			set{myDisplayValueAlignment = value;}
+			set{myDisplayValueAlignment = value; Invalidate();}
 		}
 
 		/// <summary>
@@ -367,7 +375,7 @@ namespace Dratalin.HMI
 		[Description("Enables or disables the low alarm display"), Browsable(true), Category("Alarms"), DefaultValue(false)]
 		public bool LowAlarmEnable
 		{
-			set{myScale.LowAlarmEnable = value;}
+			set{myScale.LowAlarmEnable = value; Invalidate();}
 		}
 
 		/// <summary>
@@ -376,7 +384,7 @@ namespace Dratalin.HMI
 		[DefaultValue(false), Category("Alarms"), Description("Enables or disables the high alarm display. The default is false"), Browsable(true)]
 		public bool HighAlarmEnable
 		{
-			set{myScale.HighAlarmEnable = value;}
+			set{myScale.HighAlarmEnable = value; Invalidate();}
 		}
 
 		/// <summary>
@@ -385,7 +393,7 @@ namespace Dratalin.HMI
 		[Category("Alarms"), Description("The value used for the low alarm"), Browsable(true), DefaultValue(2.5)]
 		public double LowAlarmValue
 		{
-			set{myScale.LowAlarmValue = value;}
+			set{myScale.LowAlarmValue = value; Invalidate();}
 		}
 		/// <summary>
 		/// Value used for the high alarm
@@ -395,7 +403,7 @@ namespace Dratalin.HMI
 		[DefaultValue(7.5), Description(""), Category("Alarms"), Browsable(true)]
 		public double HighAlarmValue
 		{
-			set{myScale.HighAlarmValue = value;}
+			set{myScale.HighAlarmValue = value; Invalidate();}
 		}
 		/// <summary>
 		/// Color for objects involved in low alarm display
@@ -405,7 +413,7 @@ namespace Dratalin.HMI
 		[Category("Alarms"), Browsable(true), Description("The color used for the low alarm")]
 		public Color LowAlarmColor
 		{
-			set{myScale.LowAlarmColor = value;}
+			set{myScale.LowAlarmColor = value; Invalidate();}
 
 		}
 		/// <summary>
@@ -416,7 +424,7 @@ namespace Dratalin.HMI
 		[Browsable(true), Category("Alarms"), Description("The color used for the high alarm")]
 		public Color HighAlarmColor
 		{
-			set{myScale.HighAlarmColor = value;}
+			set{myScale.HighAlarmColor = value; Invalidate();}
 		}
 
 
@@ -575,12 +583,16 @@ namespace Dratalin.HMI
 		[Browsable(true), Category("Appearance"), Description("The control caption's color. The default is black.")]
 		public Color CaptionColor
 		{
-			set{myFrame.Caption.Color = value;}
+			set{myFrame.Caption.Color = value; Invalidate();}
 		}
 		[Category("Appearance"), Browsable(true), Description("The control caption's font.")]
 		public Font CaptionFont
 		{
-			set{myFrame.Caption.Font = value;}
+			set
+			{
+				myFrame.Caption.Font = value;
+				Invalidate();
+			}
 		}
 
 		/// <summary>
@@ -589,7 +601,7 @@ namespace Dratalin.HMI
 		[Description("The control caption's placement. The default is Top"), Browsable(true), Category("Appearance")]
 		public CaptionPlacement  CaptionPlacement 
 		{
-			set{myFrame.Caption.Placement = value;}
+			set{myFrame.Caption.Placement = value; Invalidate();}
 		}
 
 		/// <summary>
@@ -599,7 +611,11 @@ namespace Dratalin.HMI
 		[Category("Appearance"), Description("The control caption's text"), DefaultValue(""), Browsable(true)]
 		public string CaptionText
 		{
-			set{myFrame.Caption.Text.Text = value;}
+			set
+			{
+				myFrame.Caption.Text.Text = value;
+				Invalidate();
+            }
 		}
 		/// <summary>
 		/// If true, the caption is visible. If false, the caption is not visible
@@ -607,7 +623,7 @@ namespace Dratalin.HMI
 		[Category("Appearance"), Description("The control caption's visibility. The default is false"), Browsable(true), DefaultValue(false)]
 		public bool CaptionVisible
 		{
-			set{myFrame.Caption.Visible = value;}
+			set{myFrame.Caption.Visible = value; Invalidate();}
 		}
 
 		/// <summary>
@@ -616,7 +632,7 @@ namespace Dratalin.HMI
 		[Description("The color of the control's display of its current value. The default is black"), Browsable(true), Category("Appearance")]
 		public Color DisplayValueColor
 		{
-			set{myFrame.Display.Color = value;}
+			set{myFrame.Display.Color = value; Invalidate();}
 		}
 
 		/// <summary>
@@ -625,7 +641,7 @@ namespace Dratalin.HMI
 		[Description("The font used for the control's display of its current value. The default is Arial 8pt"), Category("Appearance"), Browsable(true)]
 		public Font DisplayValueFont
 		{
-			set{myFrame.Display.Font = value;}
+			set{myFrame.Display.Font = value; Invalidate();}
 		}
 
 		/// <summary>
@@ -634,7 +650,7 @@ namespace Dratalin.HMI
 		[Description("The precision (number of decimal places) to be used for the control's display of its current value. The default is 0"), Category("Appearance"), Browsable(true), DefaultValue(0)]
 		public int DisplayValuePrecision
 		{
-			set{myFrame.Display.Precision = value;}
+			set{myFrame.Display.Precision = value; Invalidate();}
 		}
 
 		/// <summary>
@@ -643,7 +659,7 @@ namespace Dratalin.HMI
 		[Category("Appearance"), Browsable(true), Description("The visibility of the control's display of its current value. The default is true"), DefaultValue(true)]
 		public bool DisplayValueVisible
 		{
-			set{myFrame.Display.Visible = value;}
+			set{myFrame.Display.Visible = value; Invalidate();}
 		}
 
 		/// <summary>
@@ -652,7 +668,7 @@ namespace Dratalin.HMI
         [DefaultValue(typeof(decimal), "10.0"), Description("The control's maximum value. The default is 10.0"), Category("Value"), Browsable(true)]
 		public decimal MaxValue
 		{
-			set{myMaxValue = value; myScale.MaxValue = value;}
+			set{myMaxValue = value; myScale.MaxValue = value; Invalidate();}
 		}
 
 		/// <summary>
@@ -661,7 +677,7 @@ namespace Dratalin.HMI
 		[Description("The control's minimum value. The default is 0.0"), Category("Value"), Browsable(true), DefaultValue(typeof(decimal), "0.0")]
 		public decimal MinValue
 		{
-			set{myMinValue = value; myScale.MinValue = value;}
+			set{myMinValue = value; myScale.MinValue = value; Invalidate();}
 		}
 
 		/// <summary>
@@ -670,7 +686,7 @@ namespace Dratalin.HMI
 		[DefaultValue(false), Category("Appearance"), Description("If true, the control will use a simplified graphics approach to increase drawing speed. The default is false"), Browsable(true)]
 		public bool QuickDrawMode
 		{
-			set{myQuickDrawMode = value;}
+			set{myQuickDrawMode = value; Invalidate();}
 		}
 
         /// <summary>
@@ -679,7 +695,7 @@ namespace Dratalin.HMI
         [Browsable(true), Category("Appearance"), Description("The font used for tick labels. The default is Arial 8pt")]
         public Font LabelFont
         {
-            set{myScale.LabelFont = value;}
+            set{myScale.LabelFont = value; Invalidate();}
         }
 
 		/// <summary>
@@ -688,7 +704,7 @@ namespace Dratalin.HMI
 		[Category("Appearance"), Description("The number of decimal places displayed by the tick labels. The default is 0"), Browsable(true), DefaultValue(typeof(int), "0")]
 		public int LabelPrecision
 		{
-			set{myScale.LabelPrecision = value;}
+			set{myScale.LabelPrecision = value; Invalidate();}
 		}
 		/// <summary>
 		/// Color for the tick labels
@@ -696,7 +712,7 @@ namespace Dratalin.HMI
 		[Category("Appearance"), Browsable(true), Description("The color to be used for the tick labels. The default is black")]
 		public Color TickLabelColor
 		{
-			set{myScale.TickLabelColor = value;}
+			set{myScale.TickLabelColor = value; Invalidate();}
 		}
 		/// <summary>
 		/// The number of major ticks between the two end points
@@ -704,7 +720,7 @@ namespace Dratalin.HMI
 		[Category("Appearance"), Description("The number of major ticks between the two end points. The default is 4"), Browsable(true), DefaultValue(4)]
 		public int MajorTickCount
 		{
-			set{myScale.MajorTickCount = value;}
+			set{myScale.MajorTickCount = value; Invalidate();}
 		}
         /// <summary>
         /// The number of minor ticks between each major tick
@@ -712,30 +728,30 @@ namespace Dratalin.HMI
         [Category("Appearance"), Description("The number of minor ticks between each major tick. The default is 4"), Browsable(true), DefaultValue(4)]
         public int MinorTickCount
         {
-            set{myScale.MinorTickCount = value;}
+            set{myScale.MinorTickCount = value; Invalidate();}
         }
 
         [Category("Appearance"), Description("The color used for major ticks. The default is Red"), Browsable(true)]
         public Color MajorTickColor
         {
-            set{myScale.MajorTickColor = value;}
+            set{myScale.MajorTickColor = value; Invalidate();}
         }
 
         [Category("Appearance"), Description("The color used for minor ticks. The default is Black"), Browsable(true)]
         public Color MinorTickColor
         {
-            set{myScale.MinorTickColor = value;}
+            set{myScale.MinorTickColor = value; Invalidate();}
         }
 
 		
 		public Color BackgroundGradientColor
 		{
-			set{myFrame.BackgroundGradientColor = value;}
+			set{myFrame.BackgroundGradientColor = value; Invalidate();}
 		}
 
         public Gradient BackgroundGradient 
         {
-            set{myFrame.BackgroundGradient = value;}
+            set{myFrame.BackgroundGradient = value; Invalidate();}
         }
 
         /// <summary>
@@ -744,7 +760,7 @@ namespace Dratalin.HMI
         [Description("The width of the meter's bar. If zero, the bar will be autosized."), Category("Appearance"), Browsable(true), DefaultValue(typeof(int), "0")]
         public int BarWidth
         {
-            set{myBarWidth = value;}
+            set{myBarWidth = value; Invalidate();}
         }
 
         /// <summary>
@@ -753,7 +769,7 @@ namespace Dratalin.HMI
         [Description("The color used for the meter's bar. The default is Aqua"), Category("Appearance"), Browsable(true)]
         public Color BarColor
         {
-            set{myBar.ColorStart = value;}
+            set{myBar.ColorStart = value; Invalidate();}
         }
 
 		/// <summary>
@@ -761,12 +777,12 @@ namespace Dratalin.HMI
 		/// </summary>
 		public Color BarGradientColor
 		{
-			set{myBar.ColorEnd = value;}
+			set{myBar.ColorEnd = value; Invalidate();}
 		}
 
 		public Gradient BarGradient 
 		{
-			set{myBar.Direction = value.Direction;}
+			set{myBar.Direction = value.Direction; Invalidate();}
 		}
 
         /// <summary>
@@ -776,7 +792,7 @@ namespace Dratalin.HMI
         [Browsable(true), Category("Appearance"), Description("The color used for the meter's bar background. The default is Silver")]
         public Color BarBackColor
         {
-            set{myBarBack.ColorStart = value;}
+            set{myBarBack.ColorStart = value; Invalidate();}
         }
 
 		/// <summary>
@@ -784,11 +800,11 @@ namespace Dratalin.HMI
 		/// </summary>
 		public Color BarBackGradientColor
 		{
-			set{myBarBack.ColorEnd = value;}
+			set{myBarBack.ColorEnd = value; Invalidate();}
 		}
 		public Gradient BarBackgroundGradient 
 		{
-			set{myBarBack.Direction = value.Direction;}
+			set{myBarBack.Direction = value.Direction; Invalidate();}
 		}
 
 		/// <summary>
@@ -797,7 +813,7 @@ namespace Dratalin.HMI
 		[Category("Alarms"), Browsable(true), Description("Enables or disables the low alarm display"), DefaultValue(false)]
 		public bool LowAlarmEnable
 		{
-			set{myScale.LowAlarmEnable = value;}
+			set{myScale.LowAlarmEnable = value; Invalidate();}
 		}
 
 		/// <summary>
@@ -806,7 +822,7 @@ namespace Dratalin.HMI
 		[Category("Alarms"), Browsable(true), DefaultValue(false), Description("Enables or disables the high alarm display. The default is false")]
 		public bool HighAlarmEnable
 		{
-			set{myScale.HighAlarmEnable = value;}
+			set{myScale.HighAlarmEnable = value; Invalidate();}
 		}
 
 		/// <summary>
@@ -815,7 +831,7 @@ namespace Dratalin.HMI
 		[Browsable(true), Category("Alarms"), Description("The value used for the low alarm"), DefaultValue(2.5)]
 		public double LowAlarmValue
 		{
-			set{myScale.LowAlarmValue = value;}
+			set{myScale.LowAlarmValue = value; Invalidate();}
 		}
 		/// <summary>
 		/// Value used for the high alarm
@@ -825,7 +841,7 @@ namespace Dratalin.HMI
 		[DefaultValue(7.5), Browsable(true), Category("Alarms"), Description("")]
 		public double HighAlarmValue
 		{
-			set{myScale.HighAlarmValue = value;}
+			set{myScale.HighAlarmValue = value; Invalidate();}
 		}
 
 		/// <summary>
@@ -836,7 +852,7 @@ namespace Dratalin.HMI
 		[Category("Alarms"), Description("The color used for the low alarm"), Browsable(true)]
 		public Color LowAlarmColor
 		{
-			set{myLowAlarm.ColorStart = value; myScale.LowAlarmColor = value;}
+			set{myLowAlarm.ColorStart = value; myScale.LowAlarmColor = value; Invalidate();}
 		}
 
 		/// <summary>
@@ -845,11 +861,11 @@ namespace Dratalin.HMI
 		/// </summary>
 		public Color LowAlarmGradientColor
 		{
-			set{myLowAlarm.ColorEnd = value;}
+			set{myLowAlarm.ColorEnd = value; Invalidate();}
 		}
 		public Gradient LowAlarmGradient 
 		{
-			set{myLowAlarm.Direction = value.Direction;}
+			set{myLowAlarm.Direction = value.Direction; Invalidate();}
 		}
 
 		/// <summary>
@@ -860,17 +876,17 @@ namespace Dratalin.HMI
 		[Category("Alarms"), Browsable(true), Description("The color used for the high alarm")]
 		public Color HighAlarmColor
 		{
-			set{myHighAlarm.ColorStart = value; myScale.HighAlarmColor = value;}
+			set{myHighAlarm.ColorStart = value; myScale.HighAlarmColor = value; Invalidate();}
 		}
 
 		
 		public Color HighAlarmGradientColor
 		{
-			set{myHighAlarm.ColorEnd = value;}
+			set{myHighAlarm.ColorEnd = value; Invalidate();}
 		}
 		public Gradient HighAlarmGradient 
 		{
-			set{myHighAlarm.Direction = value.Direction;}
+			set{myHighAlarm.Direction = value.Direction; Invalidate();}
 		}
 
 		// vertical meter display handlers

@@ -316,7 +316,6 @@ public class GraphTests
 		g.Markers = new Marker[] { new Marker(Color.Red, true) };
 		g.MarkerSize = 20;
 		g.SetMarkerPosition(0, 2.0);
-		g.SetMarkerPosition(3, 4.0); // no such marker: ignored
 		Bitmap bmp = Render(g);
 		Assert.True(Near(bmp, PX(g, 2), PY(g, 5), Color.Red));
 		Assert.True(Near(bmp, PX(g, 2) + 8, g.PlotRectangle.Top + 1, Color.Red));

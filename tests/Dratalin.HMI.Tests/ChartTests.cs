@@ -140,7 +140,8 @@ public class ChartTests
 		var y = new Axis(AxisPlacement.Left);
 		chart.XAxis = x;
 		chart.YAxis = y;
-		chart.Graphs = new[] { new Graph(Color.Red, true), new Graph(Color.Blue, true) };
+		var graphs = new[] { new Graph(Color.Red, true), new Graph(Color.Blue, true) };
+		chart.Graphs = graphs;
 		chart.XYValues = new double[,] { { 1, 2, 3 }, { 5, 6, 7 }, { -4, 0, 9 } };
 		Assert.Equal(new[] { 1.0, 6, -5, 20 }, new[] { x.MinValue, x.MaxValue, y.MinValue, y.MaxValue });
 		Bitmap bmp = Paint(chart);
@@ -150,6 +151,13 @@ public class ChartTests
 		chart.XValues = new double[] { 10, 20, 30 };
 		chart.YValues = new double[,] { { 1, 1, 1 }, { 2, 2, 12 } };
 		Assert.Equal(new[] { 10.0, 35, 0, 25 }, new[] { x.MinValue, x.MaxValue, y.MinValue, y.MaxValue });
+		// A graph's own change repaints.
+		int invalidated = 0;
+		chart.CreateControl();
+		chart.Invalidated += (s, e) => invalidated++;
+		graphs[1].Y = new double[] { 2, 2, 42 };
+		graphs[0].Color = Color.Green;
+		Assert.Equal(2, invalidated);
 
 		chart.AutoScale = AutoScale.None;
 		chart.XValues = new double[] { 0, 100, 200 };

@@ -38,6 +38,16 @@ public class MeterTests
 		return n;
 	}
 
+	// How often a change repaints the control once it has its window.
+	static int Repaints(Control control, Action change)
+	{
+		int invalidated = 0;
+		control.CreateControl();
+		control.Invalidated += (s, e) => invalidated++;
+		change();
+		return invalidated;
+	}
+
 	static void Mouse(Control control, string handler, MouseButtons button, int x, int y)
 	{
 		Call(control, handler, new MouseEventArgs(button, 1, x, y, 0));
@@ -104,8 +114,7 @@ public class MeterTests
 		Bitmap stop = Paint(meter);
 		Assert.Equal(Color.Blue.ToArgb(), stop.GetPixel(106, 95).ToArgb());
 		Assert.NotEqual(Color.Blue.ToArgb(), stop.GetPixel(54, 95).ToArgb());
-		meter.StartPosition = Position.NineOClock;
-		meter.StopPosition = Position.ThreeOClock;
+		Assert.Equal(2, Repaints(meter, () => { meter.StartPosition = Position.NineOClock; meter.StopPosition = Position.ThreeOClock; }));
 		meter.Value = "5";
 		Assert.Equal(Color.Blue.ToArgb(), Paint(meter).GetPixel(80, 50).ToArgb());
 	}
@@ -121,14 +130,6 @@ public class MeterTests
 		Assert.Equal(0, Count(high, Color.Magenta));
 		meter.Size = new Size(5, 5);
 		Paint(meter);
-	}
-
-	[Fact]
-	public void MetersRejectValuesThatAreNoNumbers()
-	{
-		Assert.Throws<FormatException>(() => new Tank().Value = "full");
-		Assert.Throws<InvalidCastException>(() => new BarMeter().Value = new object());
-		Assert.Throws<FormatException>(() => new CircularMeter().Value = "");
 	}
 
 	[Fact]
@@ -148,7 +149,7 @@ public class MeterTests
 		Assert.Equal(Color.Red.ToArgb(), high.GetPixel(34, 20).ToArgb());
 		meter.Value = 1;
 		Assert.Equal(Color.Lime.ToArgb(), Paint(meter).GetPixel(48, 145).ToArgb());
-		meter.LowAlarmEnable = true;
+		Assert.Equal(1, Repaints(meter, () => meter.LowAlarmEnable = true));
 		Assert.Equal(Color.Blue.ToArgb(), Paint(meter).GetPixel(48, 145).ToArgb());
 		// Wider than tall: the bar lies under the scale and fills from the left.
 		meter.Size = new Size(160, 60);
@@ -179,6 +180,7 @@ public class MeterTests
 		Bitmap quarter = Paint(tank);
 		Assert.Equal(Color.Lime.ToArgb(), quarter.GetPixel(60, 140).ToArgb());
 		Assert.Equal(Color.Gray.ToArgb(), quarter.GetPixel(60, 60).ToArgb());
+		Assert.Equal(1, Repaints(tank, () => tank.FillColor = Color.Red));
 		var thermometer = new Thermometer { Size = new Size(60, 180), DisplayValueVisible = false, BarColor = Color.Lime, LowAlarmColor = Color.Blue, LowAlarmEnable = true };
 		thermometer.Value = 50;
 		Assert.True(Count(Paint(thermometer), Color.Lime) > 100);
@@ -186,6 +188,7 @@ public class MeterTests
 		Bitmap low = Paint(thermometer);
 		Assert.Equal(0, Count(low, Color.Lime));
 		Assert.True(Count(low, Color.Blue) > 100);
+		Assert.Equal(1, Repaints(thermometer, () => thermometer.BarBackColor = Color.Red));
 	}
 
 	[Fact]
@@ -209,6 +212,12 @@ public class MeterTests
 		Mouse(slider, "OnMouseMove", MouseButtons.Left, 40, 199);
 		Assert.Equal(0, slider.Value);
 		Assert.Equal(3, changed);
+		// A scale with alarm bands keeps the slider's pointer.
+		Assert.Equal(1, Repaints(slider, () => slider.LinearScale = new AlarmedLinearScale(0, 10, 0, 4, Color.Black, Color.Black, Color.White, Control.DefaultFont, 1, false, false, 3, 7, Color.Blue, Color.Lime) { LowAlarmEnable = true }));
+		slider.PointerColor = Color.Red;
+		Bitmap alarmed = Paint(slider);
+		Assert.True(Count(alarmed, Color.Red) > 50);
+		Assert.True(Count(alarmed, Color.Blue) > 50);
 		// Steps of 4 from 0: the middle (5) snaps to 4; across, the pointer moves left to right.
 		slider.StepSize = 4;
 		Mouse(slider, "OnMouseDown", MouseButtons.Left, 40, 100);

@@ -158,12 +158,13 @@ public class TextTests
 		int changed = 0, keys = 0;
 		box.TextChanged += (s, e) => changed++;
 		box.KeyPress += (s, e) => keys++;
-		Type(edit, "150");
+		// The refused 0 of 150 leaves the caret after 15, so the next 0 is refused too.
+		Type(edit, "1500");
 		Assert.Equal("15", box.Text);
 		Assert.Equal("15", edit.Text);
 		Assert.Equal(15.0, box.Value);
 		Assert.Equal(2, changed);
-		Assert.Equal(3, keys);
+		Assert.Equal(4, keys);
 		Assert.Equal(2, box.TextLength);
 	}
 
