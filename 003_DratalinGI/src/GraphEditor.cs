@@ -23,6 +23,7 @@ namespace Dratalin.GI
                 // Modal, so this returns only after the dialog closes; true is returned however it
                 // was dismissed.
                 graphPpg.ShowDialog();
+                graphPpg.Dispose();
 
                 return true;
             }

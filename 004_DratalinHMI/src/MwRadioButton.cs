@@ -208,11 +208,8 @@ namespace Dratalin.HMI
 			{
 				this.SetGroupChecked();				
 			}
-			// A call with no subscribers throws on the null delegate; the empty catch swallows
-			// that and anything a handler throws, so Refresh still runs.
-			try
+			if(this.CheckedChanged != null)
 			{this.CheckedChanged(this, e);}
-			catch{}
 			this.Refresh();
 		}
 
@@ -232,7 +229,10 @@ namespace Dratalin.HMI
 				if(this.Parent == null)
 				{
 					this.myChecked = false;
-					this.Draw(this.CreateGraphics(),this.ClientRectangle);
+					using(Graphics g = this.CreateGraphics())
+					{
+						this.Draw(g,this.ClientRectangle);
+					}
 				}
 			}
 		}
@@ -266,12 +266,15 @@ namespace Dratalin.HMI
 				this.BackColor = this.Parent.BackColor;
 				this.ForeColor = this.Parent.ForeColor;
 			}
-			g.FillRectangle(new SolidBrush(this.BackColor),outline.X, outline.Y, outline.Width, outline.Height);	
+			using(SolidBrush back = new SolidBrush(this.BackColor))
+			{
+				g.FillRectangle(back,outline.X, outline.Y, outline.Width, outline.Height);	
+			}
 			if(this.Enabled == false)
 			{
 				// The inner square covers 20% to 80% of each side; on a 50 by 30 control that is
 				// (10, 6) with size 30 by 18.
-				g.FillRectangle(new SolidBrush(Color.Gray), (int)((float)outline.Width*0.2),(int)((float)outline.Height*0.2),(int)((float)outline.Width*0.6),(int)((float)outline.Height*0.6));
+				g.FillRectangle(Brushes.Gray, (int)((float)outline.Width*0.2),(int)((float)outline.Height*0.2),(int)((float)outline.Width*0.6),(int)((float)outline.Height*0.6));
 			}
 			else if(this.myChecked == true)
 			{
@@ -283,7 +286,10 @@ namespace Dratalin.HMI
 				}
 				else
 				{
-					g.FillRectangle(new SolidBrush(this.ForeColor), (int)((float)outline.Width*0.2),(int)((float)outline.Height*0.2),(int)((float)outline.Width*0.6),(int)((float)outline.Height*0.6));
+					using(SolidBrush fore = new SolidBrush(this.ForeColor))
+					{
+						g.FillRectangle(fore, (int)((float)outline.Width*0.2),(int)((float)outline.Height*0.2),(int)((float)outline.Width*0.6),(int)((float)outline.Height*0.6));
+					}
 				}
 			}
 			else
@@ -294,7 +300,10 @@ namespace Dratalin.HMI
 				}
 				else
 				{
-					g.DrawRectangle(new Pen(this.ForeColor), (int)((float)outline.Width*0.2),(int)((float)outline.Height*0.2),(int)((float)outline.Width*0.6),(int)((float)outline.Height*0.6));
+					using(Pen fore = new Pen(this.ForeColor))
+					{
+						g.DrawRectangle(fore, (int)((float)outline.Width*0.2),(int)((float)outline.Height*0.2),(int)((float)outline.Width*0.6),(int)((float)outline.Height*0.6));
+					}
 				}
 			}
 			if(this.Focused)
@@ -309,9 +318,12 @@ namespace Dratalin.HMI
 		/// </summary>
 		protected void DrawDottedRect(Rectangle rect)
 		{
-			Pen dotPen = new Pen(this.ForeColor, 1);
-			dotPen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
-			this.CreateGraphics().DrawRectangle(dotPen, rect);
+			using(Pen dotPen = new Pen(this.ForeColor, 1))
+			using(Graphics g = this.CreateGraphics())
+			{
+				dotPen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
+				g.DrawRectangle(dotPen, rect);
+			}
 		}
 	}
 	#endregion

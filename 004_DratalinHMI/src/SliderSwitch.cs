@@ -113,12 +113,11 @@ namespace Dratalin.HMI
 					{
 						if(LabelControls[i] != null)
 						{
-							// A label whose position value has moved takes the new value and drops
-							// its control.
+							// A label whose position value has moved takes the new value and keeps
+							// its control, which the next layout moves to that value.
 							if(this.Values[i] != this.SliderValues[i])
 							{
 								this.SliderValues[i] = this.Values[i];
-								this.LabelControls[i] = null;
 							}
 							// A control whose position is no longer in the list goes.
 							if(i >= value.Length)
@@ -152,7 +151,7 @@ namespace Dratalin.HMI
 						newlabels[i + toRemove].Font = this.myLabelFont;
 						// Calls CreateGraphics so each label has its window handle before it is
 						// added.
-						newlabels[i + toRemove].CreateGraphics();
+						newlabels[i + toRemove].CreateGraphics().Dispose();
 						newlabels[i + toRemove].GotFocus += new EventHandler(TickLabel_GotFocus);
 						newlabels[i + toRemove].LostFocus += new EventHandler(TickLabel_LostFocus);
 						this.Controls.Add(newlabels[i + toRemove]);
@@ -440,6 +439,7 @@ namespace Dratalin.HMI
 
 		protected override void OnResize(EventArgs e)
 		{
+			base.OnResize(e);
             this.OnBoundsChanged();
 			#region Determine Width/Height relationship
 			// Orientation comes from the shape: wider than tall is horizontal, so a square control
