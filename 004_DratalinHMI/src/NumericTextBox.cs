@@ -478,14 +478,13 @@ namespace Dratalin.HMI
 		{
 			get
 			{
-				// round-about way of saying "this.Parent.Focused"		
 				Control current = parent;
-				// Walks up the parent chain to the first Form and reports its focus. With no Form
-				// ancestor it returns false.
+				// Walks up the parent chain to the first Form; on a Form the control has focus when
+				// one of its edit boxes has. With no Form ancestor it returns false.
 				while(current != null)
 				{
 					if ((current as Form) != null)
-						return ((Form)(current)).Focused;
+						return ContainsFocus;
 					
 					current = current.Parent;
 				}
@@ -702,8 +701,10 @@ namespace Dratalin.HMI
 		/// <param name="disposing">Dispose managed objects too</param>
 		protected override void Dispose( bool disposing )
 		{
-			// The graphics reference is cleared before its bitmap is disposed so it is not used
+			// The graphics is disposed and cleared before its bitmap is disposed so it is not used
 			// afterwards.
+			if(backGraphics != null)
+				backGraphics.Dispose();
 			backGraphics = null;
 			
 			if(backBuffer != null)
@@ -713,11 +714,13 @@ namespace Dratalin.HMI
 			}
 
 			// Both child edit boxes are disposed here, including the one not currently in
-			// Controls, which base.Dispose would not reach.
-			editWindow.Dispose();
+			// Controls, which base.Dispose would not reach. A second Dispose finds them gone.
+			if(editWindow != null)
+				editWindow.Dispose();
 			editWindow = null;
 
-			readOnlyEditWindow.Dispose();
+			if(readOnlyEditWindow != null)
+				readOnlyEditWindow.Dispose();
 			readOnlyEditWindow = null;
 
 			// Call base class
@@ -757,6 +760,7 @@ namespace Dratalin.HMI
                     (backBuffer.Width != this.ClientRectangle.Width) || (backBuffer.Height != this.ClientRectangle.Height))
             {
                 if(backBuffer != null)backBuffer.Dispose();
+                if(backGraphics != null)backGraphics.Dispose();
                 backBuffer = new Bitmap(this.ClientRectangle.Width,this.ClientRectangle.Height);
                 this.backGraphics = Graphics.FromImage(this.backBuffer);
                 this.backBrush.Color = BackColor;
@@ -816,8 +820,8 @@ namespace Dratalin.HMI
 		/// </summary>
 		public void SelectAll()
 		{
-			SelectionLength = readOnlyText ? readOnlyEditWindow.Text.Length : editWindow.Text.Length;
 			SelectionStart = 0;
+			SelectionLength = readOnlyText ? readOnlyEditWindow.Text.Length : editWindow.Text.Length;
 		}
 		
 		/// <summary>
@@ -829,13 +833,13 @@ namespace Dratalin.HMI
 		{
 			if(readOnlyText)
 			{
-				readOnlyEditWindow.SelectionLength = length;
 				readOnlyEditWindow.SelectionStart = start;
+				readOnlyEditWindow.SelectionLength = length;
 			}
 			else
 			{
-				editWindow.SelectionLength = length;
 				editWindow.SelectionStart = start;
+				editWindow.SelectionLength = length;
 			}
 		}	
 
@@ -877,9 +881,13 @@ namespace Dratalin.HMI
             }
 
 			// Every call throws away the back buffer and builds a new one. A zero-size control is
-			// left with a disposed buffer.
+			// left without a buffer until it paints.
 			if(backBuffer != null)
 				backBuffer.Dispose();
+			if(backGraphics != null)
+				backGraphics.Dispose();
+			backBuffer = null;
+			backGraphics = null;
 		
 			if (this.Size.Width > 0 && this.Size.Height > 0)
 			{

@@ -200,6 +200,8 @@ public class TextTests
 		Assert.Equal("35", shown.Text);
 		Type(shown, "7");
 		Assert.Equal("35", box.Text);
+		box.ForeColor = Color.Red;
+		Assert.Equal(Color.Red, shown.ForeColor);
 	}
 
 	[Fact]
@@ -211,6 +213,11 @@ public class TextTests
 		Assert.Equal(Color.LightGray.ToArgb(), b.GetPixel(0, 0).ToArgb());
 		box.BorderStyle = MwBorderStyle.FixedSingle;
 		Assert.Equal(Color.Blue.ToArgb(), Paint(box, Color.Empty).GetPixel(0, 0).ToArgb());
+		// A box sized to nothing and back builds its buffer again when it paints.
+		box.Size = Size.Empty;
+		box.BorderColor = Color.Red;
+		box.Size = new Size(100, 24);
+		Assert.Equal(Color.Red.ToArgb(), Paint(box, Color.Empty).GetPixel(0, 0).ToArgb());
 		box.BorderStyle = MwBorderStyle.None;
 		Assert.Equal(Color.White.ToArgb(), Paint(box, Color.Empty).GetPixel(99, 23).ToArgb());
 		// AutoSize centres the edit box, as high as its font needs, inside the border.
