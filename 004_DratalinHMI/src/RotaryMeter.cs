@@ -257,6 +257,7 @@ namespace Dratalin.HMI
 
 		protected override void OnResize(System.EventArgs e)
 		{
+			base.OnResize(e);
             this.OnBoundsChanged();
 			// Setting Value again clamps the pointer and refreshes the readout for the new size.
 			this.Value = myPointer.pointerValue;
@@ -341,35 +342,38 @@ namespace Dratalin.HMI
 			// Any other border style paints nothing here.
 			if(this.myBorderStyle == BorderStyle.None)
 			{
-				g.FillRectangle(new SolidBrush(this.myBackColor), outline);
+				using(SolidBrush b = new SolidBrush(this.myBackColor)) g.FillRectangle(b, outline);
 				rotaryScale.Draw(g, outline);
 				myCaption.Draw(g, outline);
 				this.DrawDisplayValue(g, outline);
 			}
 			else if(this.myBorderStyle == BorderStyle.FixedSingle)
 			{
-				g.FillRectangle(new SolidBrush(this.myBackColor), new Rectangle(0, 0, Width - 1, Height - 1));
+				using(SolidBrush b = new SolidBrush(this.myBackColor)) g.FillRectangle(b, new Rectangle(0, 0, Width - 1, Height - 1));
 				rotaryScale.Draw(g, outline);
 				myCaption.Draw(g, outline);
 				this.DrawDisplayValue(g, outline);
 				// The border is drawn last so the scale, caption and readout do not cover it; the
 				// rectangle shrinks by myBorderSize + 1 to keep the pen inside the control.
-				g.DrawRectangle(new Pen(this.myBorderColor, this.myBorderSize), new Rectangle(0, 0, Width - (myBorderSize + 1), Height - (myBorderSize + 1)));
+				using(Pen p = new Pen(this.myBorderColor, this.myBorderSize)) g.DrawRectangle(p, new Rectangle(0, 0, Width - (myBorderSize + 1), Height - (myBorderSize + 1)));
 			}
 			else if(this.myBorderStyle == BorderStyle.Fixed3D)
 			{
 				// The scale and caption get a rectangle inset by myBorderSize, while the readout
 				// is still centered in the full outline.
-				g.FillRectangle(new SolidBrush(this.myBackColor), new Rectangle(myBorderSize, myBorderSize, Width - (myBorderSize * 2 + 1), Height - (myBorderSize * 2 + 1)));
+				using(SolidBrush b = new SolidBrush(this.myBackColor)) g.FillRectangle(b, new Rectangle(myBorderSize, myBorderSize, Width - (myBorderSize * 2 + 1), Height - (myBorderSize * 2 + 1)));
 				rotaryScale.Draw(g, new Rectangle(myBorderSize, myBorderSize, Width - myBorderSize, Height - myBorderSize));
 				myCaption.Draw(g, new Rectangle(myBorderSize, myBorderSize, Width - myBorderSize, Height - myBorderSize));
 				this.DrawDisplayValue(g, outline);
 				// Shadow color goes on the top and left edges and the border color on the right
 				// and bottom edges, which gives the 3D look.
-				g.FillRectangle(new SolidBrush(myBorderShadowColor), new Rectangle(0,0,Width - myBorderSize, myBorderSize));
-				g.FillRectangle(new SolidBrush(myBorderShadowColor), new Rectangle(0,0,myBorderSize, Height - myBorderSize));
-				g.FillRectangle(new SolidBrush(myBorderColor), new Rectangle(Width - myBorderSize, myBorderSize, myBorderSize, Height - myBorderSize));
-				g.FillRectangle(new SolidBrush(myBorderColor), new Rectangle(myBorderSize, Height - myBorderSize, Width - myBorderSize, myBorderSize));
+				using(SolidBrush shadow = new SolidBrush(myBorderShadowColor), border = new SolidBrush(myBorderColor))
+				{
+					g.FillRectangle(shadow, new Rectangle(0,0,Width - myBorderSize, myBorderSize));
+					g.FillRectangle(shadow, new Rectangle(0,0,myBorderSize, Height - myBorderSize));
+					g.FillRectangle(border, new Rectangle(Width - myBorderSize, myBorderSize, myBorderSize, Height - myBorderSize));
+					g.FillRectangle(border, new Rectangle(myBorderSize, Height - myBorderSize, Width - myBorderSize, myBorderSize));
+				}
 			}
         }
 		#endregion

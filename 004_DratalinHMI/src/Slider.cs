@@ -240,7 +240,7 @@ namespace Dratalin.HMI
 		/// MinValue and MaxValue are decimal while Value and StepSize are double, so the designer
 		/// stores range and value in different numeric types.
 		/// </summary>
-		[DefaultValue(0.0), Category("Value"), Description("The control's minimum value. The default is 0.0")]
+		[DefaultValue(typeof(decimal), "0.0"), Category("Value"), Description("The control's minimum value. The default is 0.0")]
 		[Browsable(true)]
 		public decimal MinValue
         {
@@ -257,7 +257,7 @@ namespace Dratalin.HMI
 		/// With the defaults 0.0 to 10.0 and four major ticks between the end points, the scale has
 		/// six major marks, 2.0 apart.
 		/// </summary>
-		[DefaultValue(10.0), Category("Value"), Description("The control's maximum value. The default is 10.0")]
+		[DefaultValue(typeof(decimal), "10.0"), Category("Value"), Description("The control's maximum value. The default is 10.0")]
 		[Browsable(true)]
 		public decimal MaxValue
         {
@@ -349,11 +349,7 @@ namespace Dratalin.HMI
 			}
 		}
 
-		/// <summary>
-		/// The declared default is the double 0.0 on an int property, so the designer may not
-		/// recognise the current value as matching the default.
-		/// </summary>
-		[DefaultValue(0.0), Category("Behavior"), Description("The number of decimal places displayed by the tick labels")]
+		[DefaultValue(0), Category("Behavior"), Description("The number of decimal places displayed by the tick labels")]
 		[Browsable(true)]
 		public int LabelPrecision
         {

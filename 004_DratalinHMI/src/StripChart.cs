@@ -229,12 +229,10 @@ namespace Dratalin.HMI
 					for(int i=0 ; i < plots.Length ; i++)
 					{
 						// Handlers are unhooked from the old plots before the array is replaced so
-						// the old plots no longer call back into this chart. The old array's slots
-						// are then cleared.
+						// the old plots no longer call back into this chart.
 						plots[i].Plot_Rebuild -= new EventHandler(this.OnPlot_Rebuild);
 						plots[i].Plot_Redraw -= new EventHandler(this.OnPlot_Redraw);
 							plots[i].Plot_AutoScale -= new AxisEventHandler(OnPlot_AutoScale);
-						plots[i] = null;
 					}
 				}
 
@@ -325,9 +323,10 @@ namespace Dratalin.HMI
 		/// <summary>
 		/// Handle the On Resize event
 		/// </summary>
-		/// <param name="e">Not used</param>
+		/// <param name="e">Passed on to the base class</param>
 		protected override void OnResize(EventArgs e)
 		{
+			base.OnResize(e);
 			Invalidate();
 		}
 		#endregion

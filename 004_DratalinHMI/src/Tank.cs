@@ -195,14 +195,10 @@ public class Tank: System.Windows.Forms.Control
         set { myScale.LabelFont = value; Invalidate(); }
     }
 
-    /// <summary>
-    /// The default is written as "0.0" against an int type, so the designer has to convert that
-    /// string to int.
-    /// </summary>
     [Category("Appearance")]
     [Description("The number of decimal places displayed by the tick labels. The default is 0")]
     [Browsable(true)]
-    [DefaultValue(typeof(int), "0.0")]
+    [DefaultValue(typeof(int), "0")]
     public int LabelPrecision
     {
         set { myScale.LabelPrecision = value; Invalidate(); }
@@ -260,7 +256,7 @@ public class Tank: System.Windows.Forms.Control
     [Category("Appearance")]
     [Description("The width of the tank. If zero, the tank will be autosized.")]
     [Browsable(true)]
-    [DefaultValue(typeof(int), "0.0")]
+    [DefaultValue(typeof(int), "0")]
     public int TankWidth
     {
         set { myTankWidth = value; Invalidate(); }

@@ -92,8 +92,9 @@ public class ChartTests
 		var chart = new StripChart { Width = 300, Height = 200 };
 		var x = new ScrollableAxis(AxisPlacement.Bottom);
 		var plot = new Plot();
+		var plots = new[] { plot };
 		chart.XAxis = x;
-		chart.Plots = new[] { plot };
+		chart.Plots = plots;
 		Assert.Throws<Exception>(() => chart.Value = 5.0);
 
 		chart.Value = new double[0];
@@ -109,6 +110,12 @@ public class ChartTests
 		Assert.All(plot.DataValue, v => Assert.Equal(0, v));
 		chart.Value = new double[] { 4 };
 		Assert.Equal(4, plot.DataValue[0]);
+
+		// the same plots given again stay in the caller's array and are joined again
+		chart.Plots = plots;
+		Assert.Same(plot, plots[0]);
+		chart.Value = new double[] { 6 };
+		Assert.Equal(6, plot.DataValue[0]);
 	}
 
 	[Fact]
