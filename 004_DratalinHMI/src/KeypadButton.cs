@@ -293,6 +293,15 @@ namespace Dratalin.HMI
 					// The image is centred in the button's rectangle inside the keypad.
 					g.DrawImage(imageButtonUp, rectangle.X + (Width - imageButtonUp.Width) / 2, rectangle.Y + (Height - imageButtonUp.Height) / 2, imageButtonUp.Width, imageButtonUp.Height);
 				}
+				else
+				{
+					// A transparent image leaves TransparentColor out, so the face shows through.
+					using (Bitmap image = new Bitmap(imageButtonUp))
+					{
+						image.MakeTransparent(transparentColor);
+						g.DrawImage(image, rectangle.X + (Width - image.Width) / 2, rectangle.Y + (Height - image.Height) / 2, image.Width, image.Height);
+					}
+				}
 			}
 			else if(type == ButtonType.Switch)
 			{
@@ -308,8 +317,8 @@ namespace Dratalin.HMI
 		/// </summary>
 		protected void DrawSwitch(Graphics g, Rectangle rect, bool on)
 		{
-			// Draw flat switch image
-			gradient		= factory.GetDrawingObject(switchColor[0],switchColor[1]) as IDrawingObject; 
+			// Draw flat switch image, in SwitchOnColor when on and SwitchOffColor when off
+			gradient		= factory.GetDrawingObject(switchColor[on ? 0 : 1],switchColor[on ? 0 : 1]) as IDrawingObject; 
 			gradient.DrawObject(g, rect);
 			
 			// Inset the top and left by borderSize; the width and height shrink by the same
@@ -326,6 +335,7 @@ namespace Dratalin.HMI
 			// The text is centred horizontally in a width reduced by 4 pixels, which moves it 2
 			// pixels left.
 			g.DrawString(label.Text,label.Font,br,rect.Left + ((rect.Width - 4 - size.Width) / 2),rect.Top + ((rect.Height - size.Height) / 2));
+			br.Dispose();
 			
 		}
 	}

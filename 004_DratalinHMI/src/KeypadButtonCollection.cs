@@ -64,8 +64,8 @@ namespace Dratalin.HMI
 		{
 			get
 			{
-				// SyncRoot is null, so callers cannot lock on it.
-				return null;
+				// The list itself is the object callers lock on.
+				return data;
 			}
 		}
 

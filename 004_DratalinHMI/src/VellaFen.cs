@@ -347,6 +347,8 @@ namespace Dratalin.HMI
 			// Release native graphics objects
 			if (backBuffer != null)
 				backBuffer.Dispose();
+			if (pbHistogrammer != null)
+				pbHistogrammer.Dispose();
 			
 			// Base class
 			base.Dispose( disposing );
@@ -414,14 +416,17 @@ namespace Dratalin.HMI
                 {
                     if (info.GetValue(this,null).ToString()=="FixedSingle")
                     {
-                        backGraphics.DrawRectangle(new Pen(borderColor), 0, 0, Width - 1, Height - 1);
+                        using (Pen pen = new Pen(borderColor))
+                            backGraphics.DrawRectangle(pen, 0, 0, Width - 1, Height - 1);
                     }
-                    else if (info.GetValue(this, null).ToString() == "Fixed3d")
+                    else if (info.GetValue(this, null).ToString() == "Fixed3D")
                     {
-                        // Fixed3d draws the shadow one pixel further in than the main border, so
+                        // Fixed3D draws the shadow one pixel further in than the main border, so
                         // the two strokes sit side by side.
-                        backGraphics.DrawRectangle(new Pen(borderShadowColor, this.borderSize), 1, 1, Width - 3, Height - 3);
-                        backGraphics.DrawRectangle(new Pen(borderColor, this.borderSize), 0, 0, Width - 2, Height - 2);
+                        using (Pen pen = new Pen(borderShadowColor, this.borderSize))
+                            backGraphics.DrawRectangle(pen, 1, 1, Width - 3, Height - 3);
+                        using (Pen pen = new Pen(borderColor, this.borderSize))
+                            backGraphics.DrawRectangle(pen, 0, 0, Width - 2, Height - 2);
                     }
 
                 }
@@ -429,7 +434,8 @@ namespace Dratalin.HMI
             // Fill area sits two pixels further inside the border so the fill does not paint over
             // it. A 100x40 control with borderSize 2 gives 92x32 at (4,4).
             rectangle = new Rectangle(borderSize + 2, borderSize + 2, Width - 2 * borderSize - 4, Height - 2 * borderSize - 4);
-			backGraphics.FillRectangle(new SolidBrush(BackColor), rectangle);
+			using (SolidBrush brush = new SolidBrush(BackColor))
+				backGraphics.FillRectangle(brush, rectangle);
             // Determine range within backColorArray and draw 
             // button briliantly using back color
             if (gradientDirection != Direction.Centre)
@@ -513,6 +519,7 @@ namespace Dratalin.HMI
 			
 			// Dispose of object
 			backGraphics.Dispose();
+			region.Dispose();
 
             // The whole composed frame is copied to the screen in one call, so the partly drawn
             // state is never shown.
@@ -623,6 +630,7 @@ namespace Dratalin.HMI
 		protected override void OnEnabledChanged(EventArgs e)
 		{
 			Invalidate();
+			base.OnEnabledChanged(e);
 		}
 		
 		/// <summary>
@@ -631,6 +639,7 @@ namespace Dratalin.HMI
 		protected override void OnResize(EventArgs e)
 		{
 			Invalidate();
+			base.OnResize(e);
 		}
 
 		/// <summary>
@@ -674,19 +683,18 @@ namespace Dratalin.HMI
 		/// </summary>
 		protected override void OnTextChanged(EventArgs e)
 		{
-			// The first text change stores base.Text and resets the index and value. After that,
-			// text keeps that first reference.
+			// The first text change resets the index and value; every change stores base.Text.
 			if (text == null)
 			{
 				// Set back to is first
 				cnt = 0;
 
-				// Store string reference
-				text = base.Text;
-
 				// Reset enum values
                 Value = false;
 			}
+
+			// Store string reference
+			text = base.Text;
 
 			// A comma-separated Text holds one label per state. The entries are trimmed, so "On,
 			// Off" gives "On" and "Off".
@@ -720,12 +728,12 @@ namespace Dratalin.HMI
             bool redraw = false;
             Point origin = rect.Location;
 
-            // The cached switch bitmap is rebuilt only when the value has changed since the last
-            // draw.
-            if (value != pbValue)
+            // The cached switch bitmap is rebuilt when the value, the label or the size has changed
+            // since the last draw.
+            if (value != pbValue || label.Text != pbText)
                 redraw = true;
 
-            if (redraw || (pbHistogrammer == null))
+            if (redraw || (pbHistogrammer == null) || pbHistogrammer.Size != rect.Size)
             {
                 if (pbHistogrammer != null)
                     pbHistogrammer.Dispose();
@@ -756,10 +764,12 @@ namespace Dratalin.HMI
                 GraphicsUnit.Pixel);
 
                 //  Put these two lines in to clean up the right edge of the switch 
-                tGraphics.DrawLine(new Pen(this.borderShadowColor, this.borderSize + 1), rect.Width, this.borderSize, rect.Width, rect.Height);
+                using (Pen pen = new Pen(this.borderShadowColor, this.borderSize + 1))
+                    tGraphics.DrawLine(pen, rect.Width, this.borderSize, rect.Width, rect.Height);
                 // The outer edge line sits borderSize + 1 pixels right of the shadow line, drawn
                 // just before it.
-                tGraphics.DrawLine(new Pen(this.borderColor, this.borderSize + 1), rect.Width + 1 + this.borderSize, this.borderSize, rect.Width + 1 + this.borderSize, rect.Height);
+                using (Pen pen = new Pen(this.borderColor, this.borderSize + 1))
+                    tGraphics.DrawLine(pen, rect.Width + 1 + this.borderSize, this.borderSize, rect.Width + 1 + this.borderSize, rect.Height);
                 // Clean up the bottom two lines on both sides of the switch
 
                 // Erase Bottom left two lines 
@@ -795,15 +805,19 @@ namespace Dratalin.HMI
                 GraphicsUnit.Pixel);
 
                 // Erase the right side of the switch box - replaced after the switch has been drawn
-                tGraphics.DrawLine(new Pen(Color.FromArgb(255, 255, 255, 255), this.borderSize), rect.Width * 2, 0, rect.Width * 2, rect.Height);
+                using (Pen pen = new Pen(Color.FromArgb(255, 255, 255, 255), this.borderSize))
+                    tGraphics.DrawLine(pen, rect.Width * 2, 0, rect.Width * 2, rect.Height);
 
                 // Draw the dividing line between the switches on the same backgound
-                tGraphics.DrawLine(new Pen(this.borderShadowColor, this.borderSize + 1), rect.Width, this.borderSize, rect.Width, rect.Height);
+                using (Pen pen = new Pen(this.borderShadowColor, this.borderSize + 1))
+                    tGraphics.DrawLine(pen, rect.Width, this.borderSize, rect.Width, rect.Height);
 
                 tGraphics.DrawImage(pbHistogrammer, 0, rect.Top - 1);
                 // The state is recorded only after the cached bitmap is complete, so a failure
                 // above leads to a rebuild on the next draw.
                 pbValue = value;
+                pbText = label.Text;
+                tGraphics.Dispose();
             }
             // The cached bitmap is drawn at the original rect origin, which is saved before rect
             // is reused for the halves.
@@ -812,6 +826,7 @@ namespace Dratalin.HMI
 
         private Bitmap pbHistogrammer = null;
         private bool pbValue = false;
+        private string pbText;
 
 		/// <summary>
 		/// Draw the switch image flat, taking into account the on state
@@ -849,8 +864,8 @@ namespace Dratalin.HMI
 			// Calculate the font height
 			using (Font tmpFont = new Font("Arial",minStringHeight,FontStyle.Bold))
 			{
-				SolidBrush br = new SolidBrush(this.ForeColor);
-				this.DrawStringCenter(g, br, rect, label.Text, tmpFont);
+				using (SolidBrush br = new SolidBrush(this.ForeColor))
+					this.DrawStringCenter(g, br, rect, label.Text, tmpFont);
 			}
 		}
 
@@ -876,7 +891,8 @@ namespace Dratalin.HMI
 			// A new Graphics is created for each call and released right after, so none is held
 			// between paints.
 			Graphics g = this.CreateGraphics();
-			g.DrawRectangle(new Pen(this.focusRectangleColor),rect);
+			using (Pen pen = new Pen(this.focusRectangleColor))
+				g.DrawRectangle(pen,rect);
 			g.Dispose();
 			g = null;
 

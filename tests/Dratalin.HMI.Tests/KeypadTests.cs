@@ -48,11 +48,18 @@ public class KeypadTests
 		Assert.True(pad.Buttons[11].Rectangle.Bottom <= 120 && pad.Buttons[11].Rectangle.Bottom > 110);
 
 		Rectangle five = pad.Buttons[4].Rectangle;
-		Color raised = pad.Paint().GetPixel(five.X, five.Y + 10);
+		pad.Buttons[4].SwitchOnColor = Color.Yellow;
+		pad.Buttons[4].SwitchOffColor = Color.Gray;
+		Bitmap up = pad.Paint();
+		Color raised = up.GetPixel(five.X, five.Y + 10);
+		Assert.Equal(Color.Gray.ToArgb(), up.GetPixel(five.X + 4, five.Y + 4).ToArgb());
 		pad.Down(Inside(pad.Buttons[4]));
-		Color sunken = pad.Paint().GetPixel(five.X, five.Y + 10);
+		Bitmap down = pad.Paint();
+		Color sunken = down.GetPixel(five.X, five.Y + 10);
 		Assert.Equal(Color.White.ToArgb(), raised.ToArgb());
 		Assert.Equal(Color.DarkGray.ToArgb(), sunken.ToArgb());
+		// The pressed (on) button shows its face in SwitchOnColor.
+		Assert.Equal(Color.Yellow.ToArgb(), down.GetPixel(five.X + 4, five.Y + 4).ToArgb());
 		Assert.Null(pad.Value);
 		Assert.Equal(0, pad.Clicks);
 
@@ -61,13 +68,19 @@ public class KeypadTests
 		Assert.Equal(1, pad.Clicks);
 		Assert.Equal(raised.ToArgb(), pad.Paint().GetPixel(five.X, five.Y + 10).ToArgb());
 
-		// A button with an image shows it in the middle of its own place.
+		// A button with an image shows it in the middle of its own place, its TransparentColor left out.
 		var image = new Bitmap(8, 8);
 		using (var g = Graphics.FromImage(image))
-			g.Clear(Color.Blue);
+		{
+			g.Clear(Color.White);
+			g.FillRectangle(Brushes.Blue, 2, 2, 4, 4);
+		}
 		pad.Buttons[8].ImageButtonUp = image;
+		pad.Buttons[8].Transparent = true;
 		Rectangle nine = pad.Buttons[8].Rectangle;
-		Assert.Equal(Color.Blue.ToArgb(), pad.Paint().GetPixel(nine.X + nine.Width / 2, nine.Y + nine.Height / 2).ToArgb());
+		Bitmap bmp = pad.Paint();
+		Assert.Equal(Color.Blue.ToArgb(), bmp.GetPixel(nine.X + nine.Width / 2, nine.Y + nine.Height / 2).ToArgb());
+		Assert.NotEqual(Color.White.ToArgb(), bmp.GetPixel(nine.X + (nine.Width - 8) / 2, nine.Y + (nine.Height - 8) / 2).ToArgb());
 	}
 
 	[Fact]
@@ -78,7 +91,8 @@ public class KeypadTests
 		pad.Buttons.Changed += (s, e) => changes++;
 		var a = new KeypadButton { Text = "A" };
 		var b = new KeypadButton { Text = "B" };
-		pad.Buttons.Add(a);
+		lock (pad.Buttons.SyncRoot)
+			pad.Buttons.Add(a);
 		pad.Buttons.Insert(0, b);
 		Assert.Same(b, pad.Buttons[0]);
 		Assert.True(a.Rectangle.Left > b.Rectangle.Right);

@@ -28,6 +28,11 @@ public class VellaFenTests
 		}
 	}
 
+	class Bordered : Button
+	{
+		public BorderStyle BorderStyle { get; set; } = BorderStyle.Fixed3D;
+	}
+
 	static Bitmap Image(Color color)
 	{
 		var bmp = new Bitmap(20, 20);
@@ -51,6 +56,8 @@ public class VellaFenTests
 		Bitmap plain = new Button().Paint();
 		Assert.True(plain.GetPixel(50, 20).B > 150);
 		Assert.Equal(Color.LightSteelBlue.ToArgb(), plain.GetPixel(1, 1).ToArgb());
+		// A derived control with a BorderStyle property gets that border.
+		Assert.Equal(Color.Black.ToArgb(), new Bordered().Paint().GetPixel(0, 20).ToArgb());
 		var button = PushButton();
 		Color up = button.Paint().GetPixel(50, 20);
 		Assert.True(up.R > 200 && up.G < 50);
