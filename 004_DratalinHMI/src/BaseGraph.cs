@@ -275,7 +275,7 @@ namespace Dratalin.HMI
 			myBuffer.Flush();
 		}
 
-		protected override void OnResize(EventArgs e) { Invalidate(); }
+		protected override void OnResize(EventArgs e) { base.OnResize(e); Invalidate(); }
 		#endregion
 
 		#region Public methods

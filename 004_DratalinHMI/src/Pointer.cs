@@ -92,13 +92,16 @@ public class Pointer: ViComponent
         if (style == PointerStyle.Line)
         {
             g.DrawLine(pen, anchor, tip);
+            pen.Dispose();
             return;
         }
         PointF[] body = { tip, new PointF(anchor.X - dy * w, anchor.Y + dx * w),
                           new PointF(anchor.X - dx * tail, anchor.Y - dy * tail), new PointF(anchor.X + dy * w, anchor.Y - dx * w) };
         g.SmoothingMode = SmoothingMode.AntiAlias;
-        g.FillPolygon(new SolidBrush(color), body);
+        using (SolidBrush brush = new SolidBrush(color))
+            g.FillPolygon(brush, body);
         g.DrawPolygon(pen, body);
+        pen.Dispose();
         g.SmoothingMode = SmoothingMode.Default;
     }
 

@@ -321,7 +321,9 @@ namespace Dratalin.HMI
 			g.SetClip(face, CombineMode.Intersect);
 			new Gradient(this.myBackColor, this.myBackgroundGradientColor, this.myBackgroundGradient.Direction).DrawGradient(g, dial);
 			g.Restore(state);
-			g.DrawArc(new Pen(this.myMajorTickColor), dial, (float)this.myOrientation.Origin, (float)ticksweep);
+			face.Dispose();
+			using(Pen arc = new Pen(this.myMajorTickColor))
+				g.DrawArc(arc, dial, (float)this.myOrientation.Origin, (float)ticksweep);
 			int count = (this.myMajorTickCount - 1) * (this.myMinorTickCount + 1);
 			Brush brush = new SolidBrush(this.myTickLabelColor);
 			for(int i = 0; i <= count; i++)
@@ -329,7 +331,8 @@ namespace Dratalin.HMI
 				bool major = i % (this.myMinorTickCount + 1) == 0;
 				double a = (this.myOrientation.Origin + ticksweep * i / count) * Math.PI / 180;
 				float cos = (float)Math.Cos(a), sin = (float)Math.Sin(a), inner = radius - (major ? 10 : 5);
-				g.DrawLine(new Pen(major ? this.myMajorTickColor : this.myMinorTickColor), center.X + cos * inner, center.Y + sin * inner, center.X + cos * radius, center.Y + sin * radius);
+				using(Pen tick = new Pen(major ? this.myMajorTickColor : this.myMinorTickColor))
+					g.DrawLine(tick, center.X + cos * inner, center.Y + sin * inner, center.X + cos * radius, center.Y + sin * radius);
 				if(major && this.myTickLabelsVisible)
 				{
 					string text = (this.myMajorTickIncrement * (i / (this.myMinorTickCount + 1))).ToString("F" + this.myLabelPrecision);
@@ -338,6 +341,7 @@ namespace Dratalin.HMI
 					g.DrawString(text, this.myTickLabelFont, brush, center.X + cos * at - size.Width / 2, center.Y + sin * at - size.Height / 2);
 				}
 			}
+			brush.Dispose();
 			pointer.Transformator.Anchor = center;
 			pointer.Draw(g, radius - 12);
 		}

@@ -55,7 +55,8 @@ namespace Dratalin.HMI
 		public void DrawGradient(Graphics g, Rectangle rect)
 		{
 			if (Direction == Direction.None || ColorStart == ColorEnd)
-				g.FillRectangle(new SolidBrush(ColorStart), rect);
+				using (SolidBrush brush = new SolidBrush(ColorStart))
+					g.FillRectangle(brush, rect);
 			else if (rect.Width > 0 && rect.Height > 0)
 				using (LinearGradientBrush brush = new LinearGradientBrush(Rectangle.Inflate(rect, 1, 1), ColorStart, ColorEnd, Direction == Direction.Centre ? 90 : 90 * (int)Direction))
 				{
